@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public partial class CargaTextosIdiomas : MonoBehaviour
+{
+    private void Awake()
+    {
+    }
+}
