@@ -645,12 +645,13 @@ public partial class IApersonaje : MonoBehaviour {
 	
 	
 	private int SedirigeasuObjetivo(int casillita, bool buscaprimeropuerta = false) {
+		int tubloquedestino;
 			
 		// ------------ ya es efectiva esta peticion
 		if (plantaactual == plantadestino) {
 			
 			int tubloque = moduloscomunes.DevuelveBloqueentuPosicion(transform.position.x);
-			int tubloquedestino = moduloscomunes.DevuelveBloqueenPosicionCasilla(casillita);
+			tubloquedestino = moduloscomunes.DevuelveBloqueenPosicionCasilla(casillita);
 			
 			bool haybloques = moduloscomunes.HayBloquesenRecorrido(tubloque, tubloquedestino, plantaactual);
 			if (haybloques == false) {
@@ -691,7 +692,7 @@ public partial class IApersonaje : MonoBehaviour {
 		
 		int tuplanta = moduloscomunes.DevuelveBloqueentuPosicion(transform.position.x);
 		int buscaenplantadestino = plantadestino;
-		int tubloquedestino = moduloscomunes.DevuelveBloqueenPosicionCasilla(casillita);
+		tubloquedestino = moduloscomunes.DevuelveBloqueenPosicionCasilla(casillita);
 		
 		bool encontradocaminoplantasDiferentes = HayCaminoenPlantasDiferentes(plantaactual, tuplanta, buscaenplantadestino, tubloquedestino, true, buscaprimeropuerta, true);
 				
