@@ -1283,4 +1283,13 @@ public class VariablesGlobales
 	public static bool tarjetasdecreditodisponible2 = false;
 
 	
+
+	// objetos de la escena que agrupan las plantas y las paredes en juego
+	public static GameObject _plantasenjuego { get { return GameObject.Find("plantasenjuego"); } }
+	public static GameObject _paredesenjuego { get { return GameObject.Find("paredesenjuego"); } }
+
+	// modos de juego con nombre (mododejuego es un int)
+	public static class EMODOJUEGO {
+		public const int NORMAL = 0;
+	}
 }

@@ -378,7 +378,7 @@ public partial class moduloscomunes : MonoBehaviour
 
         if (DINERODISPONIBLE >= precioactual)
         {
-            this.RestaDinero(precioactual);
+            RestaDinero(precioactual);
             VariablesGlobales.taxis[VariablesGlobales.IdTaxisActual, 0] = VariablesGlobales.taxis[VariablesGlobales.IdTaxisActual, 0] + 1;
             VariablesGlobales.actualizaPanelTAXIS = true;
 
@@ -412,7 +412,7 @@ public partial class moduloscomunes : MonoBehaviour
 
         if (DINERODISPONIBLE >= precioactual)
         {
-            this.RestaDinero(precioactual);
+            RestaDinero(precioactual);
             VariablesGlobales.generadores[VariablesGlobales.IdGeneradorActual, 3] = VariablesGlobales.generadores[VariablesGlobales.IdGeneradorActual, 3] + 1000f;
             VariablesGlobales.actualizaPanelGenerador = VariablesGlobales.IdGeneradorActual;
 
@@ -421,7 +421,7 @@ public partial class moduloscomunes : MonoBehaviour
             audioclipsonido = sonido.clip;
             sonido.volume = VariablesGlobales.VOLUMENFX;
             sonido.Play();
-            this.EliminaIncidencia(21, -1);
+            EliminaIncidencia(21, -1);
         }
         else
         {
@@ -445,7 +445,7 @@ public partial class moduloscomunes : MonoBehaviour
         {
             if (VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0] < VariablesGlobales.maximofurgonetaspormensajeria)
             {
-                this.RestaDinero(precioactual);
+                RestaDinero(precioactual);
                 VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0] = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0] + 1;
                 VariablesGlobales.actualizaPanelMENSAJERIA = true;
 
@@ -455,7 +455,7 @@ public partial class moduloscomunes : MonoBehaviour
                 sonido.volume = VariablesGlobales.VOLUMENFX;
                 sonido.Play();
 
-                this.EliminaIncidencia(21, -1);
+                EliminaIncidencia(21, -1);
             }
         }
         else
@@ -476,7 +476,7 @@ public partial class moduloscomunes : MonoBehaviour
 
         if (DINERODISPONIBLE >= VariablesGlobales.costeagilidadempleadoactual)
         {
-            this.RestaDinero(VariablesGlobales.costeagilidadempleadoactual);
+            RestaDinero(VariablesGlobales.costeagilidadempleadoactual);
             VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 2] = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 2] + 1;
             VariablesGlobales.actualizaPanelMENSAJERIA = true;
 
@@ -505,7 +505,7 @@ public partial class moduloscomunes : MonoBehaviour
 
         if (DINERODISPONIBLE >= VariablesGlobales.costeeficaciaempleadoactual)
         {
-            this.RestaDinero(VariablesGlobales.costeeficaciaempleadoactual);
+            RestaDinero(VariablesGlobales.costeeficaciaempleadoactual);
             VariablesGlobales.taxis[VariablesGlobales.IdTaxisActual, 1] = VariablesGlobales.taxis[VariablesGlobales.IdTaxisActual, 1] + 1;
             VariablesGlobales.actualizaPanelTAXIS = true;
 
@@ -534,7 +534,7 @@ public partial class moduloscomunes : MonoBehaviour
 
         if (DINERODISPONIBLE >= VariablesGlobales.costeeficaciaempleadoactual)
         {
-            this.RestaDinero(VariablesGlobales.costeeficaciaempleadoactual);
+            RestaDinero(VariablesGlobales.costeeficaciaempleadoactual);
             VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 1] = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 1] + 1;
             VariablesGlobales.actualizaPanelMENSAJERIA = true;
 
@@ -563,7 +563,7 @@ public partial class moduloscomunes : MonoBehaviour
 
         if (DINERODISPONIBLE >= VariablesGlobales.costeeficaciaempleadoactual)
         {
-            this.RestaDinero(VariablesGlobales.costeeficaciaempleadoactual);
+            RestaDinero(VariablesGlobales.costeeficaciaempleadoactual);
             switch (VariablesGlobales.FuncionEmpleado)
             {
                 case 0:
