@@ -12,11 +12,9 @@ namespace UnityEngine
         public Material(Material m) { if (m != null) { color = m.color; mainTexture = m.mainTexture; } }
         public Color color { get; set; } = Color.white;
         public Texture mainTexture { get; set; }
-        public Shader shader { get; set; }
         public void SetColor(string propiedad, Color c) { color = c; }
         public void SetFloat(string propiedad, float v) { }
     }
-    public class Shader : Object { public static Shader Find(string nombre) { return new Shader { name = nombre }; } }
     public class Texture : Object
     {
         public virtual int width { get; set; } = 100;
@@ -27,7 +25,6 @@ namespace UnityEngine
         public Texture2D() { }
         public Texture2D(int w, int h) { width = w; height = h; }
     }
-    public class TextAsset : Object { public string text { get; set; } = ""; }
 
     public class Sprite : Object
     {
@@ -53,7 +50,6 @@ namespace UnityEngine
         public Material[] materials { get { return new[] { material }; } set { material1 = value.Length > 0 ? value[0] : null; } }
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
-    public class MeshRenderer : Renderer { }
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
@@ -151,7 +147,6 @@ namespace UnityEngine
     }
 
     public enum ForceMode2D { Force, Impulse }
-    public enum RigidbodyType2D { Dynamic, Kinematic, Static }
     public class Rigidbody2D : Component
     {
         public Vector2 velocity { get; set; }
@@ -160,7 +155,6 @@ namespace UnityEngine
         public float mass { get; set; } = 1f;
         public bool isKinematic { get; set; }
         public bool simulated { get; set; } = true;
-        public RigidbodyType2D bodyType { get; set; }
         public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
         public void AddForce(Vector2 f, ForceMode2D modo) { velocity += modo == ForceMode2D.Impulse ? f / mass : f * Time.fixedDeltaTime / mass; }
     }
@@ -184,7 +178,6 @@ namespace UnityEngine
         public Vector2 size { get; set; } = Vector2.one;
         protected override Vector2 Tamano { get { return size; } }
     }
-    public class CircleCollider2D : Collider2D { public float radius { get; set; } = 0.5f; }
     public class Joint2D : Behaviour { public Rigidbody2D connectedBody { get; set; } }
     public class AnchoredJoint2D : Joint2D
     {
@@ -215,12 +208,6 @@ namespace UnityEngine
     }
     [Obsolete("This component is part of the legacy particle system.")]
     public class ParticleRenderer : Renderer { }
-    public class ParticleSystem : Component
-    {
-        public bool isPlaying { get; private set; } = true;
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
-    }
 
     public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
     public class Canvas : Behaviour

@@ -66,7 +66,6 @@ namespace UnityEngine.UI
         public float fillAmount { get; set; } = 1f;
         public bool preserveAspect { get; set; }
     }
-    public class RawImage : MaskableGraphic { public Texture texture { get; set; } }
     public class Selectable : EventSystems.UIBehaviour
     {
         public bool interactable { get; set; } = true;
@@ -104,11 +103,9 @@ namespace UnityEngine.SceneManagement
         public int buildIndex { get; internal set; }
         public bool IsValid() { return !string.IsNullOrEmpty(name); }
     }
-    public enum LoadSceneMode { Single, Additive }
     public static class SceneManager
     {
         public static void LoadScene(string nombre) { Motor.CargarEscena(nombre); }
-        public static void LoadScene(string nombre, LoadSceneMode modo) { Motor.CargarEscena(nombre); }
         public static Scene GetActiveScene() { return new Scene { name = Motor.EscenaActual }; }
     }
 }
@@ -171,5 +168,4 @@ namespace TMPro
         public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
     }
     public class TextMeshPro : TMP_Text { }
-    public class TextMeshProUGUI : TMP_Text { }
 }

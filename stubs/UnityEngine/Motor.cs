@@ -198,10 +198,8 @@ namespace UnityEngine
             {
                 case null: return true;
                 case WaitForSeconds w: return Time.time >= c.hasta;
-                case WaitForEndOfFrame _: return true;
                 case WWW w: return w.isDone;
                 case Coroutine otra: return otra.terminada;
-                case CustomYieldInstruction y: return !y.keepWaiting;
                 default: return true;
             }
         }
@@ -222,13 +220,12 @@ namespace UnityEngine
             }
             c.terminada = true;
         }
-        static void PasoCorrutinas(bool finDeFotograma)
+        static void PasoCorrutinas()
         {
             foreach (Coroutine c in corrutinas.ToArray())
             {
                 if (c.terminada) continue;
                 if (c.dueño.destruido || !c.dueño.gameObject.activeInHierarchy) { c.terminada = true; continue; }
-                if ((c.espera is WaitForEndOfFrame) != finDeFotograma) continue;
                 if (Lista(c)) Avanzar(c);
             }
             corrutinas.RemoveAll(c => c.terminada);
@@ -316,10 +313,9 @@ namespace UnityEngine
             foreach (MonoBehaviour m in activos)
                 if (!m.destruido && m.enabled && m.iniciado && m.gameObject.activeInHierarchy) Llamar(m, "Update", null);
             PasoProgramados();
-            PasoCorrutinas(false);
+            PasoCorrutinas();
             foreach (MonoBehaviour m in activos)
                 if (!m.destruido && m.enabled && m.iniciado && m.gameObject.activeInHierarchy) Llamar(m, "LateUpdate", null);
-            PasoCorrutinas(true);
             Input.FinDeFotograma();
             foreach (var d in porDestruir.ToArray())
                 if (d.cuando <= Time.time) { porDestruir.Remove(d); DestruirYa(d.obj); }
