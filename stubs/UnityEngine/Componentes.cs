@@ -33,8 +33,6 @@ namespace UnityEngine
         public Rect rect { get { return new Rect(0, 0, texture.width, texture.height); } }
         public Rect textureRect { get { return rect; } }
         public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0)); } }
-        public static Sprite Create(Texture2D t, Rect r, Vector2 pivote) { return new Sprite { texture = t }; }
-        public static Sprite Create(Texture2D t, Rect r, Vector2 pivote, float ppu) { return new Sprite { texture = t, pixelsPerUnit = ppu }; }
     }
 
     public class Renderer : Component
@@ -105,8 +103,6 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip c, float volumen) { Reproducciones++; }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
-        public void UnPause() { isPlaying = true; }
-        public static void PlayClipAtPoint(AudioClip c, Vector3 p) { }
     }
 
     public class RuntimeAnimatorController : Object { }
@@ -129,16 +125,10 @@ namespace UnityEngine
         public void Play(string nombre) { estado = nombre; inicio = Time.time; }
         public void Play(string nombre, int capa) { Play(nombre); }
         public void Play(string nombre, int capa, float tiempo) { Play(nombre); inicio = Time.time - tiempo; }
-        public void CrossFade(string nombre, float t) { Play(nombre); }
         public void SetBool(string p, bool v) { parametros[p] = v; }
         public bool GetBool(string p) { return parametros.TryGetValue(p, out object v) && (bool)v; }
         public void SetFloat(string p, float v) { parametros[p] = v; }
         public float GetFloat(string p) { return parametros.TryGetValue(p, out object v) ? (float)v : 0f; }
-        public void SetInteger(string p, int v) { parametros[p] = v; }
-        public int GetInteger(string p) { return parametros.TryGetValue(p, out object v) ? (int)v : 0; }
-        public void SetTrigger(string p) { parametros[p] = true; }
-        public void ResetTrigger(string p) { parametros.Remove(p); }
-        public void Rebind() { estado = ""; parametros.Clear(); }
         /// Una animación dura un segundo de juego (por la velocidad del animador).
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int capa)
         {
@@ -202,9 +192,6 @@ namespace UnityEngine
         public float minEnergy { get; set; }
         public float maxEnergy { get; set; }
         public int particleCount { get { return emit ? 1 : 0; } }
-        public void ClearParticles() { }
-        public void Emit() { }
-        public void Emit(int cuantas) { }
     }
     [Obsolete("This component is part of the legacy particle system.")]
     public class ParticleRenderer : Renderer { }

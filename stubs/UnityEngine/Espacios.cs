@@ -33,9 +33,6 @@ namespace UnityEngine.EventSystems
     public class EventSystem : UIBehaviour
     {
         public static EventSystem current { get { return GameObject.Find("EventSystem").GetComponent<EventSystem>(); } }
-        public GameObject currentSelectedGameObject { get; private set; }
-        public bool IsPointerOverGameObject() { return false; }
-        public void SetSelectedGameObject(GameObject g) { currentSelectedGameObject = g; }
     }
 }
 

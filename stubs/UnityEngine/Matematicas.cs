@@ -60,7 +60,6 @@ namespace UnityEngine
         public void Normalize() { this = Normalize(this); }
         public static Vector3 Normalize(Vector3 v) { float m = v.magnitude; return m > 1e-5f ? v / m : zero; }
         public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-        public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
         public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
@@ -248,8 +247,6 @@ namespace UnityEngine
             return Math.Abs(destino - actual) <= maximo ? destino : actual + Math.Sign(destino - actual) * maximo;
         }
         public static float Repeat(float t, float largo) { return Clamp(t - Floor(t / largo) * largo, 0f, largo); }
-        public static float PingPong(float t, float largo) { t = Repeat(t, largo * 2f); return largo - Math.Abs(t - largo); }
-        public static bool Approximately(float a, float b) { return Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), 1e-45f * 8); }
     }
 
     public static class Random
@@ -258,11 +255,9 @@ namespace UnityEngine
         static int semilla;
         [Obsolete("Deprecated. Use Random.InitState")]
         public static int seed { get { return semilla; } set { semilla = value; azar = new System.Random(value); } }
-        public static void InitState(int s) { seed = s; }
         /// Entero en [min, max) como en Unity (max excluido salvo que min == max).
         public static int Range(int min, int max) { return max <= min ? min : azar.Next(min, max); }
         /// Real en [min, max], ambos incluidos.
         public static float Range(float min, float max) { return min + (float)azar.NextDouble() * (max - min); }
-        public static float value { get { return (float)azar.NextDouble(); } }
     }
 }

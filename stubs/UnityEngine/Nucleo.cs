@@ -38,7 +38,6 @@ namespace UnityEngine
         public static bool fullScreen { get; set; }
         public static float dpi { get { return 96f; } }
         public static int sleepTimeout { get; set; }
-        public static void SetResolution(int w, int h, bool completa) { width = w; height = h; fullScreen = completa; }
     }
 
     public enum CursorMode { Auto, ForceSoftware }
@@ -54,10 +53,6 @@ namespace UnityEngine
         public static bool isDebugBuild { get { return false; } }
         public static void Log(object mensaje) { Console.WriteLine(mensaje); }
         public static void Log(object mensaje, Object contexto) { Log(mensaje); }
-        public static void LogWarning(object mensaje) { Console.WriteLine("Warning: " + mensaje); }
-        public static void LogError(object mensaje) { Console.WriteLine("Error: " + mensaje); }
-        public static void LogException(Exception e) { Motor.Registra(e); }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
     }
 
     public static class PlayerPrefs
@@ -91,9 +86,6 @@ namespace UnityEngine
         public static float GetFloat(string clave, float defecto) { return float.TryParse(Leer(clave), NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : defecto; }
         public static string GetString(string clave) { return GetString(clave, ""); }
         public static string GetString(string clave, string defecto) { string v = Leer(clave); return v == null ? defecto : v.Replace("\\n", "\n"); }
-        public static bool HasKey(string clave) { return Valores.ContainsKey(clave); }
-        public static void DeleteKey(string clave) { if (Valores.Remove(clave)) Save(); }
-        public static void DeleteAll() { Valores.Clear(); Save(); }
         public static void Save()
         {
             Directory.CreateDirectory(Application.dataPath);
@@ -174,8 +166,6 @@ namespace UnityEngine
         public static bool isMobilePlatform { get { return false; } }
         public static bool isPlaying { get { return true; } }
         public static bool isEditor { get { return false; } }
-        public static bool runInBackground { get; set; }
-        public static int targetFrameRate { get; set; } = -1;
         public static string version { get { return "1.0"; } }
         [Obsolete("Use SceneManager.GetActiveScene")]
         public static string loadedLevelName { get { return Motor.EscenaActual; } }
@@ -209,7 +199,6 @@ namespace UnityEngine
         }
         public static Object Load(string ruta) { return Load(ruta, typeof(GameObject)); }
         public static T Load<T>(string ruta) where T : Object { return (T)Load(ruta, typeof(T)); }
-        public static void UnloadUnusedAssets() { }
     }
 
     public class Camera : Behaviour
@@ -228,7 +217,6 @@ namespace UnityEngine
         }
         public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
-        public float fieldOfView { get; set; } = 60f;
         public Color backgroundColor { get; set; }
         public int cullingMask { get; set; } = -1;
         public float depth { get; set; }
@@ -249,8 +237,6 @@ namespace UnityEngine
         }
         public Vector3 ViewportToWorldPoint(Vector3 v) { return ScreenToWorldPoint(new Vector3(v.x * Screen.width, v.y * Screen.height, v.z)); }
         public Vector3 WorldToViewportPoint(Vector3 p) { Vector3 s = WorldToScreenPoint(p); return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
-        public Vector3 ScreenToViewportPoint(Vector3 s) { return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
-        public Vector3 ViewportToScreenPoint(Vector3 v) { return new Vector3(v.x * Screen.width, v.y * Screen.height, v.z); }
     }
 
     public class YieldInstruction { }

@@ -196,18 +196,8 @@ namespace UnityEngine
             return GetComponent<T>();
         }
 
-        public void SendMessage(string metodo) { SendMessage(metodo, null); }
-        public void SendMessage(string metodo, object valor)
-        {
-            foreach (MonoBehaviour m in GetComponents<MonoBehaviour>()) Motor.Llamar(m, metodo, valor);
-        }
-        public void BroadcastMessage(string metodo)
-        {
-            foreach (GameObject g in Descendientes(false)) g.SendMessage(metodo);
-        }
 
         public static GameObject Find(string name) { return Motor.Encontrar(name); }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
@@ -264,9 +254,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
-        public void SendMessage(string metodo) { go.SendMessage(metodo); }
-        public void SendMessage(string metodo, object valor) { go.SendMessage(metodo, valor); }
-        public void BroadcastMessage(string metodo) { go.BroadcastMessage(metodo); }
     }
 
     public class Behaviour : Component
@@ -283,7 +270,6 @@ namespace UnityEngine
                     Motor.Llamar(m, value ? "OnEnable" : "OnDisable", null);
             }
         }
-        public bool isActiveAndEnabled { get { return habilitado && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -365,9 +351,6 @@ namespace UnityEngine
         public int GetSiblingIndex() { return padre == null ? 0 : padre.hijos.IndexOf(this); }
         public void SetSiblingIndex(int i) { if (padre != null) { padre.hijos.Remove(this); padre.hijos.Insert(Math.Min(i, padre.hijos.Count), this); } }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.padre) if (t == p) return true; return false; }
-        public void DetachChildren() { foreach (Transform h in hijos.ToArray()) h.SetParent(null, true); }
 
         public Transform Find(string path) { return Motor.Hijo(this, path, true)?.transform; }
         [Obsolete("FindChild has been deprecated. Use Find instead.")]
@@ -400,7 +383,6 @@ namespace UnityEngine
             Vector3 e = lossyScale;
             return new Vector3(Div(l.x, e.x), Div(l.y, e.y), Div(l.z, e.z));
         }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
         public Vector3 right
         {
             get { return rotation * Vector3.right; }
@@ -423,8 +405,6 @@ namespace UnityEngine
         public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
         public void Rotate(float x, float y, float z, Space espacio) { Rotate(new Vector3(x, y, z), espacio); }
         public void Rotate(Vector3 eje, float angulo) { Rotate(eje * angulo, Space.Self); }
-        public void LookAt(Transform t) { LookAt(t.position); }
-        public void LookAt(Vector3 p) { rotation = Quaternion.LookRotation(p - position); }
     }
 
     public class RectTransform : Transform
