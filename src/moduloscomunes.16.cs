@@ -109,19 +109,14 @@ public partial class moduloscomunes : MonoBehaviour {
 		}
 	}
 
-	// Crea en escena el empleado de la fila de la matriz de empleados
-	public void CreaEmpleado(int fila, float traje, bool cargado)
+	// Crea en escena el empleado de esa fila de la matriz de empleados, en la posicion x dada de su planta
+	public void CreaEmpleado(int fila, float posx, bool cargado)
 	{
 		VariablesGlobales.IdPersonajeActual = fila;
-		VariablesGlobales.empleados[fila, 19] = (int)traje;
-		int planta = VariablesGlobales.empleados[fila, 3];
-		float posx = DevuelvePosicionCentraentuBloque(VariablesGlobales.empleados[fila, 12]);
+		VariablesGlobales.EmpleadoNuevo = !cargado;
+		int planta = VariablesGlobales.empleados[fila, 2];
 		float posy = VariablesGlobales.plantayinicialempleados + (planta - 1) * VariablesGlobales.alturaporplanta;
 		GameObject empleado = Instantiate(Resources.Load(VariablesGlobales.items[VariablesGlobales.empleados[fila, 1]]), new Vector3(posx, posy, 0), Quaternion.identity) as GameObject;
-		if (!cargado)
-		{
-			VariablesGlobales.EmpleadoNuevo = true;
-		}
 		Debug.Log("EMPLEADO creado: " + empleado.name + " fila " + fila + " planta " + planta);
 	}
 

@@ -96,17 +96,24 @@ public partial class moduloscomunes : MonoBehaviour {
 		CreaIncidencia(13, planta, casilla);
 	}
 
-	// Un ladron en la planta: si hay policias o camaras con alarma cerca, salta la alarma
+	// Un ladron roba en la planta: el vigilante (funcion 5) de esa planta sale a perseguirlo
 	public static void CompruebaExistenciadePoliciasyAlarmas(GameObject ladron, int planta, float posx)
 	{
-		int casilla = DevuelveCasillaentuPosicionX(posx);
-		for (int k = Mathf.Max(0, casilla - 10); k < Mathf.Min(VariablesGlobales.limiteplantas * 2, casilla + 10); k++)
+		for (int i = 1; i < VariablesGlobales.empleadosmaximos; i++)
 		{
-			if (VariablesGlobales.iluminacion[planta, k, 0] != 0 && VariablesGlobales.iluminacion[planta, k, 5] == 3)
+			if (VariablesGlobales.empleados[i, 0] == 0 || VariablesGlobales.empleados[i, 3] != 5 || VariablesGlobales.empleados[i, 2] != planta)
 			{
-				Debug.Log("ALARMA: ladron " + ladron.name + " visto en planta " + planta);
-				CreaIncidencia(14, planta, casilla);
-				return;
+				continue;
+			}
+			string nombre = "EM" + VariablesGlobales.empleados[i, 0].ToString("0000");
+			foreach (IApersonaje vigilante in FindObjectsOfType<IApersonaje>())
+			{
+				if (vigilante.name.StartsWith(nombre))
+				{
+					Debug.Log("POLICIA: " + vigilante.name + " persigue a " + ladron.name);
+					vigilante.ActivaPersecucion(ladron, posx);
+					return;
+				}
 			}
 		}
 	}
@@ -262,6 +269,7 @@ public partial class moduloscomunes : MonoBehaviour {
 	}
 	private static int NotaIncidencias() { return 10 - VariablesGlobales.incidenciasactivas; }
 
+	// Notas del inversor: productos de su marca, agrado, limpieza, cajas y mensajeria
 	public static void CalculaINFORMEINVERSOR()
 	{
 		int estanteriasdemarca = 0;
@@ -269,18 +277,21 @@ public partial class moduloscomunes : MonoBehaviour {
 			for (int casilla = 0; casilla < VariablesGlobales.limiteplantas * 2; casilla++)
 				if (VariablesGlobales.estanterias[planta, casilla, 0] != 0 && VariablesGlobales.estanterias[planta, casilla, 10] == VariablesGlobales.VISITAS && VariablesGlobales.estanterias[planta, casilla, 8] > 0)
 					estanteriasdemarca++;
-		PoneNotas(estanteriasdemarca * 2, NotaAgrado(), NotaLimpieza(), CalculaNumeroCajasRegistradoras() * 3, VariablesGlobales.NIVEL, 5);
+		int mensajeria = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0] + VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 1] + VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 2];
+		PoneNotas(estanteriasdemarca * 2, NotaAgrado(), NotaLimpieza(), CalculaNumeroCajasRegistradoras() * 3, mensajeria * 2, 5);
 	}
 
+	// Notas del inspector: servicios (WC), agrado, limpieza, personal e incidencias
 	public static void CalculaINFORMEINSPECTOR()
 	{
-		PoneNotas(CalculaNumeroWC() * 3, NotaAgrado(), NotaLimpieza(), NotaIncidencias(), CalculaNumeroSILLAS() * 3, 5);
+		PoneNotas(CalculaNumeroWC() * 3, NotaAgrado(), NotaLimpieza(), VariablesGlobales.NumerodeEmpleadosExistentes * 2, NotaIncidencias(), 5);
 	}
 
+	// Notas de la celebrity: compras logradas, agrado, limpieza, servicios (comida) e incidencias
 	public static void CalculaINFORMECELEBRITY()
 	{
 		int intentos = VariablesGlobales.intentoscompracelebrity;
 		int compras = 10 * (intentos - VariablesGlobales.desilusionescelebrity) / Mathf.Max(1, intentos);
-		PoneNotas(compras, NotaAgrado(), NotaLimpieza(), NotaIncidencias(), CalculaNumeroCOMIDA() * 3, 10);
+		PoneNotas(compras, NotaAgrado(), NotaLimpieza(), CalculaNumeroCOMIDA() * 3, NotaIncidencias(), 10);
 	}
 }
