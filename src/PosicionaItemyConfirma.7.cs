@@ -16,7 +16,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	private float ultimoporcentaje;
 
 	// datos del elemento
-	private int IdEstanteria = -1;
+	private int IdEstanteria;
 	private int MIitem, MIcategoria, MItipogenero, MIcasillas, MIcapacidad, MIcontenidoactual, MIprecio, MIMarcaActual;
 	private int MIincrementoporcentaje, MItiempodecreacion, MInivelactual, MInivelmaximo, MIconsumo;
 	private int MIdato9, MIdato10, MIdato11, MIdato15;

@@ -109,14 +109,14 @@ public partial class moduloscomunes : MonoBehaviour {
 		}
 	}
 
-	// Crea en escena el empleado de esa fila de la matriz de empleados, en la posicion x dada de su planta
+	// Crea en escena el empleado de esa fila de la matriz de empleados (el modelo "B" que camina), en la posicion x dada de su planta
 	public void CreaEmpleado(int fila, float posx, bool cargado)
 	{
 		VariablesGlobales.IdPersonajeActual = fila;
 		VariablesGlobales.EmpleadoNuevo = !cargado;
 		int planta = VariablesGlobales.empleados[fila, 2];
 		float posy = VariablesGlobales.plantayinicialempleados + (planta - 1) * VariablesGlobales.alturaporplanta;
-		GameObject empleado = Instantiate(Resources.Load(VariablesGlobales.items[VariablesGlobales.empleados[fila, 1]]), new Vector3(posx, posy, 0), Quaternion.identity) as GameObject;
+		GameObject empleado = Instantiate(Resources.Load(VariablesGlobales.items[VariablesGlobales.empleados[fila, 1]] + "B"), new Vector3(posx, posy, 0), Quaternion.identity) as GameObject;
 		Debug.Log("EMPLEADO creado: " + empleado.name + " fila " + fila + " planta " + planta);
 	}
 

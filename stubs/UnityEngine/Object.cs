@@ -153,7 +153,12 @@ namespace UnityEngine
         {
             Component c = Buscar(tipo);
             if (c == null && !destruido && !tipo.IsAbstract && tipo != typeof(Component) && tipo != typeof(Behaviour) && tipo != typeof(MonoBehaviour))
+            {
                 c = AddComponent(TipoConcreto(tipo));
+                // como en la escena: el sprite o el sonido que tenia, en blanco
+                if (c is SpriteRenderer sr) sr.sprite = new Sprite { name = name };
+                if (c is AudioSource au) au.clip = new AudioClip { name = name };
+            }
             return c;
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }

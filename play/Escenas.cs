@@ -1,0 +1,145 @@
+// The scenes and prefabs of the game, as far as the scripts need them: for each scene the objects
+// that carry project scripts, and for each prefab that no script builds the scripts it carries.
+// Worked out from the scripts (the paths they Find, the panels their Start looks up). Every other
+// object comes into being when a script looks it up.
+using System;
+using System.Collections.Generic;
+using TMPro.Examples;
+using UnityEngine;
+
+public static class Escenas
+{
+    public const string Primera = "Inicio";
+
+    static readonly Type[] LevelControlComun = { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles) };
+
+    static readonly Dictionary<string, (string objeto, Type[] scripts)[]> escenas = new Dictionary<string, (string, Type[])[]>
+    {
+        [Primera] = new[] {
+            ("LevelControl", LevelControlComun),
+            ("PantallaInicio", new[] { typeof(EsperaPantallaInicioyCarga) }),
+            ("UnityAds", new[] { typeof(ControlUnityAdvertisment) }),
+        },
+        ["Idioma"] = new[] {
+            ("LevelControl", LevelControlComun),
+            ("PanelIdioma", new[] { typeof(PanelSceneIdioma) }),
+        },
+        ["Main"] = new[] {
+            ("LevelControl", LevelControlComun),
+            ("Canvas", new[] { typeof(ActualizarMenuMain) }),
+        },
+        ["CrearProfile"] = new[] {
+            ("LevelControl", LevelControlComun),
+        },
+        ["level1"] = new[] {
+            ("PanelDESIGN", new[] { typeof(CreaItemenBoton), typeof(CreaBloqueenBoton), typeof(CreaEscaleraenBoton), typeof(CreaSueloenBoton),
+                typeof(CreaParedenBoton), typeof(CreaIluminacionenBoton), typeof(CreaOrnamentacionenBoton), typeof(CreaVentilacionenBoton) }),
+            ("LevelControl", new[] { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles), typeof(CargaNivel), typeof(LevelControl), typeof(GeneradordePersonajes) }),
+            ("Canvas", new[] { typeof(PanelUI) }),
+            ("Main Camera", new[] { typeof(CameraZoom) }),
+            ("cursormano", new[] { typeof(CursorMano) }),
+            ("SCREENCAPTURE", new[] { typeof(ScreenCapture) }),
+            ("PanelCALENDARIO", new[] { typeof(PanelCALENDARIO) }),
+            ("PanelCAPTURA", new[] { typeof(PanelCaptura) }),
+            ("PanelCOMPRARGENERO", new[] { typeof(PanelComprarGenero) }),
+            ("PanelCOMPRARPLANTA", new[] { typeof(PanelComprarPlanta) }),
+            ("PanelCOMPRESORVENTILACION", new[] { typeof(PanelCompresorVentilacion) }),
+            ("PanelEMPLEADOS", new[] { typeof(PanelEmpleaditos) }),
+            ("PanelESTADISTICA", new[] { typeof(PanelEstadistica) }),
+            ("PanelESTADISTICAACUMULADA", new[] { typeof(PanelEstadisticaAcumulada) }),
+            ("PanelGENERADORLUZ", new[] { typeof(PanelGenerador) }),
+            ("PanelINFO", new[] { typeof(PanelINFO) }),
+            ("PanelINFORMES", new[] { typeof(PanelINFORMES) }),
+            ("PanelINCIDENCIAS", new[] { typeof(PanelIncidencias) }),
+            ("PanelINFOBLACKFRIDAY", new[] { typeof(PanelInfoBlackFriday) }),
+            ("PanelINFOSUBIDADENIVEL", new[] { typeof(PanelInfoSubidadeNivel) }),
+            ("PanelLOGROS", new[] { typeof(PanelLogros) }),
+            ("PanelMENSAJERIA", new[] { typeof(PanelMensajeria) }),
+            ("PanelMETRO", new[] { typeof(PanelMetro) }),
+            ("PanelPRODUCTODESBLOQUEADO", new[] { typeof(PanelProductoDesbloqueado) }),
+            ("PanelAJUSTES", new[] { typeof(PanelRecovery) }),
+            ("PanelVENDERGENERO", new[] { typeof(PanelVenderGenero) }),
+            ("PanelVENDEROBJETOS", new[] { typeof(PanelVenderObjetos) }),
+            ("PanelVideoJackpot", new[] { typeof(PanelVideoDobleJackpotAndroid) }),
+            ("PanelMENU/PanelEveryplay", new[] { typeof(everyplaybotones) }),
+            ("PanelBUY", new[] { typeof(FacebookFunciones) }),
+        },
+        ["level1VISIT"] = new[] {
+            ("LevelControl", new[] { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles), typeof(LevelControlVISIT) }),
+            ("Canvas", new[] { typeof(PanelUIVISIT) }),
+            ("Main Camera", new[] { typeof(CameraZoom) }),
+        },
+        ["VideoDoble"] = new[] {
+            ("LevelControl", LevelControlComun),
+            ("Canvas", new[] { typeof(PanelVideoDoble) }),
+        },
+        ["VideoDobleLoading"] = new[] {
+            ("LevelControl", LevelControlComun),
+            ("Canvas", new[] { typeof(CargaLevel1) }),
+        },
+        ["Benchmark03"] = new[] {
+            ("Benchmark", new[] { typeof(Benchmark03) }),
+        },
+    };
+
+    // Prefabs de Resources cuyos scripts ningun codigo añade, por la carpeta o el nombre de la ruta
+    static Type[] ScriptsDelPrefab(string ruta)
+    {
+        string nombre = ruta.Substring(ruta.LastIndexOf('/') + 1);
+        if (ruta.StartsWith("EMPLEADOS/") && !nombre.EndsWith("B")) return new[] { typeof(PosicionaItemyConfirma) };
+        if (ruta.StartsWith("EMPLEADOS/") || nombre.StartsWith("chica") || nombre.StartsWith("chico") || nombre.StartsWith("nen")
+            || nombre.StartsWith("repartidor") || nombre == "inversor" || nombre == "inspector" || nombre.StartsWith("celebrity"))
+            return new[] { typeof(IApersonaje) };
+        if (ruta.StartsWith("coches/")) return new[] { typeof(coches) };
+        if (ruta.StartsWith("PUERTAS/escaleramecanica")) return new[] { typeof(PosicionaEscalerayConfirma) };
+        if (ruta.StartsWith("WC/")) return new[] { typeof(PosicionaItemyConfirma), typeof(WC) };
+        if (ruta.StartsWith("ESTANTERIAS") || ruta.StartsWith("ORNAMENTACION") || ruta.StartsWith("ILUMINACION") || ruta.StartsWith("CAJASREGISTRADORAS")
+            || ruta.StartsWith("VENTILACION") || ruta.StartsWith("PUERTAS") || ruta.StartsWith("RESTAURANTES"))
+            return new[] { typeof(PosicionaItemyConfirma) };
+        if (ruta.StartsWith("BLOQUES/MODULO")) return new[] { typeof(ActualizaBloque) };
+        if (ruta.StartsWith("BLOQUES/BLOQUEP")) return new[] { typeof(PosicionaBloqueParkingyConfirma) };
+        if (ruta.StartsWith("BLOQUES/")) return new[] { typeof(PosicionaBloqueyConfirma) };
+        if (ruta.StartsWith("PAREDES") || ruta.StartsWith("SUELOS")) return new[] { typeof(PosicionaParedyConfirma) };
+        switch (nombre)
+        {
+            case "billetito": case "corazon": return new[] { typeof(billetitoascendente) };
+            case "boladepapel": return new[] { typeof(boladepapel) };
+            case "peste": return new[] { typeof(peste) };
+            case "colilla": return new[] { typeof(colilla) };
+            case "perro1": case "perro2": return new[] { typeof(MovimientoAnimales) };
+        }
+        if (nombre.StartsWith("AUDIO")) return new[] { typeof(AudioSource), typeof(fallece) };
+        return new Type[0];
+    }
+
+    /// Pone el motor a cargar estas escenas y prefabs.
+    public static void Instala()
+    {
+        Motor.ConstructorEscena = Construye;
+        Motor.PreparaPlantilla = (plantilla, ruta) =>
+        {
+            string nombre = ruta.Substring(ruta.LastIndexOf('/') + 1);
+            Type[] scripts = ScriptsDelPrefab(ruta);
+            // los sonidos que los scripts leen por indice (GetComponents<AudioSource>()[n])
+            int sonidos = Array.IndexOf(scripts, typeof(IApersonaje)) >= 0 ? 4 : Array.IndexOf(scripts, typeof(WC)) >= 0 ? 3 : 1;
+            if (scripts.Length > 0)
+                for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
+            foreach (Type t in scripts) plantilla.GetComponent(t);
+            if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;
+        };
+    }
+
+    static void Construye(string escena)
+    {
+        if (!escenas.TryGetValue(escena, out var objetos))
+        {
+            Debug.Log("Escena sin scripts: " + escena);
+            return;
+        }
+        foreach (var (objeto, scripts) in objetos)
+        {
+            GameObject g = GameObject.Find(objeto);
+            foreach (Type t in scripts) g.GetComponent(t); // la añade si un script aun no la ha pedido
+        }
+    }
+}
