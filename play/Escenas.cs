@@ -4,6 +4,7 @@
 // object comes into being when a script looks it up.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using TMPro.Examples;
 using UnityEngine;
 
@@ -124,9 +125,21 @@ public static class Escenas
             int sonidos = Array.IndexOf(scripts, typeof(IApersonaje)) >= 0 ? 4 : Array.IndexOf(scripts, typeof(WC)) >= 0 ? 3 : 1;
             if (scripts.Length > 0)
                 for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
-            foreach (Type t in scripts) plantilla.GetComponent(t);
+            foreach (Type t in scripts) EnlazaHijos(plantilla.GetComponent(t));
             if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;
         };
+    }
+
+    // Las referencias publicas a objetos (GameObject, Transform) que el editor enlazaba: el hijo del mismo nombre
+    static void EnlazaHijos(Component c)
+    {
+        if (!(c is MonoBehaviour)) return;
+        foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            if (f.GetValue(c) is UnityEngine.Object o && o) continue;
+            if (f.FieldType == typeof(GameObject)) f.SetValue(c, c.transform.Find(f.Name).gameObject);
+            else if (f.FieldType == typeof(Transform)) f.SetValue(c, c.transform.Find(f.Name));
+        }
     }
 
     static void Construye(string escena)
@@ -139,7 +152,7 @@ public static class Escenas
         foreach (var (objeto, scripts) in objetos)
         {
             GameObject g = GameObject.Find(objeto);
-            foreach (Type t in scripts) g.GetComponent(t); // la añade si un script aun no la ha pedido
+            foreach (Type t in scripts) EnlazaHijos(g.GetComponent(t)); // la añade si un script aun no la ha pedido
         }
     }
 }

@@ -40,6 +40,12 @@ public static class Programa
         {
             Component c = GameObject.Find(Objeto).GetComponent(Componente);
             if (c == null) throw new ArgumentException("No existe el componente " + Componente);
+            if (c is UnityEngine.UI.Button boton && Metodo == "onClick")
+            {
+                Debug.Log("[clic] " + Objeto + ":Button.onClick()");
+                boton.onClick.Invoke();
+                return null;
+            }
             MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
                 .First(x => x.Name == Metodo && x.GetParameters().Length == Argumentos.Length);
             object[] valores = m.GetParameters().Select((p, i) => Convert.ChangeType(Argumentos[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();

@@ -210,6 +210,8 @@ public class ActualizarMenuMain : MonoBehaviour {
 				Button btn = newItem[i].GetComponentInChildren<Button>();
 				// The button's name carries the slot number, for example "3" for the file 3GUAR.
 				btn.name=i.ToString();
+				int partida = i;
+				btn.onClick.AddListener(delegate { VariablesGlobales.IDPARTIDA = partida; Application.LoadLevel("level1"); });
 				
 			}
 			else

@@ -211,14 +211,19 @@ namespace UnityEngine
 
         internal GameObject Clonar(Transform padre)
         {
-            GameObject copia = CopiaArbol(padre, true);
+            var mapa = new Dictionary<Object, Object>();
+            GameObject copia = CopiaArbol(padre, mapa);
             copia.name = name + "(Clone)";
+            // como Unity: las referencias a objetos de la propia plantilla pasan a los de la copia
+            foreach (Object o in mapa.Values)
+                if (o is MonoBehaviour m) m.Remapea(mapa);
             if (copia.activeInHierarchy) Motor.AlActivar(copia);
             return copia;
         }
-        GameObject CopiaArbol(Transform padre, bool raiz)
+        GameObject CopiaArbol(Transform padre, Dictionary<Object, Object> mapa)
         {
             GameObject copia = new GameObject(name);
+            mapa[this] = copia; mapa[transform] = copia.transform;
             copia.tag = tag; copia.layer = layer; copia.activo = activo;
             copia.transform.CopiarDe(transform);
             if (padre != null) copia.transform.SetParent(padre, false);
@@ -226,9 +231,10 @@ namespace UnityEngine
             {
                 if (c is Transform || c.destruido) continue;
                 Component nuevo = c.CopiaPara(copia);
+                mapa[c] = nuevo;
                 copia.componentes.Add(nuevo);
             }
-            foreach (Transform h in transform.hijos.ToArray()) h.gameObject.CopiaArbol(copia.transform, false);
+            foreach (Transform h in transform.hijos.ToArray()) h.gameObject.CopiaArbol(copia.transform, mapa);
             return copia;
         }
     }
@@ -286,15 +292,31 @@ namespace UnityEngine
         {
             MonoBehaviour copia = (MonoBehaviour)Activator.CreateInstance(GetType());
             copia.Unir(destino);
-            for (Type t = GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
-                {
-                    if (f.IsInitOnly || f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
-                    object v = f.GetValue(this);
-                    f.SetValue(copia, v is Array a ? a.Clone() : v);
-                }
+            foreach (var f in CamposSerializados(GetType()))
+            {
+                object v = f.GetValue(this);
+                f.SetValue(copia, v is Array a ? a.Clone() : v);
+            }
             copia.habilitado = habilitado;
             return copia;
+        }
+
+        static IEnumerable<System.Reflection.FieldInfo> CamposSerializados(Type tipo)
+        {
+            for (Type t = tipo; t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), false))) yield return f;
+        }
+        internal void Remapea(Dictionary<Object, Object> mapa)
+        {
+            foreach (var f in CamposSerializados(GetType()))
+            {
+                object v = f.GetValue(this);
+                if (v is Object o && mapa.TryGetValue(o, out Object nuevo)) f.SetValue(this, nuevo);
+                else if (v is Object[] lista)
+                    for (int i = 0; i < lista.Length; i++)
+                        if (lista[i] != null && mapa.TryGetValue(lista[i], out Object n)) lista[i] = n;
+            }
         }
 
         public Coroutine StartCoroutine(IEnumerator rutina) { return Motor.IniciarCorrutina(this, rutina); }

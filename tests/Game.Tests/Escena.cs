@@ -1,12 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 namespace Game.Tests
 {
-    /// Deja el motor limpio, con una carpeta de datos vacia y el objeto LevelControl de la primera escena.
+    /// Arranca el juego como el programa de inicio: motor limpio, VariablesGlobales como al abrir el juego,
+    /// una carpeta de datos y las escenas de play/.
     static class Escena
     {
+        static Dictionary<FieldInfo, object> inicial;
+
         public static string RaizRepositorio()
         {
             string d = AppContext.BaseDirectory;
@@ -14,17 +20,47 @@ namespace Game.Tests
             return d;
         }
 
-        public static GameObject NuevaConLevelControl()
+        static object Copia(object v) { return v is Array a ? a.Clone() : v; }
+
+        /// Nueva sesion del juego sobre esa carpeta de datos (o una vacia).
+        public static string Nueva(string datos = null)
         {
+            FieldInfo[] campos = typeof(VariablesGlobales).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
+            if (inicial == null) inicial = campos.ToDictionary(f => f, f => Copia(f.GetValue(null)));
+            else foreach (FieldInfo f in campos) f.SetValue(null, Copia(inicial[f]));
             Motor.Reiniciar();
-            string datos = Path.Combine(Path.GetTempPath(), "juego-" + Guid.NewGuid().ToString("N"));
+            datos ??= Path.Combine(Path.GetTempPath(), "juego-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(datos);
             Application.dataPath = datos;
-            GameObject levelControl = GameObject.Find("LevelControl");
-            levelControl.GetComponent<moduloscomunes>();
-            levelControl.GetComponent<CargaTextosIdiomas>();
-            levelControl.GetComponent<CreaProductosDisponibles>();
-            return levelControl;
+            Escenas.Instala();
+            return datos;
         }
+
+        /// Carga la escena y juega esos fotogramas con los clics dados ("Objeto:Componente.Metodo(args)@fotograma").
+        public static void Juega(string escena, int fotogramas, params string[] clics)
+        {
+            Programa.Juega(escena, fotogramas, clics.Select(Programa.Clic.Lee));
+        }
+
+        /// Sigue jugando, con clics contados desde el primero de estos fotogramas.
+        public static void Sigue(int fotogramas, params string[] clics)
+        {
+            var lista = clics.Select(Programa.Clic.Lee).ToList();
+            for (int f = 1; f <= fotogramas; f++)
+            {
+                foreach (var c in lista.Where(c => c.Fotograma == f)) c.Ejecuta();
+                Motor.Fotograma();
+            }
+        }
+
+        public static GameObject NuevaConLevelControl()
+        {
+            Nueva();
+            Motor.CargaEscenaAhora(Escenas.Primera);
+            return GameObject.Find("LevelControl");
+        }
+
+        public static string Guardado(string datos, string fichero) { return Path.Combine(datos, "save", fichero); }
     }
 }
