@@ -88,7 +88,7 @@ public static class Escenas
     {
         string nombre = ruta.Substring(ruta.LastIndexOf('/') + 1);
         if (ruta.StartsWith("EMPLEADOS/") && !nombre.EndsWith("B")) return new[] { typeof(PosicionaItemyConfirma) };
-        if (ruta.StartsWith("EMPLEADOS/") || nombre.StartsWith("chica") || nombre.StartsWith("chico") || nombre.StartsWith("nen")
+        if (ruta.StartsWith("EMPLEADOS/") || nombre.StartsWith("chica") || nombre.StartsWith("chico")
             || nombre.StartsWith("repartidor") || nombre == "inversor" || nombre == "inspector" || nombre.StartsWith("celebrity"))
             return new[] { typeof(IApersonaje) };
         if (ruta.StartsWith("coches/")) return new[] { typeof(coches) };
@@ -107,7 +107,6 @@ public static class Escenas
             case "boladepapel": return new[] { typeof(boladepapel) };
             case "peste": return new[] { typeof(peste) };
             case "colilla": return new[] { typeof(colilla) };
-            case "perro1": case "perro2": return new[] { typeof(MovimientoAnimales) };
         }
         if (nombre.StartsWith("AUDIO")) return new[] { typeof(AudioSource), typeof(fallece) };
         return new Type[0];
@@ -123,7 +122,9 @@ public static class Escenas
             Type[] scripts = ScriptsDelPrefab(ruta);
             // los sonidos que los scripts leen por indice (GetComponents<AudioSource>()[n])
             int sonidos = Array.IndexOf(scripts, typeof(IApersonaje)) >= 0 ? 4 : Array.IndexOf(scripts, typeof(WC)) >= 0 ? 3 : 1;
-            if (scripts.Length > 0)
+            // las mascotas y acompañantes de los clientes llevan su sonido
+            bool mascota = nombre.StartsWith("perro") || nombre.StartsWith("nen") || nombre.StartsWith("guardaespaldas");
+            if (scripts.Length > 0 || mascota)
                 for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
             foreach (Type t in scripts) EnlazaHijos(plantilla.GetComponent(t));
             if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;

@@ -253,6 +253,7 @@ namespace UnityEngine
     {
         static System.Random azar = new System.Random(0);
         static int semilla;
+        internal static void Reiniciar() { semilla = 0; azar = new System.Random(0); }
         [Obsolete("Deprecated. Use Random.InitState")]
         public static int seed { get { return semilla; } set { semilla = value; azar = new System.Random(value); } }
         /// Entero en [min, max) como en Unity (max excluido salvo que min == max).

@@ -26,7 +26,7 @@ namespace Game.Tests
             Escena.Nueva(datos);
             Escena.Juega(Escenas.Primera, 260);
             Assert.Equal("Main", Motor.EscenaActual);
-            Assert.Empty(Motor.Errores);
+            Escena.SinErrores();
         }
 
         [Fact]
@@ -70,7 +70,7 @@ namespace Game.Tests
             Assert.Equal(29, VariablesGlobales.estanterias[1, 113, 4]); // estanteria del almacen
             Assert.Equal(2, Object.FindObjectsOfType<IApersonaje>().Count(p => p.esunempleado));
             Assert.True(VariablesGlobales.DINEROA + VariablesGlobales.DINEROB > 0);
-            Assert.Empty(Motor.Errores);
+            Escena.SinErrores();
         }
 
         [Fact]
@@ -88,7 +88,7 @@ namespace Game.Tests
             Assert.Equal(1, VariablesGlobales.IDPARTIDA);
             Assert.Equal(2, VariablesGlobales.NiveldeDificultad);
             Assert.Equal(29, VariablesGlobales.estanterias[1, 113, 4]);
-            Assert.Empty(Motor.Errores);
+            Escena.SinErrores();
         }
 
         [Fact]

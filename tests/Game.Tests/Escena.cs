@@ -61,6 +61,12 @@ namespace Game.Tests
             return GameObject.Find("LevelControl");
         }
 
+        /// Ningun script lanzo una excepcion (se muestran con su pila).
+        public static void SinErrores()
+        {
+            Xunit.Assert.True(Motor.Errores.Count == 0, string.Join("\n", Motor.Errores));
+        }
+
         public static string Guardado(string datos, string fichero) { return Path.Combine(datos, "save", fichero); }
     }
 }

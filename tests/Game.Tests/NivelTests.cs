@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// J7–J10 en level1: reloj y fin del dia, velocidad, subida de nivel, guardado y copias de seguridad.
+    public class NivelTests
+    {
+        const string LC = "LevelControl:moduloscomunes.";
+
+        /// Partida nueva (normal, sin tutorial) jugando en level1; devuelve la carpeta de datos.
+        static string EnNivel1()
+        {
+            string datos = Escena.Nueva();
+            Escena.Juega(Escenas.Primera, 10);
+            VariablesGlobales.USERNAME = "Ana";
+            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
+            Escena.Nueva(datos);
+            Escena.Juega(Escenas.Primera, 260, LC + "CreaPartidaNueva(2)@230", LC + "ActivaModoJuegoenMarcha()@250");
+            Assert.Equal("level1", Motor.EscenaActual);
+            Assert.Equal(0, VariablesGlobales.mododejuego);
+            return datos;
+        }
+
+        [Fact]
+        public void ElRelojCorreYAlAcabarElDiaSePaganLosSalarios()
+        {
+            string datos = EnNivel1();
+            float hora = VariablesGlobales.HORA;
+            Escena.Sigue(100);
+            Assert.True(VariablesGlobales.HORA > hora);
+
+            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1; // ultimos segundos de la jornada
+            Escena.Sigue(100);
+            Assert.Equal(2, VariablesGlobales.DIA);
+            Assert.Equal(1, VariablesGlobales.estadisticas[0, 0]); // estadistica del dia 1
+            Assert.Equal("2", File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[9]); // guardado con el dia nuevo
+            Assert.True(VariablesGlobales.estadisticas[0, 12] > 0); // salarios del dia
+            Assert.True(VariablesGlobales.DINEROA + VariablesGlobales.DINEROB < dinero);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LaVelocidadMultiplicaElPasoDelTiempo()
+        {
+            EnNivel1();
+            float antes = VariablesGlobales.HORA;
+            Escena.Sigue(100);
+            float a1 = VariablesGlobales.HORA - antes;
+            Escena.Sigue(100, LC + "VelocidadJuego(3)@1");
+            antes = VariablesGlobales.HORA;
+            Escena.Sigue(100);
+            Assert.Equal(3, VariablesGlobales.VELOCIDADJUEGO);
+            Assert.InRange((VariablesGlobales.HORA - antes) / a1, 2.9f, 3.1f);
+        }
+
+        [Fact]
+        public void LosPuntosSubenDeNivel()
+        {
+            EnNivel1();
+            int nivel = VariablesGlobales.NIVEL;
+            moduloscomunes.SumaPuntosdeAgrado(1000);
+            Escena.Sigue(200); // el marcador de puntos se revisa cada 3 s
+            Assert.Equal(nivel + 1, VariablesGlobales.NIVEL);
+            Assert.True(GameObject.Find("PanelINFOSUBIDADENIVEL").activeSelf);
+        }
+
+        [Fact]
+        public void ElAutoguardadoYSalirEscribenLaPartidaYSusCopias()
+        {
+            string datos = EnNivel1();
+            string guar = Escena.Guardado(datos, "1GUAR");
+            File.SetLastWriteTime(guar, DateTime.Now.AddMinutes(-10)); // guardada hace diez minutos
+            Escena.Sigue((int)(181 / Motor.PasoFijo)); // el autoguardado es cada 180 s de juego
+            Assert.True(File.GetLastWriteTime(guar) > DateTime.Now.AddMinutes(-1));
+            Assert.True(File.Exists(guar + "SEG"));
+
+            Escena.Sigue(2, LC + "GuardarySalirdelJuego()@1");
+            Assert.True(File.Exists(guar + "SEG2"));
+            Assert.Equal("Main", Motor.EscenaActual);
+        }
+    }
+}
