@@ -63,6 +63,8 @@ namespace Game.Tests
         public void PartidaNuevaFacilGuardaYMontaElCentro()
         {
             string datos = EnMain();
+            Assert.False(GameObject.Find("PanelNuevaPartida/ButtonMedio").activeSelf); // dificultades aun bloqueadas
+            Assert.False(GameObject.Find("PanelNuevaPartida/ButtonDificil").activeSelf);
             Escena.Sigue(30, LC + "CreaPartidaNueva(1)@1");
             Assert.Equal("level1", Motor.EscenaActual);
             string[] guar = File.ReadAllLines(Escena.Guardado(datos, "1GUAR"));
@@ -82,6 +84,7 @@ namespace Game.Tests
             Assert.Equal("Main", Motor.EscenaActual);
             Text fila = GameObject.Find("1/ButtonPARTIDA/texto1").GetComponent<Text>();
             Assert.Contains("(Normal)", fila.text);
+            Assert.Equal(1, VariablesGlobales.PARTIDASGUARDADAS); // una fila por partida guardada
 
             Escena.Sigue(30, "1:Button.onClick()@1");
             Assert.Equal("level1", Motor.EscenaActual);
