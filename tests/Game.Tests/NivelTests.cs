@@ -11,7 +11,7 @@ namespace Game.Tests
         const string LC = "LevelControl:moduloscomunes.";
 
         /// Partida nueva (normal, sin tutorial) jugando en level1; devuelve la carpeta de datos.
-        static string EnNivel1()
+        internal static string EnNivel1()
         {
             string datos = Escena.Nueva();
             Escena.Juega(Escenas.Primera, 10);

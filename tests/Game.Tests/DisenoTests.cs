@@ -1,0 +1,50 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// J11–J14, J38: modo diseño, construir, demoler, comprar planta, camara.
+    public class DisenoTests
+    {
+        const string LC = "LevelControl:moduloscomunes.";
+
+        static void PunteroEn(float x, float y)
+        {
+            Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0));
+        }
+
+        /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
+        static void Arrastra(int item, float x)
+        {
+            PunteroEn(x, VariablesGlobales.plantayinicial + 1f);
+            Input.PulsaRaton(0);
+            Escena.Sigue(40, "PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(" + item + ")@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(5);
+        }
+
+        [Fact]
+        public void ColocarUnaEstanteriaLaCobraYLaPoneEnLaMatriz()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(3, LC + "ActivaModoEdicion()@1", LC + "ActivaCategoriaTextil()@2");
+            Assert.Equal(1, VariablesGlobales.mododejuego);
+            Assert.Equal(1, VariablesGlobales.CategoriaActual);
+
+            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            int estanterias = VariablesGlobales.NumerodeEstanteriasExistentes;
+            Arrastra(6, -5f); // estanteria textil de nivel 1, sobre un bloque libre de la planta 1
+            Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
+            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Contains(Enumerable.Range(80, 10), c => VariablesGlobales.estanterias[1, c, 3] == 6);
+
+            // otra pide nivel 2: se rechaza y no se cobra
+            dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            Arrastra(1, -15f);
+            Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
+            Assert.Equal(dinero, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Escena.SinErrores();
+        }
+    }
+}
