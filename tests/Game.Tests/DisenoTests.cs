@@ -46,5 +46,28 @@ namespace Game.Tests
             Assert.Equal(dinero, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ComprarUnaPlantaLaSumaYLaGuarda()
+        {
+            string datos = NivelTests.EnNivel1();
+            Assert.Equal(1, VariablesGlobales.NumerodePlantasTotales);
+            Assert.Equal(2, VariablesGlobales.plantaacomprar);
+            VariablesGlobales.mododejuego = 7; // panel de compra de planta, como lo abre su letrero
+            VariablesGlobales.actualizamenu = true;
+            Escena.Sigue(2);
+            Assert.False(GameObject.Find("PanelCOMPRARPLANTA/ButtonOK").activeSelf); // pide nivel 2
+
+            VariablesGlobales.NIVEL = 2;
+            Escena.Sigue(2);
+            Assert.True(GameObject.Find("PanelCOMPRARPLANTA/ButtonOK").activeSelf);
+            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            Escena.Sigue(2, LC + "CompraPlanta()@1");
+            Assert.Equal(2, VariablesGlobales.NumerodePlantasTotales);
+            Assert.Equal(dinero - VariablesGlobales.preciodecompradeplanta, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Equal("1", VariablesGlobales.logros[10, 2]);
+            Assert.Equal("2", System.IO.File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[14]); // plantas
+            Escena.SinErrores();
+        }
     }
 }
