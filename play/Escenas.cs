@@ -83,6 +83,13 @@ public static class Escenas
         },
     };
 
+    // Valores que la escena guarda en los scripts (el editor los fija; sin ellos el script no funciona)
+    static readonly Dictionary<Type, Action<Component>> valoresDeEscena = new Dictionary<Type, Action<Component>>
+    {
+        [typeof(CameraZoom)] = c => ((CameraZoom)c).MinToClamp = 4f, // zoom minimo de la camara
+        [typeof(GeneradordePersonajes)] = c => ((GeneradordePersonajes)c).intervalodecreacion = 10f, // segundos entre clientes
+    };
+
     // Prefabs de Resources cuyos scripts ningun codigo añade, por la carpeta o el nombre de la ruta
     static Type[] ScriptsDelPrefab(string ruta)
     {
@@ -145,6 +152,13 @@ public static class Escenas
 
     static void Construye(string escena)
     {
+        if (escena == "level1" || escena == "level1VISIT")
+        {
+            // la imagen de fondo en blanco, del tamaño del centro comercial (la camara se limita a ella)
+            GameObject fondo = GameObject.Find("imagendefondo");
+            fondo.GetComponentInChildren<SpriteRenderer>();
+            fondo.transform.localScale = new Vector3(200f, 200f, 1f);
+        }
         if (!escenas.TryGetValue(escena, out var objetos))
         {
             Debug.Log("Escena sin scripts: " + escena);
@@ -153,7 +167,12 @@ public static class Escenas
         foreach (var (objeto, scripts) in objetos)
         {
             GameObject g = GameObject.Find(objeto);
-            foreach (Type t in scripts) EnlazaHijos(g.GetComponent(t)); // la añade si un script aun no la ha pedido
+            foreach (Type t in scripts)
+            {
+                Component c = g.GetComponent(t); // la añade si un script aun no la ha pedido
+                EnlazaHijos(c);
+                if (valoresDeEscena.TryGetValue(t, out var valores)) valores(c);
+            }
         }
     }
 }

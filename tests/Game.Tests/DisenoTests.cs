@@ -17,6 +17,8 @@ namespace Game.Tests
         /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
         static void Arrastra(int item, float x)
         {
+            Camera.main.transform.position = new Vector3(x, VariablesGlobales.plantayinicial + 5f, 0f); // la planta 1 a la vista
+            Escena.Sigue(1);
             PunteroEn(x, VariablesGlobales.plantayinicial + 1f);
             Input.PulsaRaton(0);
             Escena.Sigue(40, "PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(" + item + ")@1");
@@ -67,6 +69,31 @@ namespace Game.Tests
             Assert.Equal(dinero - VariablesGlobales.preciodecompradeplanta, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
             Assert.Equal("1", VariablesGlobales.logros[10, 2]);
             Assert.Equal("2", System.IO.File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[14]); // plantas
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LaCamaraSeMueveYHaceZoomDentroDeSusLimites()
+        {
+            NivelTests.EnNivel1();
+            Camera camara = Camera.main;
+            Assert.False(Cursor.visible); // la mano sustituye al cursor
+            Input.PonEje("Mouse ScrollWheel", -1f);
+            Escena.Sigue(60);
+            float alejado = camara.orthographicSize;
+            Escena.Sigue(60);
+            Assert.Equal(alejado, camara.orthographicSize); // tope del zoom
+            Input.PonEje("Mouse ScrollWheel", 1f);
+            Escena.Sigue(120);
+            Input.PonEje("Mouse ScrollWheel", 0f);
+            Assert.Equal(camara.GetComponent<CameraZoom>().MinToClamp, camara.orthographicSize);
+            Assert.True(alejado > camara.orthographicSize);
+
+            float x = camara.transform.position.x;
+            Input.PulsaTecla(KeyCode.RightArrow);
+            Escena.Sigue(30);
+            Input.SueltaTecla(KeyCode.RightArrow);
+            Assert.True(camara.transform.position.x > x);
             Escena.SinErrores();
         }
     }
