@@ -135,6 +135,12 @@ public static class Escenas
                 for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
             foreach (Type t in scripts) EnlazaHijos(plantilla.GetComponent(t));
             if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;
+            if (ruta.StartsWith("BLOQUES/MODULO"))
+            {
+                // los botones de demoler del bloque
+                plantilla.transform.Find("BOTONdemoler").GetComponent<EliminaBloqueActivaConfirmacion>();
+                plantilla.transform.Find("BOTONconfirmardemoler").GetComponent<EliminaBloque>();
+            }
         };
     }
 

@@ -96,5 +96,29 @@ namespace Game.Tests
             Assert.True(camara.transform.position.x > x);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ConstruirUnBloqueYDemolerlo()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            float x = moduloscomunes.DevuelvePosicionCentraentuBloque(6), y = VariablesGlobales.plantayinicialbloques;
+            Camera.main.transform.position = new Vector3(x, y + 5f, 0f);
+            Escena.Sigue(1);
+            PunteroEn(x, y);
+            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            Input.PulsaRaton(0);
+            Escena.Sigue(30, "PanelDESIGN:CreaBloqueenBoton.CreaMiBloqueenBoton(1)@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(5);
+            Assert.False(string.IsNullOrEmpty(VariablesGlobales.bloques[0, 6, 0]));
+            Assert.Equal(dinero - 3000, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+
+            string bloque = Motor.Objetos.First(g => g.transform.parent == null && g.name.StartsWith("IDB") && g.name.EndsWith("P00C06")).name;
+            Escena.Sigue(10, bloque + "/BOTONdemoler:EliminaBloqueActivaConfirmacion.OnMouseUp()@2",
+                bloque + "/BOTONconfirmardemoler:EliminaBloque.OnMouseUp()@6");
+            Assert.True(string.IsNullOrEmpty(VariablesGlobales.bloques[0, 6, 0]));
+            Escena.SinErrores();
+        }
     }
 }
