@@ -120,5 +120,27 @@ namespace Game.Tests
             Assert.True(string.IsNullOrEmpty(VariablesGlobales.bloques[0, 6, 0]));
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void TexturarUnaParedLaCobraYLaGuarda()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            float x = moduloscomunes.DevuelvePosicionCentraentuBloque(4), y = VariablesGlobales.paredesyinicial + 2f;
+            Camera.main.transform.position = new Vector3(x, y + 5f, 0f);
+            Escena.Sigue(1);
+            PunteroEn(x, y);
+            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            Input.PulsaRaton(0);
+            Escena.Sigue(30, "PanelDESIGN:CreaParedenBoton.CreaMiParedenBoton(5)@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(5);
+            Escena.SinErrores();
+            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            string pared = Enumerable.Range(0, VariablesGlobales.paredessuelosporplanta).Select(c => VariablesGlobales.paredes[0, c]).First(p => !string.IsNullOrEmpty(p));
+            Assert.EndsWith("005", pared); // textura 5
+            Assert.Contains(pared, System.IO.File.ReadAllText(Escena.Guardado(datos, "1PARE")));
+            Escena.SinErrores();
+        }
     }
 }
