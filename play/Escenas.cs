@@ -64,6 +64,8 @@ public static class Escenas
             ("PanelVideoJackpot", new[] { typeof(PanelVideoDobleJackpotAndroid) }),
             ("PanelMENU/PanelEveryplay", new[] { typeof(everyplaybotones) }),
             ("PanelBUY", new[] { typeof(FacebookFunciones) }),
+            ("cartelentrada", new[] { typeof(PanelCartelEntrada) }),
+            ("cartelpiggyprincess", new[] { typeof(CartelPiggyPrincess) }),
         },
         ["level1VISIT"] = new[] {
             ("LevelControl", new[] { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles), typeof(LevelControlVISIT) }),

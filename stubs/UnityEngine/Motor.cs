@@ -39,7 +39,7 @@ namespace UnityEngine
         /// Deja el motor como al arrancar el reproductor.
         public static void Reiniciar()
         {
-            foreach (GameObject g in objetos.ToArray()) g.destruido = true;
+            foreach (GameObject g in objetos.ToArray()) if (g.transform.parent == null) DestruirYa(g);
             objetos.Clear(); porNombre.Clear(); corrutinas.Clear(); programados.Clear(); porDestruir.Clear();
             escenaPendiente = null; EscenaActual = ""; Salido = false; Errores.Clear();
             Time.Reiniciar(); Random.Reiniciar(); Input.Reiniciar(); Resources.Reiniciar(); PlayerPrefs.Reiniciar(); Camera.Reiniciar();

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Game.Tests
 {
     /// Arranca el juego como el programa de inicio: motor limpio, VariablesGlobales como al abrir el juego,

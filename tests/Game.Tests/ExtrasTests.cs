@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using Soomla.Profile;
+using TMPro;
+using TMPro.Examples;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// J32, J34–J36, J39–J41: videos con premio, captura, redes, grabacion, carteles, ranking, ejemplo de texto.
+    public class ExtrasTests
+    {
+        const string LC = "LevelControl:moduloscomunes.";
+        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
+
+        [Fact]
+        public void ElVideoDe400SoloPagaConAnunciosListos()
+        {
+            NivelTests.EnNivel1();
+            Advertisement.Reiniciar();
+            float dinero = Dinero();
+            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
+            Assert.Equal(dinero, Dinero()); // en PC los anuncios no se inicializan: "no preparados"
+
+            Advertisement.Initialize("juego");
+            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
+            Assert.Equal(dinero + 400, Dinero());
+            Assert.Equal(1, VariablesGlobales.VIDEOSVISUALIZADOS);
+            Assert.Equal(1, Advertisement.Mostrados);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LaCapturaSeGuardaYSeMuestra()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(60, LC + "CapturaPantallazo()@1"); // el panel se abre al segundo
+            Assert.True(File.Exists(Path.Combine(datos, "Assets/Resources/piggycapture.png")));
+            Assert.Equal(8, VariablesGlobales.mododejuego);
+            Assert.Equal(VariablesGlobales.TEXT527, GameObject.Find("PanelCAPTURA/texto1").GetComponent<UnityEngine.UI.Text>().text);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void FacebookYTwitterRecibenLosTextosDelJuego()
+        {
+            NivelTests.EnNivel1();
+            SoomlaProfile.Publicado.Clear();
+            Escena.Sigue(2, "PanelBUY:FacebookFunciones.FacebookLoginAndUpdateStory()@1", "PanelBUY:FacebookFunciones.TwitterUpdateStory()@1",
+                "PanelBUY:FacebookFunciones.FacebookLogout()@2");
+            Assert.Equal("Login FACEBOOK", SoomlaProfile.Publicado[0]);
+            Assert.Contains(SoomlaProfile.Publicado, l => l.StartsWith("UpdateStory FACEBOOK " + VariablesGlobales.TEXT658));
+            Assert.Contains(SoomlaProfile.Publicado, l => l.StartsWith("UpdateStory TWITTER") && l.Contains(VariablesGlobales.TEXT658));
+            Assert.False(SoomlaProfile.IsLoggedIn(Provider.FACEBOOK));
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void CompartirUnVideoGrabadoPagaSuPremio()
+        {
+            NivelTests.EnNivel1();
+            const string EP = "PanelMENU/PanelEveryplay:everyplaybotones.";
+            float dinero = Dinero();
+            Escena.Sigue(20, EP + "Graba()@1", EP + "DetieneGrabacion()@15", EP + "ShareVideo()@17");
+            Assert.Equal(dinero + 500, Dinero());
+            Assert.Equal(1, VariablesGlobales.VIDEOSEVERYPLAY);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void ElCartelLlevaElNombreYElDeLaPromocionAbreSuDireccion()
+        {
+            NivelTests.EnNivel1();
+            Assert.Equal(VariablesGlobales.USERNAME, GameObject.Find("cartelentrada").GetComponentInChildren<TextMesh>().text);
+            TextWriter salida = Console.Out;
+            StringWriter registro = new StringWriter();
+            Console.SetOut(registro);
+            try { Escena.Sigue(2, "cartelpiggyprincess:CartelPiggyPrincess.OnMouseDown()@1"); }
+            finally { Console.SetOut(salida); }
+            Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=com.bratevel.piggyprincess", registro.ToString());
+        }
+
+        [Fact]
+        public void LosBotonesDelRankingFijanNivelYFiltro()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaRankingRatio()@1");
+            Assert.Equal(1, VariablesGlobales.rankingseleccionado);
+            int nivel = VariablesGlobales.rankingnivelseleccionado;
+            Escena.Sigue(2, LC + "ActivaRankingNivelMas()@1");
+            Assert.Equal(nivel + 1, VariablesGlobales.rankingnivelseleccionado);
+            Assert.True(VariablesGlobales.rankingnivelmas);
+            Assert.False(VariablesGlobales.rankingactivo);
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void ElEjemploDeTextoCreaSusEtiquetas(int tipo)
+        {
+            Escena.Nueva();
+            Escena.Juega("Benchmark03", 0);
+            Benchmark03 ejemplo = GameObject.Find("Benchmark").GetComponent<Benchmark03>();
+            ejemplo.SpawnType = tipo;
+            ejemplo.TheFont = new Font(); // la escena le asigna la fuente
+            Escena.Sigue(1);
+            int etiquetas = tipo == 0 ? UnityEngine.Object.FindObjectsOfType<TextMeshPro>().Count(e => e.text == "@")
+                                      : UnityEngine.Object.FindObjectsOfType<TextMesh>().Count(e => e.text == "@");
+            Assert.Equal(ejemplo.NumberOfNPC, etiquetas);
+        }
+    }
+}
