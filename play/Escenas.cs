@@ -65,6 +65,11 @@ public static class Escenas
             ("PanelMENU/PanelEveryplay", new[] { typeof(everyplaybotones) }),
             ("PanelBUY", new[] { typeof(FacebookFunciones) }),
             ("cartelentrada", new[] { typeof(PanelCartelEntrada) }),
+            ("PanelJACKPOT/jackpotpalanca", new[] { typeof(AudioSource), typeof(jackpotpalanca) }),
+            ("PanelJACKPOT/CENTENAS", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumeroandroid) }),
+            ("PanelJACKPOT/DECENAS", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumeroandroid) }),
+            ("PanelJACKPOT/UNIDADES", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumeroandroid) }),
+            ("PanelJACKPOT/jackpotmachine", new[] { typeof(jackpotmachineandroid) }),
             ("cartelpiggyprincess", new[] { typeof(CartelPiggyPrincess) }),
         },
         ["level1VISIT"] = new[] {
@@ -177,7 +182,8 @@ public static class Escenas
             GameObject g = GameObject.Find(objeto);
             foreach (Type t in scripts)
             {
-                Component c = g.GetComponent(t); // la añade si un script aun no la ha pedido
+                // la añade si un script aun no la ha pedido; los sonidos van uno por entrada
+                Component c = t == typeof(AudioSource) ? g.AddComponent(t) : g.GetComponent(t);
                 EnlazaHijos(c);
                 if (valoresDeEscena.TryGetValue(t, out var valores)) valores(c);
             }

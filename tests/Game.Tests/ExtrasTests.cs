@@ -111,5 +111,23 @@ namespace Game.Tests
                                       : UnityEngine.Object.FindObjectsOfType<TextMesh>().Count(e => e.text == "@");
             Assert.Equal(ejemplo.NumberOfNPC, etiquetas);
         }
+
+        [Fact]
+        public void LaTragaperrasParaLosRodillosYPagaElPremio()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.mododejuego = 19; // panel de la tragaperras, como lo abre su boton
+            VariablesGlobales.actualizamenu = true;
+            Escena.Sigue(2);
+            float dinero = Dinero();
+            Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
+            Assert.NotEqual(-1, VariablesGlobales.jackpotunidades); // los rodillos se han parado
+            Assert.Equal(int.Parse("" + VariablesGlobales.jackpotcentenas + VariablesGlobales.jackpotdecenas + VariablesGlobales.jackpotunidades),
+                VariablesGlobales.jackpotpremio);
+            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
+            Assert.Equal(1, VariablesGlobales.jackpotactivadossinvervideo); // sin anuncios: premio sin video
+            Assert.Equal(0, VariablesGlobales.mododejuego);
+            Escena.SinErrores();
+        }
     }
 }
