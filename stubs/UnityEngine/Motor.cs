@@ -42,7 +42,7 @@ namespace UnityEngine
             foreach (GameObject g in objetos.ToArray()) if (g.transform.parent == null) DestruirYa(g);
             objetos.Clear(); porNombre.Clear(); corrutinas.Clear(); programados.Clear(); porDestruir.Clear();
             escenaPendiente = null; EscenaActual = ""; Salido = false; Errores.Clear();
-            Time.Reiniciar(); Random.Reiniciar(); Input.Reiniciar(); Resources.Reiniciar(); PlayerPrefs.Reiniciar(); Camera.Reiniciar();
+            Time.Reiniciar(); Random.Reiniciar(); Input.Reiniciar(); Advertisements.Advertisement.Reiniciar(); Resources.Reiniciar(); PlayerPrefs.Reiniciar(); Camera.Reiniciar();
         }
 
         internal static void Registrar(GameObject g)

@@ -20,7 +20,6 @@ namespace Game.Tests
         public void ElVideoDe400SoloPagaConAnunciosListos()
         {
             NivelTests.EnNivel1();
-            Advertisement.Reiniciar();
             float dinero = Dinero();
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
             Assert.Equal(dinero, Dinero()); // en PC los anuncios no se inicializan: "no preparados"
