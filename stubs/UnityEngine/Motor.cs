@@ -299,7 +299,7 @@ namespace UnityEngine
             ConstructorEscena?.Invoke(nombre);
         }
 
-        /// Un fotograma: Start, Update, corrutinas, Invoke, LateUpdate, destrucciones y cambio de escena.
+        /// Un fotograma: Start, FixedUpdate, Update, corrutinas, Invoke, LateUpdate, destrucciones y cambio de escena.
         public static void Fotograma()
         {
             Time.Avanzar(PasoFijo);
@@ -310,6 +310,9 @@ namespace UnityEngine
                 if (m.destruido || !m.enabled || !m.gameObject.activeInHierarchy || !m.despierto) continue;
                 if (!m.iniciado) { m.iniciado = true; Llamar(m, "Start", null); }
             }
+            // un paso fijo por fotograma (el paso de fisica coincide con el del fotograma)
+            foreach (MonoBehaviour m in activos)
+                if (!m.destruido && m.enabled && m.iniciado && m.gameObject.activeInHierarchy) Llamar(m, "FixedUpdate", null);
             foreach (MonoBehaviour m in activos)
                 if (!m.destruido && m.enabled && m.iniciado && m.gameObject.activeInHierarchy) Llamar(m, "Update", null);
             PasoProgramados();

@@ -128,5 +128,29 @@ namespace Game.Tests
             Assert.Equal(0, VariablesGlobales.mododejuego);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void LosEfectosPequenosParpadeanSeParanYDesplazanLetras()
+        {
+            NivelTests.EnNivel1();
+            GameObject emisor = new GameObject("emisorhumo");
+            emisor.AddComponent<detieneemisor>().topecontador = 1f;
+            GameObject letrero = new GameObject("letrero");
+            letrero.AddComponent<letrasdisplay>();
+            GameObject.Find("letrero/DER").transform.position = new Vector3(5, 0, 0);
+            GameObject.Find("letrero/IZQ").transform.position = new Vector3(-5, 0, 0);
+            GameObject luz = new GameObject("luz");
+            SpriteRenderer sprite = luz.AddComponent<SpriteRenderer>();
+            luz.AddComponent<parpadeosprite>();
+            Escena.Sigue(3);
+            Color color = sprite.color;
+            Escena.Sigue(60);
+            Assert.False(emisor.GetComponentInChildren<ParticleEmitter>().emit);
+            Assert.NotEqual(color, sprite.color); // el color oscila
+            GameObject[] letras = Motor.Objetos.Where(g => g.name == "letramesh(Clone)").ToArray();
+            Assert.Equal("Shopping Tycoon".Length, letras.Length);
+            Assert.True(letras[0].transform.position.x < 5); // la primera ya avanza hacia la izquierda
+            Escena.SinErrores();
+        }
     }
 }
