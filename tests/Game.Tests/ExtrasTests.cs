@@ -29,6 +29,14 @@ namespace Game.Tests
             Assert.Equal(dinero + 400, Dinero());
             Assert.Equal(1, VariablesGlobales.VIDEOSVISUALIZADOS);
             Assert.Equal(1, Advertisement.Mostrados);
+
+            VariablesGlobales.jackpotpremio = 125; // el video del premio de la tragaperras lo paga otra vez
+            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
+            Assert.Equal(dinero + 400 + 125, Dinero());
+            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremiaProductoExclusivo()@1");
+            Assert.Equal(1, VariablesGlobales.PRODUCTOSDESBLOQUEADOS);
+            Assert.Equal(18, VariablesGlobales.mododejuego); // panel del producto desbloqueado
+            Assert.Equal(3, VariablesGlobales.VIDEOSVISUALIZADOS);
             Escena.SinErrores();
         }
 
