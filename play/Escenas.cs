@@ -151,7 +151,8 @@ public static class Escenas
         };
     }
 
-    // Las referencias publicas a objetos (GameObject, Transform) que el editor enlazaba: el hijo del mismo nombre
+    // Las referencias publicas a objetos y componentes (GameObject, Transform, Canvas…) que el editor
+    // enlazaba: el hijo del mismo nombre
     static void EnlazaHijos(Component c)
     {
         if (!(c is MonoBehaviour)) return;
@@ -159,12 +160,19 @@ public static class Escenas
         {
             if (f.GetValue(c) is UnityEngine.Object o && o) continue;
             if (f.FieldType == typeof(GameObject)) f.SetValue(c, c.transform.Find(f.Name).gameObject);
-            else if (f.FieldType == typeof(Transform)) f.SetValue(c, c.transform.Find(f.Name));
+            else if (typeof(Component).IsAssignableFrom(f.FieldType) && !typeof(MonoBehaviour).IsAssignableFrom(f.FieldType))
+                f.SetValue(c, c.transform.Find(f.Name).GetComponent(f.FieldType));
         }
     }
 
     static void Construye(string escena)
     {
+        if (escena == "level1")
+        {
+            // una fila por logro en el panel de logros; su nombre lleva el numero ("PanelLogro07")
+            for (int logro = 1; logro <= 40; logro++)
+                GameObject.Find("PanelLOGROS/Contenedor/PanelLogro" + logro.ToString("00")).GetComponent<PanelLogrosBoton>();
+        }
         if (escena == "level1" || escena == "level1VISIT")
         {
             // la imagen de fondo en blanco, del tamaño del centro comercial (la camara se limita a ella)

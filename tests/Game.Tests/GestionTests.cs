@@ -1,0 +1,52 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// J23–J29: incidencias, calendario, Black Friday, estadisticas, logros, tutorial y copias locales.
+    public class GestionTests
+    {
+        const string LC = "LevelControl:moduloscomunes.";
+        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
+
+        [Fact]
+        public void UnLogroConseguidoSeRecogeUnaVez()
+        {
+            NivelTests.EnNivel1();
+            GameObject.Find("PanelLOGROS").SetActive(true); // el boton de logros abre el panel
+            Escena.Sigue(2, LC + "ActivaLogroConseguido(7)@1");
+            Assert.Equal("1", VariablesGlobales.logros[7, 2]);
+            Button boton = GameObject.Find("PanelLOGROS/Contenedor/PanelLogro07/Button").GetComponent<Button>();
+            Assert.True(boton.gameObject.activeSelf);
+            Assert.Equal(VariablesGlobales.TEXT548, GameObject.Find("PanelLOGROS/Contenedor/PanelLogro07/Button/Text").GetComponent<Text>().text);
+
+            float dinero = Dinero();
+            Escena.Sigue(3, LC + "RecogeLogro(7)@1");
+            Assert.Equal(dinero + float.Parse(VariablesGlobales.logros[7, 1]), Dinero());
+            Assert.Equal("2", VariablesGlobales.logros[7, 2]);
+            Assert.False(boton.interactable); // ya recogido: el boton no vuelve a pagar
+            Assert.Equal(VariablesGlobales.TEXT549, GameObject.Find("PanelLOGROS/Contenedor/PanelLogro07/Button/Text").GetComponent<Text>().text);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LaEstadisticaAcumuladaDibujaLosDiasDelFichero()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100); // acaba el dia 1: fila 0 de la matriz de estadisticas
+            VariablesGlobales.mododejuego = 29; // su boton abre el panel y pide el informe general
+            VariablesGlobales.actualizamenu = true;
+            VariablesGlobales.actualizapanelestadisticas = 1; // grafica del dinero
+            Escena.Sigue(3);
+            int puntos = Motor.Objetos.Count(g => g.name == "puntoestadistica(Clone)");
+            Assert.True(puntos >= 1);
+            VariablesGlobales.actualizapanelestadisticas = 1; // al redibujar se quitan las lineas anteriores
+            Escena.Sigue(3);
+            Assert.Equal(puntos, Motor.Objetos.Count(g => g.name == "puntoestadistica(Clone)"));
+            Escena.SinErrores();
+        }
+    }
+}
