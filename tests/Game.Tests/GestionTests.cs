@@ -48,5 +48,25 @@ namespace Game.Tests
             Assert.Equal(puntos, Motor.Objetos.Count(g => g.name == "puntoestadistica(Clone)"));
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void LasCopiasLocalesDevuelvenLaPartidaAnterior()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(2, "PanelAJUSTES:PanelRecovery.RecuperarDatosLocales()@1"); // aun sin copia: no cambia nada
+            Assert.Equal(1, VariablesGlobales.DIA);
+
+            System.IO.File.SetLastWriteTime(Escena.Guardado(datos, "1GUAR"), System.DateTime.Now.AddMinutes(-10));
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100); // el guardado del fin del dia copia la partida del dia 1 en 1GUARSEG
+            Assert.Equal(2, VariablesGlobales.DIA);
+            VariablesGlobales.mododejuego = 16; // ajustes, con las fechas de las copias
+            VariablesGlobales.actualizamenu = true;
+            Escena.Sigue(2);
+            Assert.StartsWith("RECOVER COPY 1", GameObject.Find("PanelRecovery/ButtonRecovery2/Text").GetComponent<Text>().text);
+            Escena.Sigue(3, "PanelAJUSTES:PanelRecovery.RecuperarDatosLocales()@1");
+            Assert.Equal(1, VariablesGlobales.DIA);
+            Escena.SinErrores();
+        }
     }
 }
