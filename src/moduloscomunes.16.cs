@@ -72,6 +72,19 @@ public partial class moduloscomunes : MonoBehaviour {
 	public static void ActivaModoTutorialBLOQUE23() { ActivaModoTutorial(123); }
 	public static void ActivaModoTutorialBLOQUE24() { ActivaModoTutorial(124); }
 
+	// Botones siguiente y anterior del panel INFO: la pagina que PanelINFO dejo preparada
+	public void ActivaINFOSiguiente()
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.estadoINFO = VariablesGlobales.estadoINFOsiguiente;
+	}
+
+	public void ActivaINFOAnterior()
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.estadoINFO = VariablesGlobales.estadoINFOanterior;
+	}
+
 	// Velocidad de las animaciones de todos los personajes segun la velocidad del juego
 	public void DaOrdendeAjustarVelocidadAnimaciondeTodoslosPersonajes()
 	{

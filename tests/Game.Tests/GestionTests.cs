@@ -68,5 +68,30 @@ namespace Game.Tests
             Assert.Equal(1, VariablesGlobales.DIA);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ElTutorialMuestraSusPaginasEnOrdenYNoSeRepite()
+        {
+            string datos = Escena.Nueva();
+            Escena.Juega(Escenas.Primera, 10);
+            VariablesGlobales.USERNAME = "Ana";
+            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
+            Escena.Nueva(datos);
+            Escena.Juega(Escenas.Primera, 240, LC + "CreaPartidaNueva(1)@230"); // facil: con tutorial
+            Text texto = GameObject.Find("PanelINFO/texto").GetComponent<Text>();
+            Assert.Equal(15, VariablesGlobales.mododejuego);
+            Assert.Equal(VariablesGlobales.TEXT610, texto.text);
+            Escena.Sigue(3, LC + "ActivaINFOSiguiente()@1");
+            Assert.Equal(VariablesGlobales.TEXT631 + ". " + VariablesGlobales.TEXT633, texto.text);
+            Escena.Sigue(3, LC + "ActivaINFOAnterior()@1");
+            Assert.Equal(VariablesGlobales.TEXT610, texto.text);
+            Assert.Equal("1", System.IO.File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[25]); // TUTORIAL1VISTO guardado
+
+            Escena.Sigue(30, LC + "ActivaModoJuegoenMarcha()@1", LC + "GuardarySalirdelJuego()@10");
+            Escena.Sigue(30, "1:Button.onClick()@1"); // continuar la partida
+            Assert.Equal("level1", Motor.EscenaActual);
+            Assert.False(VariablesGlobales.mododejuego == 15 && VariablesGlobales.estadoINFO == 20); // la primera pagina no vuelve
+            Escena.SinErrores();
+        }
     }
 }
