@@ -242,7 +242,7 @@ public partial class CargaTextosIdiomas : MonoBehaviour
 		VariablesGlobales.TEXT735 = "No card payment (type 1)";
 		VariablesGlobales.TEXT736 = "No card payment (type 2)";
 		VariablesGlobales.TEXT737 = "No toilets";
-		VariablesGlobales.TEXT738 = "Unhappy customers";
+		VariablesGlobales.TEXT738 = "Tired employee";
 		VariablesGlobales.TEXT739 = "No bar";
 		VariablesGlobales.TEXT740 = "Parking full";
 		VariablesGlobales.TEXT741 = "No courier company";
@@ -489,7 +489,7 @@ public partial class CargaTextosIdiomas : MonoBehaviour
 		VariablesGlobales.TEXT735 = "No se puede pagar con tarjeta (tipo 1)";
 		VariablesGlobales.TEXT736 = "No se puede pagar con tarjeta (tipo 2)";
 		VariablesGlobales.TEXT737 = "No hay lavabos";
-		VariablesGlobales.TEXT738 = "Clientes descontentos";
+		VariablesGlobales.TEXT738 = "Empleado cansado";
 		VariablesGlobales.TEXT739 = "No hay bar";
 		VariablesGlobales.TEXT740 = "Parking completo";
 		VariablesGlobales.TEXT741 = "No hay empresa de mensajería";
@@ -736,7 +736,7 @@ public partial class CargaTextosIdiomas : MonoBehaviour
 		VariablesGlobales.TEXT735 = "No es pot pagar amb targeta (tipus 1)";
 		VariablesGlobales.TEXT736 = "No es pot pagar amb targeta (tipus 2)";
 		VariablesGlobales.TEXT737 = "No hi ha lavabos";
-		VariablesGlobales.TEXT738 = "Clients descontents";
+		VariablesGlobales.TEXT738 = "Empleat cansat";
 		VariablesGlobales.TEXT739 = "No hi ha bar";
 		VariablesGlobales.TEXT740 = "Pàrquing complet";
 		VariablesGlobales.TEXT741 = "No hi ha empresa de missatgeria";

@@ -93,5 +93,27 @@ namespace Game.Tests
             Assert.False(VariablesGlobales.mododejuego == 15 && VariablesGlobales.estadoINFO == 20); // la primera pagina no vuelve
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void UnaIncidenciaSeListaAbreSuArregloYCaduca()
+        {
+            NivelTests.EnNivel1();
+            moduloscomunes.CreaIncidencia(7, -1, -1); // un cliente no encuentra caja
+            Assert.Equal(1, VariablesGlobales.incidenciasactivas);
+            VariablesGlobales.mododejuego = 30; // el boton de avisos abre la lista
+            VariablesGlobales.actualizamenu = true;
+            Escena.Sigue(3);
+            const string fila = "PanelINCIDENCIAS/PanelINCIDENCIASprincipal/Contenedor/itemPrefab(Clone)";
+            Assert.Equal(VariablesGlobales.TEXT732, GameObject.Find(fila + "/Button/texto1").GetComponent<Text>().text);
+            Escena.Sigue(2, fila + ":Button.onClick()@1");
+            Assert.Equal(1, VariablesGlobales.mododejuego); // diseño, en la categoria de cajas
+            Assert.Equal(23, VariablesGlobales.CategoriaActual);
+
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            VariablesGlobales.HORA += 4 * VariablesGlobales.SEGUNDOSPORCADAHORA; // pasan las tres horas que dura
+            Escena.Sigue((int)(21 / Motor.PasoFijo)); // se revisa cada 20 s
+            Assert.Equal(0, VariablesGlobales.incidenciasactivas);
+            Escena.SinErrores();
+        }
     }
 }
