@@ -115,5 +115,48 @@ namespace Game.Tests
             Assert.Equal(0, VariablesGlobales.incidenciasactivas);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ElViernesEsBlackFriday()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.DIA = 4;
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100); // empieza el dia 5, viernes
+            Assert.Equal(5, VariablesGlobales.DIA);
+            Assert.True(VariablesGlobales.BLACKFRIDAY);
+            Assert.Equal(VariablesGlobales.TEXT9, VariablesGlobales.DiadelaSemana);
+            Escena.Sigue(60); // ya de dia, el panel lo anuncia
+            Assert.True(GameObject.Find("PanelINFOBLACKFRIDAY").activeSelf);
+            Assert.Equal(VariablesGlobales.TEXT524, GameObject.Find("PanelINFOBLACKFRIDAY/texto1").GetComponent<Text>().text);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void ElCalendarioMuestraElProximoEventoYElInformePagaElPremio()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.mododejuego = 21; // su boton abre el calendario
+            VariablesGlobales.actualizamenu = true;
+            VariablesGlobales.actualizamenucalendario = 1;
+            Escena.Sigue(3);
+            Assert.Equal(VariablesGlobales.TEXT4 + " 3\n" + VariablesGlobales.TEXT668 + ": " + VariablesGlobales.marcas[0, 0],
+                VariablesGlobales.textoeventocalendario); // el miercoles viene la primera marca
+            Assert.Equal(0, VariablesGlobales.tipopersonajeeventocalendario);
+
+            // el inspector acaba su visita: informe con notas y premio
+            VariablesGlobales.tipopersonajeeventohoy = 1;
+            int proxima = VariablesGlobales.PROXIMAVISITAINSPECTOR;
+            moduloscomunes.CalculaINFORMEINSPECTOR();
+            Assert.InRange(VariablesGlobales.notalinea2, 0, 10);
+            float dinero = Dinero();
+            VariablesGlobales.mododejuego = 22;
+            VariablesGlobales.actualizamenu = true;
+            VariablesGlobales.actualizamenuINFORME = 1;
+            Escena.Sigue(3);
+            Assert.Equal(dinero + VariablesGlobales.premiodinero, Dinero());
+            Assert.Equal(proxima + 10, VariablesGlobales.PROXIMAVISITAINSPECTOR);
+            Escena.SinErrores();
+        }
     }
 }
