@@ -4,6 +4,7 @@
 // object comes into being when a script looks it up.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using TMPro.Examples;
 using UnityEngine;
@@ -142,6 +143,7 @@ public static class Escenas
                 for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
             foreach (Type t in scripts) EnlazaHijos(plantilla.GetComponent(t));
             if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;
+            if (scripts.Contains(typeof(PosicionaItemyConfirma))) MarcaElemento(plantilla.GetComponent<PosicionaItemyConfirma>(), ruta);
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
                 // los botones de demoler del bloque
@@ -149,6 +151,22 @@ public static class Escenas
                 plantilla.transform.Find("BOTONconfirmardemoler").GetComponent<EliminaBloque>();
             }
         };
+    }
+
+    // Lo que el prefab de cada elemento dice de si mismo (casillas del inspector), por su carpeta
+    static void MarcaElemento(PosicionaItemyConfirma e, string ruta)
+    {
+        e.tieneproductos = ruta.StartsWith("ESTANTERIAS") || ruta.StartsWith("RESTAURANTES");
+        e.tieneanimales = ruta.StartsWith("ESTANTERIASANIMALES");
+        e.esiluminacion = ruta.StartsWith("ILUMINACION");
+        e.esornamentacion = ruta.StartsWith("ORNAMENTACION");
+        e.esventilacion = ruta.StartsWith("VENTILACION");
+        e.esunacaja = ruta.StartsWith("CAJASREGISTRADORAS");
+        e.esunrestaurante = ruta.StartsWith("RESTAURANTES");
+        e.esunempleado = ruta.StartsWith("EMPLEADOS/");
+        e.esunapuertadeentrada = ruta == "PUERTAS/PUERTAENTRADA";
+        e.esunascensor = ruta.StartsWith("PUERTAS/ascensor");
+        e.esunapuerta = ruta.StartsWith("PUERTAS/puerta");
     }
 
     // Las referencias publicas a objetos y componentes (GameObject, Transform, Canvas…) que el editor

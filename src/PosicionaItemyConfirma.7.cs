@@ -12,7 +12,8 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	private GameObject PRODUCTOcolgador, PRODUCTOcolgadorB, PRODUCTOcolgadorC, LOGOPRODUCTOcolgador, logo;
 	private Sprite PRODUCTOSprite, PRODUCTOSprite2, PRODUCTOSprite3, PRODUCTOSprite4;
 	private SpriteRenderer ROTULOREBAJAS;
-	private bool tieneproductos, tieneanimales, muestragenerotipocolgador, actualizapiezaderopa;
+	public bool tieneproductos, tieneanimales, muestragenerotipocolgador; // los fija cada prefab
+	private bool actualizapiezaderopa;
 	private float ultimoporcentaje;
 
 	// datos del elemento
@@ -22,8 +23,9 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	private int MIdato9, MIdato10, MIdato11, MIdato15;
 	private int CONTADORtiempodecreacion, TENGOELECTRICIDAD, diadeestropeo, estadoestropeo;
 	private int tipo, contenido, tope, orderoriginal;
-	private bool esiluminacion, esornamentacion, esventilacion, essillaomesa, esunacaja, esunapuerta, esunapuertadeentrada;
-	private bool esunascensor, esundisplay, esundisplayfijo, esunempleado, esunrestaurante;
+	// el tipo de elemento lo fija cada prefab
+	public bool esiluminacion, esornamentacion, esventilacion, essillaomesa, esunacaja, esunapuerta, esunapuertadeentrada;
+	public bool esunascensor, esundisplay, esundisplayfijo, esunempleado, esunrestaurante;
 	private bool ELEMENTONUEVO, creadoduranteunavisita, encendida;
 
 	// posicion y arrastre
@@ -32,7 +34,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	private float posix, posiy, puntox, puntoy, posydereferencia, spriteWidth, spriteHeight;
 	private float posxmouse, posymouse, oldposxmouse, oldposymouse, velxmouse, velymouse;
 	private bool ocupada, objetomovido, clickedOn, clickadomousedown, activadapulsacionestanteria, zoomactivado;
-	private bool graficocentrado, graficocentradoy, anclajecentrado;
+	public bool graficocentrado, graficocentradoy, anclajecentrado; // los fija cada prefab
 	private int contadoractivacion;
 	private float contadordearrastre, contadorinicialinactivo;
 	private Transform TOPEDERECHO, TOPEIZQUIERDO;

@@ -15,7 +15,7 @@ namespace Game.Tests
         }
 
         /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
-        static void Arrastra(int item, float x)
+        internal static void Arrastra(int item, float x)
         {
             Camera.main.transform.position = new Vector3(x, VariablesGlobales.plantayinicial + 5f, 0f); // la planta 1 a la vista
             Escena.Sigue(1);
