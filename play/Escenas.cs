@@ -86,6 +86,15 @@ public static class Escenas
             ("LevelControl", LevelControlComun),
             ("Canvas", new[] { typeof(CargaLevel1) }),
         },
+        // la tragaperras en su propia escena (ningun script la carga: la abre un boton)
+        ["Jackpot"] = new[] {
+            ("LevelControl", LevelControlComun),
+            ("jackpotpalanca", new[] { typeof(AudioSource), typeof(jackpotpalanca) }),
+            ("CENTENAS", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumero) }),
+            ("DECENAS", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumero) }),
+            ("UNIDADES", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumero) }),
+            ("jackpotmachine", new[] { typeof(jackpotmachine) }),
+        },
         ["Benchmark03"] = new[] {
             ("Benchmark", new[] { typeof(Benchmark03) }),
         },

@@ -160,5 +160,21 @@ namespace Game.Tests
             Assert.True(letras[0].transform.position.x < 5); // la primera ya avanza hacia la izquierda
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void LaTragaperrasDeSuEscenaPagaYOfreceDoblarConVideo()
+        {
+            NivelTests.EnNivel1(); // una partida en marcha
+            Advertisement.Initialize("juego");
+            Escena.Sigue(2, LC + "CargaEscena(Jackpot)@1");
+            Assert.Equal("Jackpot", Motor.EscenaActual);
+            Assert.Equal(VariablesGlobales.TEXT532, GameObject.Find("TEXTOINFERIOR").GetComponent<UnityEngine.UI.Text>().text);
+            float dinero = Dinero();
+            Escena.Sigue(1500, "jackpotpalanca:jackpotpalanca.OnMouseDown()@2"); // los rodillos frenan poco a poco
+            Assert.Equal("VideoDoble", Motor.EscenaActual); // anuncios listos: ofrece doblar el premio
+            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
+            Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?", GameObject.Find("texto1").GetComponent<UnityEngine.UI.Text>().text);
+            Escena.SinErrores();
+        }
     }
 }
