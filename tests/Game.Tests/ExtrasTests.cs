@@ -134,6 +134,12 @@ namespace Game.Tests
             Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
             Assert.Equal(1, VariablesGlobales.jackpotactivadossinvervideo); // sin anuncios: premio sin video
             Assert.Equal(0, VariablesGlobales.mododejuego);
+
+            VariablesGlobales.jackpotactivadossinvervideo = 2; // pasado el limite de premios sin video
+            VariablesGlobales.mododejuego = 11;
+            VariablesGlobales.actualizamenu = true;
+            Escena.Sigue(2);
+            Assert.False(GameObject.Find("PanelBUY/Button3B").activeSelf); // ya no se ofrece otra tirada sin video
             Escena.SinErrores();
         }
 
