@@ -156,11 +156,16 @@ namespace Game.Tests
             GameObject luz = new GameObject("luz");
             SpriteRenderer sprite = luz.AddComponent<SpriteRenderer>();
             luz.AddComponent<parpadeosprite>();
+            GameObject aviso = new GameObject("aviso");
+            aviso.AddComponent<UnityEngine.UI.Text>().text = "REC";
+            aviso.AddComponent<parpadeotexto>();
             Escena.Sigue(3);
             Color color = sprite.color;
             Escena.Sigue(60);
             Assert.False(emisor.GetComponentInChildren<ParticleEmitter>().emit);
             Assert.NotEqual(color, sprite.color); // el color oscila
+            string[] vistos = Enumerable.Range(0, 60).Select(_ => { Escena.Sigue(1); return aviso.GetComponent<UnityEngine.UI.Text>().text; }).Distinct().ToArray();
+            Assert.Equal(new[] { "", "REC" }, vistos.OrderBy(t => t).ToArray()); // el texto aparece y desaparece
             GameObject[] letras = Motor.Objetos.Where(g => g.name == "letramesh(Clone)").ToArray();
             Assert.Equal("Shopping Tycoon".Length, letras.Length);
             Assert.True(letras[0].transform.position.x < 5); // la primera ya avanza hacia la izquierda
