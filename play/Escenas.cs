@@ -128,7 +128,7 @@ public static class Escenas
         switch (nombre)
         {
             case "billetito": case "corazon": return new[] { typeof(billetitoascendente) };
-            case "boladepapel": return new[] { typeof(boladepapel) };
+            case "boladepapel": case "platano": case "caca": case "pipi": return new[] { typeof(boladepapel) };
             case "peste": return new[] { typeof(peste) };
             case "colilla": return new[] { typeof(colilla) };
         }
@@ -158,6 +158,8 @@ public static class Escenas
                 // los botones de demoler del bloque
                 plantilla.transform.Find("BOTONdemoler").GetComponent<EliminaBloqueActivaConfirmacion>();
                 plantilla.transform.Find("BOTONconfirmardemoler").GetComponent<EliminaBloque>();
+                // el bloque del extremo izquierdo de cada tramo ("10", o "11" si va solo) lleva el generador del tramo
+                if (!nombre.StartsWith("MODULOP") && (nombre.EndsWith("10") || nombre.EndsWith("11"))) plantilla.transform.Find("generador").GetComponent<dinamometro>();
             }
         };
     }

@@ -33,3 +33,52 @@ namespace Game.Tests
         }
     }
 }
+
+namespace Game.Tests
+{
+    /// J17, J20, J21: basura, mensajeria y electricidad.
+    public class VidaTests
+    {
+        const string LC = "LevelControl:moduloscomunes.";
+        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
+
+        [Fact]
+        public void RecogerUnaBolaDePapelDaPuntos()
+        {
+            NivelTests.EnNivel1();
+            moduloscomunes.CreaBoladePapel(0, -5f, VariablesGlobales.plantayinicial + 1f, 1);
+            GameObject bola = Motor.Objetos.First(g => g.GetComponents<boladepapel>().Length > 0);
+            int puntos = VariablesGlobales.PuntosPositivosDiarios;
+            Escena.Sigue(2, bola.name + ":boladepapel.OnMouseDown()@1");
+            Assert.Equal(puntos + 2, VariablesGlobales.PuntosPositivosDiarios);
+            Assert.False(bola); // recogida
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void ElGeneradorDelTramoSeAmpliaCon1000W()
+        {
+            NivelTests.EnNivel1();
+            int casilla = moduloscomunes.DevuelveCasillaInicialentuBloque(4);
+            int libre = moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla);
+            Assert.True(libre > 0); // el tramo inicial tiene su generador de 2000 W
+            float dinero = Dinero();
+            Escena.Sigue(2, LC + "Contrata1000w()@1");
+            Assert.Equal(dinero - 1500, Dinero());
+            Assert.Equal(libre + 1000, moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla));
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LaMensajeriaContrataFurgonetas()
+        {
+            NivelTests.EnNivel1();
+            int furgonetas = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0];
+            float dinero = Dinero();
+            Escena.Sigue(2, LC + "ContrataFurgonetaMensajero()@1");
+            Assert.Equal(furgonetas + 1, VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0]);
+            Assert.Equal(dinero - 600, Dinero());
+            Escena.SinErrores();
+        }
+    }
+}
