@@ -80,5 +80,20 @@ namespace Game.Tests
             Assert.Equal(dinero - 600, Dinero());
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ContratarUnEmpleadoLoPoneATrabajar()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoCONTRATAR()@1");
+            Assert.Equal(12, VariablesGlobales.mododejuego);
+            int empleados = Object.FindObjectsOfType<IApersonaje>().Count(p => p.esunempleado);
+            int existentes = VariablesGlobales.NumerodeEmpleadosExistentes;
+            DisenoTests.Arrastra(901, -5f);
+            Assert.Equal(empleados + 1, Object.FindObjectsOfType<IApersonaje>().Count(p => p.esunempleado));
+            Assert.Equal(existentes + 1, VariablesGlobales.NumerodeEmpleadosExistentes);
+            Assert.Equal(901, VariablesGlobales.empleados[VariablesGlobales.NumerodeEmpleadosExistentes, 1]);
+            Escena.SinErrores();
+        }
     }
 }
