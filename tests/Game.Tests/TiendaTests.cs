@@ -95,5 +95,19 @@ namespace Game.Tests
             Assert.Equal(901, VariablesGlobales.empleados[VariablesGlobales.NumerodeEmpleadosExistentes, 1]);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ComprarLineasDeMetroSegunNivelYDinero()
+        {
+            NivelTests.EnNivel1();
+            float dinero = Dinero();
+            Escena.Sigue(2, LC + "CompraLineadeMetro(2)@1"); // la linea 2 pide nivel 2
+            Assert.Equal(0, VariablesGlobales.metros[2, 0]);
+            Assert.Equal(dinero, Dinero());
+            Escena.Sigue(2, LC + "CompraLineadeMetro(1)@1");
+            Assert.Equal(1, VariablesGlobales.metros[1, 0]);
+            Assert.Equal(dinero - 500, Dinero());
+            Escena.SinErrores();
+        }
     }
 }
