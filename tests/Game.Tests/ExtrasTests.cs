@@ -187,5 +187,23 @@ namespace Game.Tests
             Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?", GameObject.Find("texto1").GetComponent<UnityEngine.UI.Text>().text);
             Escena.SinErrores();
         }
+
+        [Fact]
+        public void ConAnunciosLaTragaperrasOfreceElVideoDelPremio()
+        {
+            NivelTests.EnNivel1();
+            Advertisement.Initialize("juego");
+            VariablesGlobales.mododejuego = 19;
+            VariablesGlobales.actualizamenu = true;
+            Escena.Sigue(2);
+            Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
+            Assert.Equal(20, VariablesGlobales.mododejuego); // panel del video que dobla el premio
+            Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?",
+                GameObject.Find("PanelVideoJackpot/texto1").GetComponent<UnityEngine.UI.Text>().text);
+            float dinero = Dinero();
+            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
+            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
+            Escena.SinErrores();
+        }
     }
 }
