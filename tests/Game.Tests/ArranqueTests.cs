@@ -49,11 +49,7 @@ namespace Game.Tests
         /// Un jugador con perfil en el menu principal.
         static string EnMain()
         {
-            string datos = Escena.Nueva();
-            Escena.Juega(Escenas.Primera, 10);
-            VariablesGlobales.USERNAME = "Ana";
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
-            Escena.Nueva(datos);
+            string datos = Escena.ConPerfil();
             Escena.Juega(Escenas.Primera, 260);
             Assert.Equal("Main", Motor.EscenaActual);
             return datos;

@@ -9,21 +9,11 @@ namespace Game.Tests
     {
         const string LC = "LevelControl:moduloscomunes.";
 
-        static void PunteroEn(float x, float y)
-        {
-            Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0));
-        }
-
+        /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
         /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
         internal static void Arrastra(int item, float x)
         {
-            Camera.main.transform.position = new Vector3(x, VariablesGlobales.plantayinicial + 5f, 0f); // la planta 1 a la vista
-            Escena.Sigue(1);
-            PunteroEn(x, VariablesGlobales.plantayinicial + 1f);
-            Input.PulsaRaton(0);
-            Escena.Sigue(40, "PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(" + item + ")@1");
-            Input.SueltaRaton(0);
-            Escena.Sigue(5);
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(" + item + ")", x, VariablesGlobales.plantayinicial + 1f);
         }
 
         [Fact]
@@ -34,18 +24,18 @@ namespace Game.Tests
             Assert.Equal(1, VariablesGlobales.mododejuego);
             Assert.Equal(1, VariablesGlobales.CategoriaActual);
 
-            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            float dinero = Escena.Dinero();
             int estanterias = VariablesGlobales.NumerodeEstanteriasExistentes;
             Arrastra(6, -5f); // estanteria textil de nivel 1, sobre un bloque libre de la planta 1
             Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
-            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], Escena.Dinero());
             Assert.Contains(Enumerable.Range(80, 10), c => VariablesGlobales.estanterias[1, c, 3] == 6);
 
             // otra pide nivel 2: se rechaza y no se cobra
-            dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            dinero = Escena.Dinero();
             Arrastra(1, -15f);
             Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
-            Assert.Equal(dinero, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Equal(dinero, Escena.Dinero());
             Escena.SinErrores();
         }
 
@@ -63,10 +53,10 @@ namespace Game.Tests
             VariablesGlobales.NIVEL = 2;
             Escena.Sigue(2);
             Assert.True(GameObject.Find("PanelCOMPRARPLANTA/ButtonOK").activeSelf);
-            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
+            float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "CompraPlanta()@1");
             Assert.Equal(2, VariablesGlobales.NumerodePlantasTotales);
-            Assert.Equal(dinero - VariablesGlobales.preciodecompradeplanta, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Equal(dinero - VariablesGlobales.preciodecompradeplanta, Escena.Dinero());
             Assert.Equal("1", VariablesGlobales.logros[10, 2]);
             Assert.Equal("2", System.IO.File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[14]); // plantas
             Escena.SinErrores();
@@ -102,17 +92,11 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
-            float x = moduloscomunes.DevuelvePosicionCentraentuBloque(6), y = VariablesGlobales.plantayinicialbloques;
-            Camera.main.transform.position = new Vector3(x, y + 5f, 0f);
-            Escena.Sigue(1);
-            PunteroEn(x, y);
-            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
-            Input.PulsaRaton(0);
-            Escena.Sigue(30, "PanelDESIGN:CreaBloqueenBoton.CreaMiBloqueenBoton(1)@1");
-            Input.SueltaRaton(0);
-            Escena.Sigue(5);
+            float dinero = Escena.Dinero();
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaBloqueenBoton.CreaMiBloqueenBoton(1)",
+                moduloscomunes.DevuelvePosicionCentraentuBloque(6), VariablesGlobales.plantayinicialbloques);
             Assert.False(string.IsNullOrEmpty(VariablesGlobales.bloques[0, 6, 0]));
-            Assert.Equal(dinero - 3000, VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Equal(dinero - 3000, Escena.Dinero());
 
             string bloque = Motor.Objetos.First(g => g.transform.parent == null && g.name.StartsWith("IDB") && g.name.EndsWith("P00C06")).name;
             Escena.Sigue(10, bloque + "/BOTONdemoler:EliminaBloqueActivaConfirmacion.OnMouseUp()@2",
@@ -126,17 +110,11 @@ namespace Game.Tests
         {
             string datos = NivelTests.EnNivel1();
             Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
-            float x = moduloscomunes.DevuelvePosicionCentraentuBloque(4), y = VariablesGlobales.paredesyinicial + 2f;
-            Camera.main.transform.position = new Vector3(x, y + 5f, 0f);
-            Escena.Sigue(1);
-            PunteroEn(x, y);
-            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
-            Input.PulsaRaton(0);
-            Escena.Sigue(30, "PanelDESIGN:CreaParedenBoton.CreaMiParedenBoton(5)@1");
-            Input.SueltaRaton(0);
-            Escena.Sigue(5);
+            float dinero = Escena.Dinero();
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaParedenBoton.CreaMiParedenBoton(5)",
+                moduloscomunes.DevuelvePosicionCentraentuBloque(4), VariablesGlobales.paredesyinicial + 2f);
             Escena.SinErrores();
-            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], VariablesGlobales.DINEROA + VariablesGlobales.DINEROB);
+            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], Escena.Dinero());
             string pared = Enumerable.Range(0, VariablesGlobales.paredessuelosporplanta).Select(c => VariablesGlobales.paredes[0, c]).First(p => !string.IsNullOrEmpty(p));
             Assert.EndsWith("005", pared); // textura 5
             Assert.Contains(pared, System.IO.File.ReadAllText(Escena.Guardado(datos, "1PARE")));

@@ -56,6 +56,30 @@ namespace Game.Tests
             }
         }
 
+        public static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
+
+        /// Un jugador con perfil (el que CrearProfile guardaria en CONFIG) en una carpeta nueva; devuelve la carpeta.
+        public static string ConPerfil(string ciudad = "", string pais = "")
+        {
+            string datos = Nueva();
+            Juega(Escenas.Primera, 10);
+            VariablesGlobales.USERNAME = "Ana"; VariablesGlobales.CITY = ciudad; VariablesGlobales.COUNTRY = pais;
+            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
+            return Nueva(datos);
+        }
+
+        /// Con el boton pulsado sobre (x, y), con la camara alli: se pulsa el boton del menu y se suelta tras arrastrar.
+        public static void ArrastraDesdeMenu(string clic, float x, float y)
+        {
+            Camera.main.transform.position = new Vector3(x, y + 4f, 0f);
+            Sigue(1);
+            Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0));
+            Input.PulsaRaton(0);
+            Sigue(40, clic + "@1");
+            Input.SueltaRaton(0);
+            Sigue(5);
+        }
+
         public static GameObject NuevaConLevelControl()
         {
             Nueva();

@@ -14,25 +14,24 @@ namespace Game.Tests
     public class ExtrasTests
     {
         const string LC = "LevelControl:moduloscomunes.";
-        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
 
         [Fact]
         public void ElVideoDe400SoloPagaConAnunciosListos()
         {
             NivelTests.EnNivel1();
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
-            Assert.Equal(dinero, Dinero()); // en PC los anuncios no se inicializan: "no preparados"
+            Assert.Equal(dinero, Escena.Dinero()); // en PC los anuncios no se inicializan: "no preparados"
 
             Advertisement.Initialize("juego");
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
-            Assert.Equal(dinero + 400, Dinero());
+            Assert.Equal(dinero + 400, Escena.Dinero());
             Assert.Equal(1, VariablesGlobales.VIDEOSVISUALIZADOS);
             Assert.Equal(1, Advertisement.Mostrados);
 
             VariablesGlobales.jackpotpremio = 125; // el video del premio de la tragaperras lo paga otra vez
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
-            Assert.Equal(dinero + 400 + 125, Dinero());
+            Assert.Equal(dinero + 400 + 125, Escena.Dinero());
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremiaProductoExclusivo()@1");
             Assert.Equal(1, VariablesGlobales.PRODUCTOSDESBLOQUEADOS);
             Assert.Equal(18, VariablesGlobales.mododejuego); // panel del producto desbloqueado
@@ -70,9 +69,9 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             const string EP = "PanelMENU/PanelEveryplay:everyplaybotones.";
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(20, EP + "Graba()@1", EP + "DetieneGrabacion()@15", EP + "ShareVideo()@17");
-            Assert.Equal(dinero + 500, Dinero());
+            Assert.Equal(dinero + 500, Escena.Dinero());
             Assert.Equal(1, VariablesGlobales.VIDEOSEVERYPLAY);
             Escena.SinErrores();
         }
@@ -126,12 +125,12 @@ namespace Game.Tests
             VariablesGlobales.mododejuego = 19; // panel de la tragaperras, como lo abre su boton
             VariablesGlobales.actualizamenu = true;
             Escena.Sigue(2);
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
             Assert.NotEqual(-1, VariablesGlobales.jackpotunidades); // los rodillos se han parado
             Assert.Equal(int.Parse("" + VariablesGlobales.jackpotcentenas + VariablesGlobales.jackpotdecenas + VariablesGlobales.jackpotunidades),
                 VariablesGlobales.jackpotpremio);
-            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
+            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Escena.Dinero());
             Assert.Equal(1, VariablesGlobales.jackpotactivadossinvervideo); // sin anuncios: premio sin video
             Assert.Equal(0, VariablesGlobales.mododejuego);
 
@@ -180,10 +179,10 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "CargaEscena(Jackpot)@1");
             Assert.Equal("Jackpot", Motor.EscenaActual);
             Assert.Equal(VariablesGlobales.TEXT532, GameObject.Find("TEXTOINFERIOR").GetComponent<UnityEngine.UI.Text>().text);
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(1500, "jackpotpalanca:jackpotpalanca.OnMouseDown()@2"); // los rodillos frenan poco a poco
             Assert.Equal("VideoDoble", Motor.EscenaActual); // anuncios listos: ofrece doblar el premio
-            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
+            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Escena.Dinero());
             Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?", GameObject.Find("texto1").GetComponent<UnityEngine.UI.Text>().text);
             Escena.SinErrores();
         }
@@ -200,9 +199,9 @@ namespace Game.Tests
             Assert.Equal(20, VariablesGlobales.mododejuego); // panel del video que dobla el premio
             Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?",
                 GameObject.Find("PanelVideoJackpot/texto1").GetComponent<UnityEngine.UI.Text>().text);
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
-            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Dinero());
+            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Escena.Dinero());
             Escena.SinErrores();
         }
     }

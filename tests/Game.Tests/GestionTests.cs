@@ -9,7 +9,6 @@ namespace Game.Tests
     public class GestionTests
     {
         const string LC = "LevelControl:moduloscomunes.";
-        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
 
         [Fact]
         public void UnLogroConseguidoSeRecogeUnaVez()
@@ -22,9 +21,9 @@ namespace Game.Tests
             Assert.True(boton.gameObject.activeSelf);
             Assert.Equal(VariablesGlobales.TEXT548, GameObject.Find("PanelLOGROS/Contenedor/PanelLogro07/Button/Text").GetComponent<Text>().text);
 
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(3, LC + "RecogeLogro(7)@1");
-            Assert.Equal(dinero + float.Parse(VariablesGlobales.logros[7, 1]), Dinero());
+            Assert.Equal(dinero + float.Parse(VariablesGlobales.logros[7, 1]), Escena.Dinero());
             Assert.Equal("2", VariablesGlobales.logros[7, 2]);
             Assert.False(boton.interactable); // ya recogido: el boton no vuelve a pagar
             Assert.Equal(VariablesGlobales.TEXT549, GameObject.Find("PanelLOGROS/Contenedor/PanelLogro07/Button/Text").GetComponent<Text>().text);
@@ -72,11 +71,7 @@ namespace Game.Tests
         [Fact]
         public void ElTutorialMuestraSusPaginasEnOrdenYNoSeRepite()
         {
-            string datos = Escena.Nueva();
-            Escena.Juega(Escenas.Primera, 10);
-            VariablesGlobales.USERNAME = "Ana";
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
-            Escena.Nueva(datos);
+            string datos = Escena.ConPerfil();
             Escena.Juega(Escenas.Primera, 240, LC + "CreaPartidaNueva(1)@230"); // facil: con tutorial
             Text texto = GameObject.Find("PanelINFO/texto").GetComponent<Text>();
             Assert.Equal(15, VariablesGlobales.mododejuego);
@@ -149,12 +144,12 @@ namespace Game.Tests
             int proxima = VariablesGlobales.PROXIMAVISITAINSPECTOR;
             moduloscomunes.CalculaINFORMEINSPECTOR();
             Assert.InRange(VariablesGlobales.notalinea2, 0, 10);
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             VariablesGlobales.mododejuego = 22;
             VariablesGlobales.actualizamenu = true;
             VariablesGlobales.actualizamenuINFORME = 1;
             Escena.Sigue(3);
-            Assert.Equal(dinero + VariablesGlobales.premiodinero, Dinero());
+            Assert.Equal(dinero + VariablesGlobales.premiodinero, Escena.Dinero());
             Assert.Equal(proxima + 10, VariablesGlobales.PROXIMAVISITAINSPECTOR);
             Escena.SinErrores();
         }

@@ -13,11 +13,7 @@ namespace Game.Tests
         /// Partida nueva (normal, sin tutorial) jugando en level1; devuelve la carpeta de datos.
         internal static string EnNivel1()
         {
-            string datos = Escena.Nueva();
-            Escena.Juega(Escenas.Primera, 10);
-            VariablesGlobales.USERNAME = "Ana";
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
-            Escena.Nueva(datos);
+            string datos = Escena.ConPerfil();
             Escena.Juega(Escenas.Primera, 260, LC + "CreaPartidaNueva(2)@230", LC + "ActivaModoJuegoenMarcha()@250");
             Assert.Equal("level1", Motor.EscenaActual);
             Assert.Equal(0, VariablesGlobales.mododejuego);

@@ -31,11 +31,7 @@ namespace Game.Tests
         /// Jugador Ana de Madrid (Spain) con una partida nueva en level1.
         static string Partida()
         {
-            string datos = Escena.Nueva();
-            Escena.Juega(Escenas.Primera, 10);
-            VariablesGlobales.USERNAME = "Ana"; VariablesGlobales.CITY = "Madrid"; VariablesGlobales.COUNTRY = "Spain";
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
-            Escena.Nueva(datos);
+            string datos = Escena.ConPerfil("Madrid", "Spain");
             Escena.Juega(Escenas.Primera, 260, LC + "CreaPartidaNueva(2)@230", LC + "ActivaModoJuegoenMarcha()@250");
             Assert.Equal("level1", Motor.EscenaActual);
             return datos;

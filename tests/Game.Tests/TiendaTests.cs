@@ -8,7 +8,6 @@ namespace Game.Tests
     public class TiendaTests
     {
         const string LC = "LevelControl:moduloscomunes.";
-        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
 
         [Fact]
         public void PulsarUnaEstanteriaAbreLaCompraDeSuGenero()
@@ -40,7 +39,6 @@ namespace Game.Tests
     public class VidaTests
     {
         const string LC = "LevelControl:moduloscomunes.";
-        static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
 
         [Fact]
         public void RecogerUnaBolaDePapelDaPuntos()
@@ -62,9 +60,9 @@ namespace Game.Tests
             int casilla = moduloscomunes.DevuelveCasillaInicialentuBloque(4);
             int libre = moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla);
             Assert.True(libre > 0); // el tramo inicial tiene su generador de 2000 W
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "Contrata1000w()@1");
-            Assert.Equal(dinero - 1500, Dinero());
+            Assert.Equal(dinero - 1500, Escena.Dinero());
             Assert.Equal(libre + 1000, moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla));
             Escena.SinErrores();
         }
@@ -74,10 +72,10 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             int furgonetas = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0];
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "ContrataFurgonetaMensajero()@1");
             Assert.Equal(furgonetas + 1, VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0]);
-            Assert.Equal(dinero - 600, Dinero());
+            Assert.Equal(dinero - 600, Escena.Dinero());
             Escena.SinErrores();
         }
 
@@ -100,13 +98,13 @@ namespace Game.Tests
         public void ComprarLineasDeMetroSegunNivelYDinero()
         {
             NivelTests.EnNivel1();
-            float dinero = Dinero();
+            float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "CompraLineadeMetro(2)@1"); // la linea 2 pide nivel 2
             Assert.Equal(0, VariablesGlobales.metros[2, 0]);
-            Assert.Equal(dinero, Dinero());
+            Assert.Equal(dinero, Escena.Dinero());
             Escena.Sigue(2, LC + "CompraLineadeMetro(1)@1");
             Assert.Equal(1, VariablesGlobales.metros[1, 0]);
-            Assert.Equal(dinero - 500, Dinero());
+            Assert.Equal(dinero - 500, Escena.Dinero());
             Escena.SinErrores();
         }
     }
