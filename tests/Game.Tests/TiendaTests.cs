@@ -4,13 +4,13 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// J15: llenar una estanteria de genero (por ahora, abrir su panel de compra).
+    /// J15–J21: tienda, personal, transporte, mensajeria, basura y electricidad.
     public class TiendaTests
     {
         const string LC = "LevelControl:moduloscomunes.";
 
         [Fact]
-        public void PulsarUnaEstanteriaAbreLaCompraDeSuGenero()
+        public void ComprarGeneroParaUnaEstanteriaLoCobraYLoPide()
         {
             NivelTests.EnNivel1();
             Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
@@ -28,6 +28,14 @@ namespace Game.Tests
             Escena.Sigue(5);
             Assert.Equal(3, VariablesGlobales.mododejuego); // panel de compra de genero
             Assert.Equal(1, VariablesGlobales.CategoriaActual);
+            Assert.Equal("1", VariablesGlobales.productos[VariablesGlobales.ProductoActual, 2]); // ofrece genero textil
+            Assert.True(VariablesGlobales.CosteGeneroaComprar > 0);
+
+            float dinero = Escena.Dinero();
+            int pendiente = VariablesGlobales.cantidadactualgeneroestanteriapendiente;
+            Escena.Sigue(3, LC + "CompraGenero5()@1");
+            Assert.Equal(dinero - 5 * VariablesGlobales.CosteGeneroaComprar, Escena.Dinero());
+            Assert.Equal(pendiente + 5, VariablesGlobales.cantidadactualgeneroestanteriapendiente); // pedido en camino
             Escena.SinErrores();
         }
     }
