@@ -148,6 +148,8 @@ public static class Escenas
                 for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
             foreach (Type t in scripts) EnlazaHijos(plantilla.GetComponent(t));
             if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;
+            // las texturas de paredes y suelos son un sprite, el mismo en el prefab y en sus copias
+            if (ruta.StartsWith("PAREDES") || ruta.StartsWith("SUELOS")) plantilla.GetComponent<SpriteRenderer>();
             if (scripts.Contains(typeof(PosicionaItemyConfirma))) MarcaElemento(plantilla.GetComponent<PosicionaItemyConfirma>(), ruta);
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
@@ -200,10 +202,11 @@ public static class Escenas
         }
         if (escena == "level1" || escena == "level1VISIT")
         {
-            // la imagen de fondo en blanco, del tamaño del centro comercial (la camara se limita a ella)
+            // la imagen de fondo en blanco, del tamaño del centro comercial (la camara se limita a ella):
+            // de las 26 plantas de arriba al aparcamiento y al metro de abajo
             GameObject fondo = GameObject.Find("imagendefondo");
             fondo.GetComponentInChildren<SpriteRenderer>();
-            fondo.transform.localScale = new Vector3(200f, 200f, 1f);
+            fondo.transform.localScale = new Vector3(460f, 460f, 1f);
         }
         if (!escenas.TryGetValue(escena, out var objetos))
         {

@@ -118,18 +118,24 @@ public partial class moduloscomunes : MonoBehaviour {
 		}
 	}
 
+	// Pone la textura arrastrada en la pared o, si es la del prefab de ese suelo, en el suelo (PAS en vez de PAP)
 	public static void PoneTexturaenPared(int bloque, int planta, int casilla, Sprite sprite, int idtextura, float r, float g, float b)
 	{
+		string rutasuelo = VariablesGlobales.texturassuelos[idtextura];
+		GameObject prefabsuelo = string.IsNullOrEmpty(rutasuelo) ? null : Resources.Load(rutasuelo, typeof(GameObject)) as GameObject;
+		bool essuelo = prefabsuelo != null && prefabsuelo.GetComponent<SpriteRenderer>().sprite == sprite;
 		int casillaenbloque = casilla % VariablesGlobales.casillasparedsueloporbloque;
-		string nombre = "B" + bloque.ToString("00") + "PAP" + planta.ToString("00") + "C" + casillaenbloque.ToString("00");
+		string nombre = "B" + bloque.ToString("00") + (essuelo ? "PAS" : "PAP") + planta.ToString("00") + "C" + casillaenbloque.ToString("00");
 		GameObject pared = GameObject.Find(nombre);
 		if (pared != null)
 		{
 			pared.GetComponent<SpriteRenderer>().sprite = sprite;
 			pared.GetComponent<SpriteRenderer>().color = new Color(r, g, b);
 		}
-		VariablesGlobales.paredes[planta, bloque * VariablesGlobales.casillasparedsueloporbloque + casillaenbloque] = nombre + "T" + idtextura.ToString("000");
-		GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaTodaslasParedes();
+		string[,] matriz = essuelo ? VariablesGlobales.suelos : VariablesGlobales.paredes;
+		matriz[planta, bloque * VariablesGlobales.casillasparedsueloporbloque + casillaenbloque] = nombre + "T" + idtextura.ToString("000");
+		moduloscomunes modulos = GameObject.Find("LevelControl").GetComponent<moduloscomunes>();
+		if (essuelo) modulos.GuardaTodoslosSuelos(); else modulos.GuardaTodaslasParedes();
 	}
 
 	public static bool AnimatorIsPlaying(Animator animador)

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -10,16 +11,29 @@ namespace Game.Tests
         const string LC = "LevelControl:moduloscomunes.";
 
         /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
-        /// Pulsa el elemento del menu de diseño y lo arrastra hasta x en la planta 1, donde lo suelta.
         internal static void Arrastra(int item, float x)
         {
             Escena.ArrastraDesdeMenu("PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(" + item + ")", x, VariablesGlobales.plantayinicial + 1f);
         }
 
+        /// Arrastra ese boton del menu de diseño hasta (x, y): se coloca y se cobra su precio.
+        static void Coloca(string boton, float x, float y)
+        {
+            float dinero = Escena.Dinero();
+            Escena.ArrastraDesdeMenu("PanelDESIGN:" + boton, x, y);
+            Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], Escena.Dinero());
+        }
+
+        /// Los registros de un fichero de la partida, de tantas lineas cada uno.
+        static string[][] Registros(string datos, string fichero, int longitud)
+        {
+            return File.ReadAllLines(Escena.Guardado(datos, fichero)).Chunk(longitud).ToArray();
+        }
+
         [Fact]
         public void ColocarUnaEstanteriaLaCobraYLaPoneEnLaMatriz()
         {
-            NivelTests.EnNivel1();
+            string datos = NivelTests.EnNivel1();
             Escena.Sigue(3, LC + "ActivaModoEdicion()@1", LC + "ActivaCategoriaTextil()@2");
             Assert.Equal(1, VariablesGlobales.mododejuego);
             Assert.Equal(1, VariablesGlobales.CategoriaActual);
@@ -29,13 +43,87 @@ namespace Game.Tests
             Arrastra(6, -5f); // estanteria textil de nivel 1, sobre un bloque libre de la planta 1
             Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
             Assert.Equal(dinero - VariablesGlobales.estanteriaacolocar[6], Escena.Dinero());
-            Assert.Contains(Enumerable.Range(80, 10), c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            int casilla = Enumerable.Range(80, 10).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            Escena.Sigue(2, LC + "GuardarNivel()@1");
+            Assert.Contains(Registros(datos, "1", VariablesGlobales.longitudmatrizestanterias),
+                r => r[0] == VariablesGlobales.estanterias[1, casilla, 0].ToString() && r[3] == "6");
 
             // otra pide nivel 2: se rechaza y no se cobra
             dinero = Escena.Dinero();
             Arrastra(1, -15f);
             Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
             Assert.Equal(dinero, Escena.Dinero());
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void UnaLuzSeGuardaYSoltadaEnLaPapeleraSeVendePorLaMitad()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(3, LC + "ActivaModoEdicion()@1", LC + "ActivaCategoriaIluminacion()@2");
+            Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -5f, VariablesGlobales.plantayinicial);
+            GameObject luz = Motor.Objetos.First(g => g.transform.parent == null && g.GetComponents<PosicionaItemyConfirma>().Any(p => p.esiluminacion));
+            int id = int.Parse(luz.name.Substring(2, 4)), casilla = int.Parse(luz.name.Substring(10, 3));
+            Assert.Equal(id, VariablesGlobales.iluminacion[1, casilla, 0]);
+            Escena.Sigue(2, LC + "GuardarNivel()@1");
+            Assert.Equal(id.ToString(), File.ReadLines(Escena.Guardado(datos, "1ILUM")).First());
+
+            // se coge y se arrastra a la papelera, abajo en el centro de la pantalla
+            Input.mousePosition = Camera.main.WorldToScreenPoint(luz.transform.position);
+            Input.PulsaRaton(0);
+            Escena.Sigue(5, luz.name + ":PosicionaItemyConfirma.OnMouseDown()@1");
+            Input.mousePosition = new Vector3(Screen.width / 2, 50, 0);
+            Escena.Sigue(10);
+            Input.SueltaRaton(0);
+            Escena.Sigue(2);
+            Assert.True(GameObject.Find("PanelVENDEROBJETOS").activeSelf);
+            float dinero = Escena.Dinero();
+            Escena.Sigue(3, LC + "VendeGenero()@1");
+            Assert.Equal(dinero + 20, Escena.Dinero()); // la mitad de los 40 que costo
+            Assert.False(luz);
+            Assert.Equal(0, VariablesGlobales.iluminacion[1, casilla, 0]);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void AparcamientoBloqueArribaYEscaleraSeCobranYSeGuardan()
+        {
+            string datos = NivelTests.EnNivel1();
+            VariablesGlobales.NIVEL = 2;
+            Escena.Sigue(3, LC + "CompraPlanta()@1", LC + "ActivaModoEdicion()@2");
+            float x = moduloscomunes.DevuelvePosicionCentraentuBloque(4); // el tramo central, con su bloque de aparcamiento
+            Coloca("CreaBloqueenBoton.CreaMiBloqueenBoton(5)", x + VariablesGlobales.anchobloqueparking, VariablesGlobales.plantayinicialbloquesparking);
+
+            // la escalera pide bloque en su planta y en la de encima: sin el de arriba no se pone ni se cobra
+            float dinero = Escena.Dinero();
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaEscaleraenBoton.CreaMiEscaleraeenBoton(1)", x, VariablesGlobales.plantayinicialbloques);
+            Assert.Equal(dinero, Escena.Dinero());
+            Coloca("CreaBloqueenBoton.CreaMiBloqueenBoton(1)", x, VariablesGlobales.plantayinicialbloques + VariablesGlobales.alturaporplanta);
+            Coloca("CreaEscaleraenBoton.CreaMiEscaleraeenBoton(1)", x, VariablesGlobales.plantayinicialbloques);
+
+            Escena.Sigue(2, LC + "GuardarNivel()@1");
+            Assert.Contains(VariablesGlobales.bloquesparking[0, 5, 1], File.ReadAllLines(Escena.Guardado(datos, "1BLOP")));
+            Assert.Contains(VariablesGlobales.bloques[1, 4, 1], File.ReadAllLines(Escena.Guardado(datos, "1BLOQ")));
+            Assert.Equal(VariablesGlobales.escaleras[0, 4, 1], File.ReadAllLines(Escena.Guardado(datos, "1ESCA"))[1]);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void SueloOrnamentoYVentilacionSeCobranYSeGuardan()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            float x = -5f, y = VariablesGlobales.plantayinicial;
+            Coloca("CreaSueloenBoton.CreaMiSueloenBoton(2)", x, y);
+            Coloca("CreaOrnamentacionenBoton.CreaMiOrnamentacionenBoton(1)", x, y);
+            int ornamento = VariablesGlobales.IdActual - 1;
+            Coloca("CreaVentilacionenBoton.CreaMiVentilacionenBoton(1)", x, y);
+            int ventilacion = VariablesGlobales.IdActual - 1;
+
+            Escena.Sigue(2, LC + "GuardarNivel()@1");
+            Assert.Contains(File.ReadAllLines(Escena.Guardado(datos, "1SUEL")), s => s.EndsWith("002")); // textura 2
+            Assert.Equal(ornamento.ToString(), File.ReadLines(Escena.Guardado(datos, "1ORNA")).First());
+            Assert.Equal(ventilacion.ToString(), File.ReadLines(Escena.Guardado(datos, "1VENT")).First());
             Escena.SinErrores();
         }
 
