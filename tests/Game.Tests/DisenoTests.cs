@@ -48,11 +48,16 @@ namespace Game.Tests
             Assert.Contains(Registros(datos, "1", VariablesGlobales.longitudmatrizestanterias),
                 r => r[0] == VariablesGlobales.estanterias[1, casilla, 0].ToString() && r[3] == "6");
 
-            // otra pide nivel 2: se rechaza y no se cobra
+            // se rechazan sin cobrar: otra que pide nivel 2, otra en el sitio ocupado y otra sin dinero
             dinero = Escena.Dinero();
             Arrastra(1, -15f);
+            Arrastra(6, -5f);
             Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
             Assert.Equal(dinero, Escena.Dinero());
+            VariablesGlobales.DINEROA = 0; VariablesGlobales.DINEROB = 10;
+            Arrastra(6, -15f);
+            Assert.Equal(estanterias + 1, VariablesGlobales.NumerodeEstanteriasExistentes);
+            Assert.Equal(10, Escena.Dinero());
             Escena.SinErrores();
         }
 
