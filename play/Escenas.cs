@@ -148,9 +148,13 @@ public static class Escenas
                 for (int i = 0; i < sonidos; i++) plantilla.AddComponent<AudioSource>().clip = new AudioClip { name = ruta };
             foreach (Type t in scripts) EnlazaHijos(plantilla.GetComponent(t));
             if (ruta.StartsWith("EMPLEADOS/") && nombre.EndsWith("B")) plantilla.GetComponent<IApersonaje>().esunempleado = true;
+            // el mensajero que baja de la furgoneta y los que llegan a un evento
+            if (nombre.StartsWith("repartidor")) plantilla.GetComponent<IApersonaje>().esunrepartidor = true;
+            if (nombre == "inversor" || nombre == "inspector" || nombre.StartsWith("celebrity")) plantilla.GetComponent<IApersonaje>().esunvisitante = true;
             // las texturas de paredes y suelos son un sprite, el mismo en el prefab y en sus copias
             if (ruta.StartsWith("PAREDES") || ruta.StartsWith("SUELOS")) plantilla.GetComponent<SpriteRenderer>();
             if (scripts.Contains(typeof(PosicionaItemyConfirma))) MarcaElemento(plantilla.GetComponent<PosicionaItemyConfirma>(), ruta);
+            if (ruta.StartsWith("coches/")) MarcaVehiculo(plantilla, nombre);
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
                 // los botones de demoler del bloque
@@ -176,6 +180,21 @@ public static class Escenas
         e.esunapuertadeentrada = ruta == "PUERTAS/PUERTAENTRADA";
         e.esunascensor = ruta.StartsWith("PUERTAS/ascensor");
         e.esunapuerta = ruta.StartsWith("PUERTAS/puerta");
+    }
+
+    // Lo que cada vehiculo dice de si mismo: su clase y su velocidad (unidades por segundo); los que
+    // llegan por la derecha (metro, coche del aparcamiento) estan girados, de cara a la izquierda
+    static void MarcaVehiculo(GameObject plantilla, string nombre)
+    {
+        coches c = plantilla.GetComponent<coches>();
+        c.esunrepartidor = nombre.StartsWith("camioneta");
+        c.esunbus = nombre.StartsWith("bus");
+        c.esunmetro = nombre.StartsWith("metro");
+        c.esuntaxi = nombre.StartsWith("taxi");
+        c.esuncocheparaparking = nombre.StartsWith("cocheparking");
+        c.velox = c.esunmetro ? 25f : 10f;
+        if (c.esunmetro || c.esuncocheparaparking) plantilla.transform.eulerAngles = new Vector3(0, 180f, 0);
+        if (c.esunrepartidor) plantilla.tag = "Camioneta";
     }
 
     // Las referencias publicas a objetos y componentes (GameObject, Transform, Canvas…) que el editor

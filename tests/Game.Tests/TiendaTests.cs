@@ -103,6 +103,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BusMetroYCochesLleganYLosLetrerosLoMuestran()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(3, LC + "CompraLineadeMetro(1)@1", LC + "CompraLineadeBus(1)@2");
+            bool bus = false;
+            for (int i = 0; i < 30 && !(bus && VariablesGlobales.abrepuertasdelmetro > 0); i++)
+            {
+                Escena.Sigue(100);
+                bus |= Motor.Objetos.Any(g => g.name.StartsWith("BUS1-"));
+            }
+            Assert.True(bus);
+            Assert.True(VariablesGlobales.abrepuertasdelmetro > 0); // el metro paro y abrio sus puertas
+            Escena.Sigue(400);
+            Assert.Matches(@"\d\d:\d\d", GameObject.Find("estaciondetren/displayhorametro").GetComponentInChildren<TextMesh>().text);
+            Assert.Matches(@"\d\d:\d\d", GameObject.Find("AtrezzoAcera/bustop/displayhorabus").GetComponentInChildren<TextMesh>().text);
+
+            // los coches ocupan las plazas del aparcamiento y el letrero dice las libres
+            Assert.Equal(0, VariablesGlobales.plazaslibresdeparking);
+            Assert.Equal("0", GameObject.Find("salidaentradaparking/letreroparking/plazaslibres").GetComponent<TextMesh>().text);
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void ComprarLineasDeMetroSegunNivelYDinero()
         {
             NivelTests.EnNivel1();
