@@ -30,6 +30,22 @@ namespace Game.Tests
             return File.ReadAllLines(Escena.Guardado(datos, fichero)).Chunk(longitud).ToArray();
         }
 
+        /// En modo diseño se coge el objeto y se arrastra a la papelera, abajo en el centro de la pantalla.
+        internal static void SueltaEnLaPapelera(GameObject objeto)
+        {
+            Input.PulsaRaton(0); // termina el clic del boton pulsado antes
+            Escena.Sigue(1);
+            Input.SueltaRaton(0);
+            Escena.Sigue(2);
+            Input.mousePosition = Camera.main.WorldToScreenPoint(objeto.transform.position);
+            Input.PulsaRaton(0);
+            Escena.Sigue(5, objeto.name + ":PosicionaItemyConfirma.OnMouseDown()@1");
+            Input.mousePosition = new Vector3(Screen.width / 2, 50, 0);
+            Escena.Sigue(10);
+            Input.SueltaRaton(0);
+            Escena.Sigue(2);
+        }
+
         [Fact]
         public void ColocarUnaEstanteriaLaCobraYLaPoneEnLaMatriz()
         {
@@ -73,14 +89,7 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "GuardarNivel()@1");
             Assert.Equal(id.ToString(), File.ReadLines(Escena.Guardado(datos, "1ILUM")).First());
 
-            // se coge y se arrastra a la papelera, abajo en el centro de la pantalla
-            Input.mousePosition = Camera.main.WorldToScreenPoint(luz.transform.position);
-            Input.PulsaRaton(0);
-            Escena.Sigue(5, luz.name + ":PosicionaItemyConfirma.OnMouseDown()@1");
-            Input.mousePosition = new Vector3(Screen.width / 2, 50, 0);
-            Escena.Sigue(10);
-            Input.SueltaRaton(0);
-            Escena.Sigue(2);
+            SueltaEnLaPapelera(luz);
             Assert.True(GameObject.Find("PanelVENDEROBJETOS").activeSelf);
             float dinero = Escena.Dinero();
             Escena.Sigue(3, LC + "VendeGenero()@1");

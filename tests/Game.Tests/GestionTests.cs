@@ -95,6 +95,7 @@ namespace Game.Tests
             NivelTests.EnNivel1();
             moduloscomunes.CreaIncidencia(7, -1, -1); // un cliente no encuentra caja
             Assert.Equal(1, VariablesGlobales.incidenciasactivas);
+            string creada = VariablesGlobales.HORA.ToString();
             VariablesGlobales.mododejuego = 30; // el boton de avisos abre la lista
             VariablesGlobales.actualizamenu = true;
             Escena.Sigue(3);
@@ -107,7 +108,7 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
             VariablesGlobales.HORA += 4 * VariablesGlobales.SEGUNDOSPORCADAHORA; // pasan las tres horas que dura
             Escena.Sigue((int)(21 / Motor.PasoFijo)); // se revisa cada 20 s
-            Assert.Equal(0, VariablesGlobales.incidenciasactivas);
+            Assert.DoesNotContain(Enumerable.Range(0, VariablesGlobales.incidencias.GetLength(0)), i => VariablesGlobales.incidencias[i, 2] == creada);
             Escena.SinErrores();
         }
 

@@ -36,6 +36,50 @@ namespace Game.Tests
             Escena.Sigue(3, LC + "CompraGenero5()@1");
             Assert.Equal(dinero - 5 * VariablesGlobales.CosteGeneroaComprar, Escena.Dinero());
             Assert.Equal(pendiente + 5, VariablesGlobales.cantidadactualgeneroestanteriapendiente); // pedido en camino
+
+            // la furgoneta trae la caja al almacen y el reponedor la lleva a la estanteria
+            int id = VariablesGlobales.estanterias[1, casilla, 0];
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            for (int i = 0; i < 40 && VariablesGlobales.estanterias[1, casilla, 8] == 0; i++) Escena.Sigue(100);
+            Assert.True(VariablesGlobales.estanterias[1, casilla, 8] > 0);
+            Assert.False(string.IsNullOrEmpty(VariablesGlobales.contenidoestanterias[id]));
+            Assert.DoesNotContain(Enumerable.Range(0, VariablesGlobales.pedidosmaximos), p => VariablesGlobales.pedidos[p, 0] == id); // pedido servido
+
+            // vendida en la papelera con su genero: la mitad de la estanteria y de lo que lleva
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.SueltaEnLaPapelera(estanteria);
+            Assert.True(GameObject.Find("PanelVENDERGENERO").activeSelf);
+            Assert.True(VariablesGlobales.precioventaestanteria > VariablesGlobales.estanterias[1, casilla, 9] / 2);
+            dinero = Escena.Dinero();
+            Escena.Sigue(3, LC + "VendeGenero()@1");
+            Assert.Equal(dinero + VariablesGlobales.precioventaestanteria, Escena.Dinero());
+            Assert.Equal(0, VariablesGlobales.estanterias[1, casilla, 0]);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LosClientesCompranPaganYSeVan()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(6, -5f);
+            DisenoTests.Arrastra(600, 8f); // una caja registradora
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            int casilla = Enumerable.Range(80, 10).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            int caja = Enumerable.Range(0, 200).First(c => VariablesGlobales.estanterias[1, c, 4] == 23);
+            int id = VariablesGlobales.estanterias[1, casilla, 0];
+            // terminadas de construir, y la estanteria llena con 5 unidades del primer producto textil
+            VariablesGlobales.estanterias[1, caja, 12] = 0;
+            VariablesGlobales.estanterias[1, casilla, 12] = 0;
+            VariablesGlobales.estanterias[1, casilla, 8] = 5;
+            int producto = Enumerable.Range(0, VariablesGlobales.productosdisponiblestotales).First(p => VariablesGlobales.productos[p, 2] == "1");
+            VariablesGlobales.contenidoestanterias[id] = string.Concat(Enumerable.Repeat(producto.ToString("0000"), 5));
+
+            float dinero = Escena.Dinero();
+            for (int i = 0; i < 40 && Escena.Dinero() <= dinero; i++) Escena.Sigue(100);
+            Assert.True(VariablesGlobales.estanterias[1, casilla, 8] < 5); // cogieron genero de la estanteria
+            Assert.True(Escena.Dinero() > dinero); // y lo pagaron en caja
+            Assert.True(VariablesGlobales.PuntosPositivosDiarios > 0);
             Escena.SinErrores();
         }
     }
