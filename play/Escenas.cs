@@ -162,6 +162,8 @@ public static class Escenas
                 plantilla.transform.Find("BOTONconfirmardemoler").GetComponent<EliminaBloque>();
                 // el bloque del extremo izquierdo de cada tramo ("10", o "11" si va solo) lleva el generador del tramo
                 if (!nombre.StartsWith("MODULOP") && (nombre.EndsWith("10") || nombre.EndsWith("11"))) plantilla.transform.Find("generador").GetComponent<dinamometro>();
+                // y el del extremo derecho ("01", o "11" si va solo), el termometro del tramo
+                if (!nombre.StartsWith("MODULOP") && (nombre.EndsWith("01") || nombre.EndsWith("11"))) plantilla.transform.Find("termometro").GetComponent<termometro>();
             }
         };
     }

@@ -74,6 +74,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour
             if( CONTADORtiempodecreacion > 0 )
             {
                 clickedOn = false;
+                DescuentaTiempodeCreacion();
                 if( esiluminacion == true )
                 {
                     CONTADORtiempodecreacion = VariablesGlobales.iluminacion[plantamascercana,casillamascercana,12];

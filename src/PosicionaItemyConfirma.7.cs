@@ -36,7 +36,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	private bool ocupada, objetomovido, clickedOn, clickadomousedown, activadapulsacionestanteria, zoomactivado;
 	public bool graficocentrado, graficocentradoy, anclajecentrado; // los fija cada prefab
 	private int contadoractivacion;
-	private float contadordearrastre, contadorinicialinactivo;
+	private float contadordearrastre, contadorinicialinactivo, contadorsegundodecreacion;
 	private Transform TOPEDERECHO, TOPEIZQUIERDO;
 	private SpriteRenderer sprite, spriteanclaje;
 	private Sprite spritem;
@@ -168,5 +168,21 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 		}
 		if ( tarjetas1 == false ) VariablesGlobales.tarjetasdecreditodisponible1 = false;
 		if ( tarjetas2 == false ) VariablesGlobales.tarjetasdecreditodisponible2 = false;
+	}
+
+	// Cada segundo de juego resta uno al tiempo de construccion que guarda la matriz del elemento (el contador y la barra lo leen de alli)
+	private void DescuentaTiempodeCreacion()
+	{
+		contadorsegundodecreacion += Time.deltaTime * VariablesGlobales.VELOCIDADJUEGO;
+		if (contadorsegundodecreacion < 1f) return;
+		contadorsegundodecreacion -= 1f;
+		if (esunapuertadeentrada)
+		{
+			VariablesGlobales.puertadeentrada[casillamascercana, 12] = Mathf.Max(0, VariablesGlobales.puertadeentrada[casillamascercana, 12] - 1);
+			return;
+		}
+		int[,,] matriz = esiluminacion ? VariablesGlobales.iluminacion : esornamentacion ? (essillaomesa ? VariablesGlobales.sillasmesas : VariablesGlobales.ornamentacion)
+			: esventilacion ? VariablesGlobales.ventilacion : VariablesGlobales.estanterias;
+		matriz[plantamascercana, casillamascercana, 12] = Mathf.Max(0, matriz[plantamascercana, casillamascercana, 12] - 1);
 	}
 }

@@ -17,7 +17,7 @@ namespace Game.Tests
         }
 
         /// Arrastra ese boton del menu de diseño hasta (x, y): se coloca y se cobra su precio.
-        static void Coloca(string boton, float x, float y)
+        internal static void Coloca(string boton, float x, float y)
         {
             float dinero = Escena.Dinero();
             Escena.ArrastraDesdeMenu("PanelDESIGN:" + boton, x, y);

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -120,6 +121,64 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LasLucesGastanDelGeneradorYSinPotenciaSeQuedanApagadas()
+        {
+            NivelTests.EnNivel1();
+            int casilla = moduloscomunes.DevuelveCasillaInicialentuBloque(4);
+            int libre = moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla);
+            int generador = VariablesGlobales.IdGeneradorActual;
+            float antes = VariablesGlobales.generadores[generador, 4];
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -5f, VariablesGlobales.plantayinicial);
+            Escena.Sigue(30);
+            int gasto = (int)VariablesGlobales.generadores[generador, 4];
+            Assert.True(gasto > antes);
+            Assert.Equal(libre - (gasto - antes), moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla));
+            Assert.EndsWith("%", GameObject.FindObjectsOfType<dinamometro>().First().transform.Find("dinamometro/power").GetComponent<TextMesh>().text);
+            Assert.Contains(Enumerable.Range(0, 200), c => VariablesGlobales.iluminacion[1, c, 0] != 0 && VariablesGlobales.iluminacion[1, c, 19] == 1);
+
+            // sin vatios libres la siguiente luz se pone pero sin suministro
+            VariablesGlobales.generadores[generador, 3] = gasto;
+            DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", 5f, VariablesGlobales.plantayinicial);
+            Assert.Contains(Enumerable.Range(0, 200), c => VariablesGlobales.iluminacion[1, c, 0] != 0 && VariablesGlobales.iluminacion[1, c, 19] == 0);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LasLucesCalientanElTramoYElCompresorLoEnfria()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            for (int i = 0; i < 3; i++) DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -9f + i * 3, VariablesGlobales.plantayinicial);
+            for (int i = 0; i < 3; i++) DisenoTests.Coloca("CreaVentilacionenBoton.CreaMiVentilacionenBoton(1)", i * 4f, VariablesGlobales.plantayinicial);
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            termometro termo = Object.FindObjectsOfType<termometro>().Single();
+            int fila = Enumerable.Range(0, VariablesGlobales.termometrosmaximos).First(i => VariablesGlobales.termometros[i, 0] == 1);
+
+            Escena.Sigue(5400); // las luces ya dan calor; las rejillas aun se construyen
+            float caliente = VariablesGlobales.termometros[fila, 2];
+            Assert.True(caliente > 24f);
+            Assert.Equal(caliente.ToString("F2") + " ºC", termo.transform.Find("termometro/celsius").GetComponent<TextMesh>().text);
+            Escena.Sigue(3000); // con las rejillas el compresor arranca al maximo y enfria
+            Assert.Equal(100, VariablesGlobales.termometros[fila, 8]);
+            Assert.True(VariablesGlobales.termometros[fila, 2] < caliente);
+
+            // pulsando el termometro se abre su panel; con el compresor parado vuelve a calentarse
+            Input.PulsaRaton(0);
+            Escena.Sigue(2, termo.name + ":termometro.OnMouseDown()@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(2);
+            Assert.Equal(27, VariablesGlobales.mododejuego);
+            GameObject.Find("PanelCOMPRESORVENTILACION/PanelCompresor/Scrollbar").GetComponent<Scrollbar>().value = 0;
+            Escena.Sigue(2);
+            Assert.Equal(0, VariablesGlobales.termometros[fila, 8]);
+            float fria = VariablesGlobales.termometros[fila, 2];
+            Escena.Sigue(3000);
+            Assert.True(VariablesGlobales.termometros[fila, 2] > fria);
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void LaMensajeriaContrataFurgonetas()
         {
             NivelTests.EnNivel1();
@@ -128,6 +187,19 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "ContrataFurgonetaMensajero()@1");
             Assert.Equal(furgonetas + 1, VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0]);
             Assert.Equal(dinero - 600, Escena.Dinero());
+
+            // el panel pone el precio de la agilidad y la eficacia; se compran y se cambia de empresa
+            Escena.Sigue(3, LC + "ActivaModoMensajeria()@1");
+            dinero = Escena.Dinero();
+            int agilidad = VariablesGlobales.costeagilidadempleadoactual, eficacia = VariablesGlobales.costeeficaciaempleadoactual;
+            Assert.True(agilidad > 0 && eficacia > 0);
+            Escena.Sigue(3, LC + "CompraAgilidadMensajero()@1", LC + "CompraEficaciaFurgoneta()@2");
+            Assert.Equal(1, VariablesGlobales.mensajeria[0, 2]);
+            Assert.Equal(1, VariablesGlobales.mensajeria[0, 1]);
+            Assert.Equal(dinero - agilidad - eficacia, Escena.Dinero());
+            Escena.Sigue(3, LC + "AumentaEmpresadeMensajeria()@1");
+            Assert.Equal(1, VariablesGlobales.IdMensajeriaActual);
+            Assert.Equal("900", GameObject.Find("PanelMENSAJERIA/Panelfurgoneta/PanelComprarVehiculos/BotonCOMPRARFURGONETA/Precio").GetComponent<Text>().text);
             Escena.SinErrores();
         }
 
