@@ -420,6 +420,8 @@ public partial class IApersonaje : MonoBehaviour
     private void PasoEmpleado()
     {
         CompruebaMenuEmpleado();
+        if (VariablesGlobales.actualizaempleado == IdEmpleado)
+            ActualizaEmpleado();
 
         if (funcion == 5 && estadovigilante == 1)
         {
@@ -440,6 +442,20 @@ public partial class IApersonaje : MonoBehaviour
             return;
         }
         CaminaSinoTienesObjetivo();
+    }
+
+    // el panel del empleado le cambio la funcion o le compro eficacia
+    private void ActualizaEmpleado()
+    {
+        VariablesGlobales.actualizaempleado = 0;
+        funcion = VariablesGlobales.FuncionEmpleado;
+        VariablesGlobales.empleados[IdEmpleado, 3] = funcion;
+        efectividadf0 = VariablesGlobales.empleados[IdEmpleado, 4];
+        efectividadf1 = VariablesGlobales.empleados[IdEmpleado, 11];
+        efectividadf2 = VariablesGlobales.empleados[IdEmpleado, 13];
+        efectividadf3 = VariablesGlobales.empleados[IdEmpleado, 15];
+        efectividadf4 = VariablesGlobales.empleados[IdEmpleado, 17];
+        AsignaAtributosaEmpleados();
     }
 
     // el reponedor toma una caja que el repartidor dejo en el almacen de su planta

@@ -242,6 +242,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ElPanelDelEmpleadoLeCambiaLaFuncionYLeCompraEficacia()
+        {
+            NivelTests.EnNivel1();
+            IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
+            int id = Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
+            Input.PulsaRaton(0);
+            Escena.Sigue(2, empleado.name + ":IApersonaje.OnMouseDown()@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(30);
+            Assert.Equal(13, VariablesGlobales.mododejuego); // su panel, con su cansancio
+            Assert.Equal(id, VariablesGlobales.IdEmpleadoActual);
+            Assert.Equal(VariablesGlobales.DIA - VariablesGlobales.empleados[id, 7] - 1, VariablesGlobales.empleados[id, 6]);
+
+            int funcion = empleado.funcion;
+            Escena.Sigue(3, LC + "AumentaFuncionEmpleado()@1");
+            Assert.NotEqual(funcion, empleado.funcion);
+            Assert.Equal(empleado.funcion, VariablesGlobales.empleados[id, 3]);
+            float dinero = Escena.Dinero();
+            int coste = VariablesGlobales.costeeficaciaempleadoactual;
+            Escena.Sigue(3, LC + "CompraEficaciaEmpleado()@1");
+            Assert.Equal(dinero - coste, Escena.Dinero());
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void ComprarLineasDeMetroSegunNivelYDinero()
         {
             NivelTests.EnNivel1();
