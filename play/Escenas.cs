@@ -220,6 +220,19 @@ public static class Escenas
             // una fila por logro en el panel de logros; su nombre lleva el numero ("PanelLogro07")
             for (int logro = 1; logro <= 40; logro++)
                 GameObject.Find("PanelLOGROS/Contenedor/PanelLogro" + logro.ToString("00")).GetComponent<PanelLogrosBoton>();
+            // los coches de las visitas esperan en la calle, a la izquierda: el de la marca del inversor (evento 0),
+            // el del inspector (1) y la limusina de banderas de la celebrity (300; su evento es el 2)
+            foreach (var (nombre, evento1, evento2) in new[] { ("cocheinversor", 0, 0), ("cocheinspector", 1, 0), ("limusina", 300, 2) })
+            {
+                GameObject coche = GameObject.Find(nombre);
+                coche.AddComponent<AudioSource>();
+                coches c = coche.GetComponent<coches>();
+                c.esunevento = true;
+                c.velox = 10f;
+                c.evento1 = evento1;
+                c.evento2 = evento2;
+                coche.transform.position = new Vector3(-130f, -92f, 0f);
+            }
         }
         if (escena == "level1" || escena == "level1VISIT")
         {

@@ -741,6 +741,7 @@ public class VariablesGlobales
 	//Para datos de eventos diarios
 	public static string eventodehoy = string.Empty;
 	public static int activaevento = -1;
+	public static int diaeventoactivado = -1; //dia cuyo evento ya se activo (el coche sale una vez al dia)
 
 	//Para datos del dia del proximo evento
 	public static int diaproximoevento = -1;

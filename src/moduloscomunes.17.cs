@@ -220,10 +220,11 @@ public partial class moduloscomunes : MonoBehaviour {
 		CalculaPrimerLunes();
 		VariablesGlobales.tipopersonajeeventohoy = TipoEventodelDia(VariablesGlobales.DIA);
 		VariablesGlobales.tipopersonajeeventoactual = VariablesGlobales.tipopersonajeeventohoy;
-		VariablesGlobales.activaevento = VariablesGlobales.tipopersonajeeventohoy;
 		VariablesGlobales.eventodehoy = TextoEvento(VariablesGlobales.tipopersonajeeventohoy);
-		if (VariablesGlobales.tipopersonajeeventohoy != -1)
+		if (VariablesGlobales.diaeventoactivado != VariablesGlobales.DIA && VariablesGlobales.tipopersonajeeventohoy != -1)
 		{
+			VariablesGlobales.diaeventoactivado = VariablesGlobales.DIA;
+			VariablesGlobales.activaevento = VariablesGlobales.tipopersonajeeventohoy;
 			VariablesGlobales.intentoscompracelebrity = 0;
 			VariablesGlobales.desilusionescelebrity = 0;
 		}

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -125,6 +126,44 @@ namespace Game.Tests
             Escena.Sigue(60); // ya de dia, el panel lo anuncia
             Assert.True(GameObject.Find("PanelINFOBLACKFRIDAY").activeSelf);
             Assert.Equal(VariablesGlobales.TEXT524, GameObject.Find("PanelINFOBLACKFRIDAY/texto1").GetComponent<Text>().text);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void ElInspectorLlegaSuDiaEnCocheYAlIrseDejaElInforme()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.DIA = VariablesGlobales.PROXIMAVISITAINSPECTOR - 1;
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            bool vino = false;
+            for (int i = 0; i < 40 && VariablesGlobales.actualizamenuINFORME == -1; i++)
+            {
+                Escena.Sigue(100);
+                vino |= Object.FindObjectsOfType<IApersonaje>().Any(p => p.esunvisitante && p.name.StartsWith("inspector"));
+            }
+            Assert.True(vino); // bajo de su coche
+            Assert.Equal(1, VariablesGlobales.tipopersonajeeventohoy);
+            Assert.NotEqual(-1, VariablesGlobales.actualizamenuINFORME); // al irse, sus notas esperan en el panel de informes
+            Assert.InRange(VariablesGlobales.notalinea3, 0, 10);
+            Escena.Sigue(1200); // y su coche se marcha, una sola vez al dia
+            Assert.Equal(-130f, GameObject.Find("cocheinspector").transform.position.x);
+            Assert.DoesNotContain(Object.FindObjectsOfType<IApersonaje>(), p => p.esunvisitante);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void UnProductoExclusivoSeDesbloqueaConElVideo()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.NIVEL = 30;
+            Escena.Sigue(2, LC + "ActivaDesbloqueoProductosExclusivos()@1");
+            Assert.Equal(17, VariablesGlobales.mododejuego); // ofrece el video
+            Advertisement.Initialize("juego");
+            Escena.Sigue(3, LC + "ReproduceVideoUnityAdsypremiaProductoExclusivo()@1");
+            Assert.Equal(1, VariablesGlobales.PRODUCTOSDESBLOQUEADOS);
+            Assert.Equal(18, VariablesGlobales.mododejuego);
+            Assert.Equal("1", VariablesGlobales.productos[VariablesGlobales.ProductoActual, 18]);
+            Assert.Equal(VariablesGlobales.NombreProductoActual, GameObject.Find("PanelPRODUCTODESBLOQUEADO/textoproducto").GetComponent<Text>().text);
             Escena.SinErrores();
         }
 
