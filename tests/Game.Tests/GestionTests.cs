@@ -32,6 +32,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AlAcabarElDiaSusCuentasPasanALaEstadisticaYEmpiezaOtro()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -5f, VariablesGlobales.plantayinicial);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            float gasto = VariablesGlobales.GastosDiariosDecoracion + VariablesGlobales.GastosDiariosMobiliario;
+            Assert.True(gasto >= 40); // la luz comprada
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100);
+            Assert.Equal(2, VariablesGlobales.DIA);
+            // el codigo no abre el panel del dia ("no activa estadistica"): guarda la fila y sigue jugando
+            Assert.Equal(0, VariablesGlobales.mododejuego);
+            Assert.Equal(1f, VariablesGlobales.estadisticas[0, 0]);
+            Assert.Equal(gasto, VariablesGlobales.estadisticas[0, 13] + VariablesGlobales.estadisticas[0, 14]);
+            Assert.Equal(0f, VariablesGlobales.GastosDiariosDecoracion + VariablesGlobales.GastosDiariosMobiliario);
+            Assert.Equal(VariablesGlobales.estadisticas[0, 13].ToString(), System.IO.File.ReadAllLines(Escena.Guardado(datos, "1ESTA"))[13]);
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void LaEstadisticaAcumuladaDibujaLosDiasDelFichero()
         {
             NivelTests.EnNivel1();
@@ -65,6 +86,14 @@ namespace Game.Tests
             Escena.Sigue(2);
             Assert.StartsWith("RECOVER COPY 1", GameObject.Find("PanelRecovery/ButtonRecovery2/Text").GetComponent<Text>().text);
             Escena.Sigue(3, "PanelAJUSTES:PanelRecovery.RecuperarDatosLocales()@1");
+            Assert.Equal(1, VariablesGlobales.DIA);
+
+            // la primera copia paso tambien a la segunda (1GUARSEG2): tras otro dia, de ella vuelve el dia 1
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100);
+            Assert.Equal(2, VariablesGlobales.DIA);
+            Assert.True(System.IO.File.Exists(Escena.Guardado(datos, "1GUARSEG2")));
+            Escena.Sigue(3, "PanelAJUSTES:PanelRecovery.RecuperarDatosLocales2()@1");
             Assert.Equal(1, VariablesGlobales.DIA);
             Escena.SinErrores();
         }
