@@ -68,6 +68,9 @@ public static class Escenas
             ("PanelJACKPOT/UNIDADES", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumeroandroid) }),
             ("PanelJACKPOT/jackpotmachine", new[] { typeof(jackpotmachineandroid) }),
             ("cartelpiggyprincess", new[] { typeof(CartelPiggyPrincess) }),
+            // las dos hojas de la puerta del metro
+            ("estaciondetren/puertametro1", new[] { typeof(puertasdelmetro) }),
+            ("estaciondetren/puertametro2", new[] { typeof(puertasdelmetro) }),
         },
         ["level1VISIT"] = new[] {
             ("LevelControl", new[] { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles), typeof(LevelControlVISIT) }),
@@ -127,6 +130,7 @@ public static class Escenas
             case "boladepapel": case "platano": case "caca": case "pipi": return new[] { typeof(boladepapel) };
             case "peste": return new[] { typeof(peste) };
             case "colilla": return new[] { typeof(colilla) };
+            case "bocadillointerrogante": return new[] { typeof(BoxCollider2D), typeof(bocadillointerrogante) };
         }
         if (nombre.StartsWith("AUDIO")) return new[] { typeof(AudioSource), typeof(fallece) };
         return new Type[0];
@@ -155,6 +159,7 @@ public static class Escenas
             if (ruta.StartsWith("PAREDES") || ruta.StartsWith("SUELOS")) plantilla.GetComponent<SpriteRenderer>();
             if (scripts.Contains(typeof(PosicionaItemyConfirma))) MarcaElemento(plantilla.GetComponent<PosicionaItemyConfirma>(), ruta);
             if (ruta.StartsWith("coches/")) MarcaVehiculo(plantilla, nombre);
+            if (nombre == "bocadillointerrogante") plantilla.tag = "Interrogante";
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
                 // los botones de demoler del bloque

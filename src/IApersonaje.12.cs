@@ -174,6 +174,8 @@ public partial class IApersonaje : MonoBehaviour
             }
             return;
         }
+        if (!esunvisitante)
+            CreaBocadilloPensar(); // piensa a que ha venido antes de echar a andar
         DecideSiguienteObjetivo();
     }
 

@@ -232,6 +232,8 @@ namespace Game.Tests
             Assert.True(bus);
             Assert.True(VariablesGlobales.abrepuertasdelmetro > 0); // el metro paro y abrio sus puertas
             Escena.Sigue(400);
+            for (int i = 0; i < 20 && Motor.Objetos.Any(g => g.name.StartsWith("METRO1-")); i++) Escena.Sigue(100);
+            Assert.DoesNotContain(Motor.Objetos, g => g.name.StartsWith("METRO1-")); // cerro las puertas y se fue
             Assert.Matches(@"\d\d:\d\d", GameObject.Find("estaciondetren/displayhorametro").GetComponentInChildren<TextMesh>().text);
             Assert.Matches(@"\d\d:\d\d", GameObject.Find("AtrezzoAcera/bustop/displayhorabus").GetComponentInChildren<TextMesh>().text);
 
