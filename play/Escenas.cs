@@ -127,7 +127,7 @@ public static class Escenas
         switch (nombre)
         {
             case "billetito": case "corazon": return new[] { typeof(billetitoascendente) };
-            case "boladepapel": case "platano": case "caca": case "pipi": return new[] { typeof(boladepapel) };
+            case "boladepapel": case "platano": case "caca": case "pipi": case "charcodeagua": return new[] { typeof(boladepapel) };
             case "peste": return new[] { typeof(peste) };
             case "colilla": return new[] { typeof(colilla) };
             case "bocadillointerrogante": return new[] { typeof(BoxCollider2D), typeof(bocadillointerrogante) };
@@ -160,6 +160,7 @@ public static class Escenas
             if (scripts.Contains(typeof(PosicionaItemyConfirma))) MarcaElemento(plantilla.GetComponent<PosicionaItemyConfirma>(), ruta);
             if (ruta.StartsWith("coches/")) MarcaVehiculo(plantilla, nombre);
             if (nombre == "bocadillointerrogante") plantilla.tag = "Interrogante";
+            if (scripts.Contains(typeof(boladepapel))) plantilla.tag = "Boladepapel";
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
                 // los botones de demoler del bloque

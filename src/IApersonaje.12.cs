@@ -430,6 +430,8 @@ public partial class IApersonaje : MonoBehaviour
             PersigueLadron();
             return;
         }
+        if (funcion == 2 && LimpiaSuciedad())
+            return;
         if (funcion == 1 && estadoreponedor == -1)
             BuscaPedidoparaReponer();
         if (estadoreponedor != -1)
@@ -458,6 +460,35 @@ public partial class IApersonaje : MonoBehaviour
         efectividadf3 = VariablesGlobales.empleados[IdEmpleado, 15];
         efectividadf4 = VariablesGlobales.empleados[IdEmpleado, 17];
         AsignaAtributosaEmpleados();
+    }
+
+    // el limpiador va a la suciedad mas cercana de su planta y la recoge; false si no hay ninguna
+    private bool LimpiaSuciedad()
+    {
+        if (objetivoempleado == null)
+        {
+            float distancia = float.MaxValue;
+            foreach (GameObject suciedad in GameObject.FindGameObjectsWithTag("Boladepapel"))
+            {
+                float d = Mathf.Abs(suciedad.transform.position.x - transform.position.x);
+                if (Mathf.Abs(suciedad.transform.position.y - transform.position.y) < VariablesGlobales.alturaporplanta / 2 && d < distancia)
+                {
+                    distancia = d;
+                    objetivoempleado = suciedad;
+                }
+            }
+            if (objetivoempleado == null)
+                return false;
+            distanciaanterioraobjetivo = 1000f;
+        }
+        destinox = objetivoempleado.transform.position.x;
+        if (Camina())
+        {
+            moduloscomunes.EliminaBoladePapel(objetivoempleado, objetivoempleado.name);
+            objetivoempleado = null;
+            destinox = 0;
+        }
+        return true;
     }
 
     // el reponedor toma una caja que el repartidor dejo en el almacen de su planta

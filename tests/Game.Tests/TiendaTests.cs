@@ -107,6 +107,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UnLimpiadorRecogeLaSuciedadDeSuPlanta()
+        {
+            NivelTests.EnNivel1();
+            IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
+            Input.PulsaRaton(0);
+            Escena.Sigue(2, empleado.name + ":IApersonaje.OnMouseDown()@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(30);
+            for (int i = 0; i < 6 && empleado.funcion != 2; i++) Escena.Sigue(2, LC + "AumentaFuncionEmpleado()@1");
+            Assert.Equal(2, empleado.funcion); // limpieza
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+
+            moduloscomunes.CreaBoladePapel(0, empleado.transform.position.x + 8f, VariablesGlobales.plantayinicial + 1f, 1);
+            GameObject bola = Motor.Objetos.First(g => g.GetComponents<boladepapel>().Length > 0);
+            for (int i = 0; i < 30 && bola; i++) Escena.Sigue(30);
+            Assert.False(bola);
+            Assert.DoesNotContain(Enumerable.Range(0, VariablesGlobales.bolasdepapel.GetLength(0)), b => !string.IsNullOrEmpty(VariablesGlobales.bolasdepapel[b, 0]));
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void ElGeneradorDelTramoSeAmpliaCon1000W()
         {
             NivelTests.EnNivel1();
