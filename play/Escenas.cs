@@ -130,6 +130,8 @@ public static class Escenas
             case "boladepapel": case "platano": case "caca": case "pipi": case "charcodeagua": return new[] { typeof(boladepapel) };
             case "peste": return new[] { typeof(peste) };
             case "colilla": return new[] { typeof(colilla) };
+            case "fuegosartificialesestelarojo": case "fuegosartificialesestelaazul": case "fuegosartificialesestelaamarillo": case "fuegosartificialesestelaverde":
+                return new[] { typeof(fuegosartificiales) };
             case "bocadillointerrogante": return new[] { typeof(BoxCollider2D), typeof(bocadillointerrogante) };
         }
         if (nombre.StartsWith("AUDIO")) return new[] { typeof(AudioSource), typeof(fallece) };
@@ -168,6 +170,14 @@ public static class Escenas
                 plantilla.transform.Find("BOTONconfirmardemoler").GetComponent<EliminaBloque>();
                 // el bloque del extremo izquierdo de cada tramo ("10", o "11" si va solo) lleva el generador del tramo
                 if (!nombre.StartsWith("MODULOP") && (nombre.EndsWith("10") || nombre.EndsWith("11"))) plantilla.transform.Find("generador").GetComponent<dinamometro>();
+                // el foco de la azotea se enciende de noche y lanza fuegos artificiales
+                if (!nombre.StartsWith("MODULOP"))
+                {
+                    activaspritenocturno foco = plantilla.transform.Find("focoazotea").GetComponent<activaspritenocturno>();
+                    foco.esunfocodeazotea = true;
+                    foco.horadeencendido = 9;
+                    EnlazaHijos(foco);
+                }
                 // y el del extremo derecho ("01", o "11" si va solo), el termometro del tramo
                 if (!nombre.StartsWith("MODULOP") && (nombre.EndsWith("01") || nombre.EndsWith("11"))) plantilla.transform.Find("termometro").GetComponent<termometro>();
             }

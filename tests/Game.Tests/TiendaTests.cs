@@ -128,6 +128,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AlFinalDeLaNocheLosFocosDeLaAzoteaLanzanFuegosArtificiales()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.HORA = 13.05f * VariablesGlobales.SEGUNDOSPORCADAHORA;
+            bool cohete = false;
+            for (int i = 0; i < 40 && !cohete; i++)
+            {
+                Escena.Sigue(50);
+                cohete = Object.FindObjectsOfType<fuegosartificiales>().Length > 0;
+            }
+            Assert.True(cohete);
+            Escena.Sigue(300); // el cohete sube y estalla
+            Assert.Contains(Motor.Objetos, g => g.name.StartsWith("fuegosartificiales") && !g.name.Contains("estela"));
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void ElGeneradorDelTramoSeAmpliaCon1000W()
         {
             NivelTests.EnNivel1();
