@@ -278,6 +278,16 @@ namespace Game.Tests
             // los coches ocupan las plazas del aparcamiento y el letrero dice las libres
             Assert.Equal(0, VariablesGlobales.plazaslibresdeparking);
             Assert.Equal("0", GameObject.Find("salidaentradaparking/letreroparking/plazaslibres").GetComponent<TextMesh>().text);
+
+            // un taxi contratado llega cada rato y se va
+            Escena.Sigue(2, LC + "ContrataTaxi()@1");
+            bool taxi = false;
+            for (int i = 0; i < 100 && !taxi; i++)
+            {
+                Escena.Sigue(100);
+                taxi = Motor.Objetos.Any(g => g.name == "taxi0");
+            }
+            Assert.True(taxi);
             Escena.SinErrores();
         }
 
