@@ -70,9 +70,16 @@ public partial class IApersonaje : MonoBehaviour
                 if (Camina())
                     DesaparecePersonaje();
                 break;
+            case 16: // con el bocadillo de lo que busca (WC, comida, descanso), sigue hacia alli
+                estado = guardaestado;
+                break;
             case 14: // ya penso: otra compra, la caja o marcharse
-            case 16:
             case 22:
+                if (wc && cubiertoWC)
+                {
+                    VariablesGlobales.cerrarpuertawc = indicepuertawc; // sale del WC
+                    wc = false;
+                }
                 if (cajaocupada)
                     LiberaCaja();
                 if (apagar)
@@ -319,7 +326,7 @@ public partial class IApersonaje : MonoBehaviour
         }
         if (wc)
         {
-            wc = false;
+            VariablesGlobales.abrirpuertawc = indicepuertawc; // entra: se abre la puerta del WC
             cubiertoWC = true;
         }
         if (descanso)

@@ -128,6 +128,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LosClientesUsanElWCYGastanAgua()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(650, -25f);
+            DisenoTests.Arrastra(6, -5f);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            foreach (int c in Enumerable.Range(0, 200).Where(c => VariablesGlobales.estanterias[1, c, 0] != 0))
+                VariablesGlobales.estanterias[1, c, 12] = 0; // terminados de construir
+            for (int i = 0; i < 60 && VariablesGlobales.GastosDiariosAgua == 0; i++) Escena.Sigue(200);
+            Assert.True(VariablesGlobales.GastosDiariosAgua > 0); // un cliente entro y tiro de la cadena
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void AlFinalDeLaNocheLosFocosDeLaAzoteaLanzanFuegosArtificiales()
         {
             NivelTests.EnNivel1();
