@@ -81,6 +81,7 @@ public class PosicionaEscalerayConfirma : MonoBehaviour {
 
 
 		private float CONTADORtiempodecreacion;
+		private float contadorsegundodecreacion;
 		private GameObject CONTADORPROGRESO;//posiciona el tempo de hacer en la planta;
 		private SpriteRenderer barradeprogreso;
 		private TextMesh MESHTEXT;
@@ -438,6 +439,13 @@ public class PosicionaEscalerayConfirma : MonoBehaviour {
 				if(CONTADORtiempodecreacion>0)
 				{
 						clickedOn=false;//no arrastrable
+						//cada segundo de juego resta uno al tiempo de construccion que guarda la matriz
+						contadorsegundodecreacion=contadorsegundodecreacion+Time.deltaTime*VariablesGlobales.VELOCIDADJUEGO;
+						if(contadorsegundodecreacion>=1f)
+						{
+							contadorsegundodecreacion=contadorsegundodecreacion-1f;
+							VariablesGlobales.escaleras [plantamascercana,casillamascercana,8]=Mathf.Max(0,int.Parse(VariablesGlobales.escaleras [plantamascercana,casillamascercana,8])-1).ToString();
+						}
 						CONTADORtiempodecreacion=int.Parse(VariablesGlobales.escaleras [plantamascercana,casillamascercana,8]);
 						
 						int tiempo=Mathf.CeilToInt(CONTADORtiempodecreacion);

@@ -128,6 +128,35 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LosClientesSubenPorLaEscaleraMecanicaAComprarArriba()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.NIVEL = 2;
+            Escena.Sigue(3, LC + "CompraPlanta()@1", LC + "ActivaModoEdicion()@2");
+            float x = moduloscomunes.DevuelvePosicionCentraentuBloque(4), arriba = VariablesGlobales.alturaporplanta;
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaBloqueenBoton.CreaMiBloqueenBoton(1)", x, VariablesGlobales.plantayinicialbloques + arriba);
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaEscaleraenBoton.CreaMiEscaleraeenBoton(1)", x, VariablesGlobales.plantayinicialbloques);
+            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(6)", x - 5f, VariablesGlobales.plantayinicial + arriba + 1f);
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            int casilla = Enumerable.Range(0, 200).First(c => VariablesGlobales.estanterias[2, c, 3] == 6);
+            VariablesGlobales.estanterias[2, casilla, 12] = 0; // la estanteria de arriba, hecha y llena
+            VariablesGlobales.estanterias[2, casilla, 8] = 5;
+            VariablesGlobales.contenidoestanterias[VariablesGlobales.estanterias[2, casilla, 0]] = string.Concat(Enumerable.Repeat("0000", 5));
+            VariablesGlobales.escaleras[0, 4, 8] = "3"; // a la escalera le quedan 3 segundos de obra
+
+            bool subio = false;
+            for (int i = 0; i < 40 && VariablesGlobales.estanterias[2, casilla, 8] == 5; i++)
+            {
+                Escena.Sigue(200);
+                subio |= Object.FindObjectsOfType<IApersonaje>().Any(p => !p.esunempleado && p.estado == 50);
+            }
+            Assert.Equal("0", VariablesGlobales.escaleras[0, 4, 8]);
+            Assert.True(subio); // alguno iba en la escalera
+            Assert.True(VariablesGlobales.estanterias[2, casilla, 8] < 5); // y compro en la planta 2
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void LosClientesUsanElWCYGastanAgua()
         {
             NivelTests.EnNivel1();
