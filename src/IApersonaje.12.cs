@@ -432,7 +432,7 @@ public partial class IApersonaje : MonoBehaviour
         if (VariablesGlobales.actualizaempleado == IdEmpleado)
             ActualizaEmpleado();
 
-        if (funcion == 5 && estadovigilante == 1)
+        if (estadovigilante == 1)
         {
             PersigueLadron();
             return;
@@ -527,7 +527,14 @@ public partial class IApersonaje : MonoBehaviour
             return;
         }
         destinox = objetivoempleado.transform.position.x;
-        if (Camina())
+        if (!DetectaDistanciaaObjetivo())
+        {
+            // corre: el doble de rapido que andando
+            if ((destinox > transform.position.x) != vaaderecha)
+                DecidesiRota();
+            transform.Translate(new Vector3(2 * velox * Time.deltaTime * VariablesGlobales.VELOCIDADJUEGO, 0, 0));
+        }
+        else
         {
             IApersonaje ladron = objetivoempleado.GetComponent<IApersonaje>();
             ladron.ActivaPilladaLadron();

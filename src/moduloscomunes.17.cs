@@ -96,12 +96,14 @@ public partial class moduloscomunes : MonoBehaviour {
 		CreaIncidencia(13, planta, casilla);
 	}
 
-	// Un ladron roba en la planta: el vigilante (funcion 5) de esa planta sale a perseguirlo
+	// Un ladron roba en la planta: el vigilante de esa planta sale a perseguirlo (el de uniforme, modelo 904,
+	// que anda y corre como vigilante, o el que tenga la funcion 5)
 	public static void CompruebaExistenciadePoliciasyAlarmas(GameObject ladron, int planta, float posx)
 	{
 		for (int i = 1; i < VariablesGlobales.empleadosmaximos; i++)
 		{
-			if (VariablesGlobales.empleados[i, 0] == 0 || VariablesGlobales.empleados[i, 3] != 5 || VariablesGlobales.empleados[i, 2] != planta)
+			bool esvigilante = VariablesGlobales.empleados[i, 1] == 904 || VariablesGlobales.empleados[i, 3] == 5;
+			if (VariablesGlobales.empleados[i, 0] == 0 || !esvigilante || VariablesGlobales.empleados[i, 2] != planta)
 			{
 				continue;
 			}

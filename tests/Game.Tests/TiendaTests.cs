@@ -157,6 +157,35 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ElVigilantePillaAlLadronYRecuperaLoRobado()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoCONTRATAR()@1");
+            DisenoTests.Arrastra(904, 5f); // el de uniforme de vigilante
+            int vigilante = VariablesGlobales.NumerodeEmpleadosExistentes;
+            VariablesGlobales.empleados[vigilante, 7] = VariablesGlobales.DIA - 1; // contratado ayer: hoy ya vigila
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(6, -5f);
+            DisenoTests.Arrastra(600, 8f);
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            foreach (int c in Enumerable.Range(0, 200).Where(c => VariablesGlobales.estanterias[1, c, 0] != 0))
+                VariablesGlobales.estanterias[1, c, 12] = 0;
+            int casilla = Enumerable.Range(0, 200).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            VariablesGlobales.estanterias[1, casilla, 8] = 50;
+            VariablesGlobales.contenidoestanterias[VariablesGlobales.estanterias[1, casilla, 0]] = string.Concat(Enumerable.Repeat("0000", 50));
+
+            float robado = 0;
+            for (int i = 0; i < 2000 && !(robado > 0 && VariablesGlobales.RobosDiarios == 0); i++)
+            {
+                Escena.Sigue(20);
+                robado = Mathf.Max(robado, VariablesGlobales.RobosDiarios);
+            }
+            Assert.True(robado > 0); // un ladron se llevo genero sin pagar
+            Assert.Equal(0, VariablesGlobales.RobosDiarios); // y el vigilante lo alcanzo y lo devolvio
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void LosClientesUsanElWCYGastanAgua()
         {
             NivelTests.EnNivel1();
