@@ -379,6 +379,8 @@ public partial class IApersonaje : MonoBehaviour
     // por la puerta o el ascensor a la planta de destino, y de alli a su objetivo
     private void CruzaPuerta()
     {
+        if (tipopuerta == 2 && !EsperaAscensor())
+            return;
         plantaactual = plantadestino;
         float x = casilladedestino != -1 ? moduloscomunes.DevuelvePosicionXentuCasilla(casilladedestino) : transform.position.x;
         transform.position = new Vector3(x, AlturaPlanta(plantaactual), transform.position.z);
@@ -387,6 +389,33 @@ public partial class IApersonaje : MonoBehaviour
         estado = 3;
         ActivaDesaparecedor();
         DecidesiRota();
+    }
+
+    // en la puerta del ascensor: lo llama, entra cuando abre en su planta y sale cuando abre en la de destino
+    private bool EsperaAscensor()
+    {
+        ascensor elascensor = null;
+        foreach (ascensor a in FindObjectsOfType<ascensor>())
+            for (int p = 0; p < VariablesGlobales.plantasmaximas; p++)
+                if (a.plantasllamadas[p, 0] == indicepuerta)
+                    elascensor = a;
+        if (elascensor == null)
+            return true;
+
+        int puerta = transportado ? indicepuertadestino : indicepuerta;
+        anim.speed = 0;
+        if (elascensor.aceptacionabrirpuertaascensor == puerta)
+        {
+            encola = false;
+            transportado = !transportado; // entra, o sale en la planta de destino
+            return !transportado;
+        }
+        if (!encola)
+        {
+            elascensor.CreaPeticionAbrirPuertaAscensor(puerta);
+            encola = true;
+        }
+        return false;
     }
 
     // camina hasta la escalera (escalerax) y sube o baja por ella hasta su salida (escalerax2) en la otra planta

@@ -127,23 +127,32 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
-        [Fact]
-        public void LosClientesSubenPorLaEscaleraMecanicaAComprarArriba()
+        /// Una segunda planta con bloque sobre el tramo central, los accesos dados (arrastrados a dx del centro del
+        /// tramo y a su altura) y una estanteria arriba hecha y llena; devuelve su casilla.
+        static int PlantaDosConEstanteriaLlena(params (string boton, float dx, System.Func<float> y)[] accesos)
         {
             NivelTests.EnNivel1();
-            VariablesGlobales.NIVEL = 2;
+            VariablesGlobales.NIVEL = 5;
             Escena.Sigue(3, LC + "CompraPlanta()@1", LC + "ActivaModoEdicion()@2");
             float x = moduloscomunes.DevuelvePosicionCentraentuBloque(4), arriba = VariablesGlobales.alturaporplanta;
             Escena.ArrastraDesdeMenu("PanelDESIGN:CreaBloqueenBoton.CreaMiBloqueenBoton(1)", x, VariablesGlobales.plantayinicialbloques + arriba);
-            Escena.ArrastraDesdeMenu("PanelDESIGN:CreaEscaleraenBoton.CreaMiEscaleraeenBoton(1)", x, VariablesGlobales.plantayinicialbloques);
+            foreach (var (boton, dx, y) in accesos) Escena.ArrastraDesdeMenu("PanelDESIGN:" + boton, x + dx, y());
             Escena.ArrastraDesdeMenu("PanelDESIGN:CreaItemenBoton.CreaMiItemenBoton(6)", x - 5f, VariablesGlobales.plantayinicial + arriba + 1f);
             Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            foreach (int planta in new[] { 1, 2 })
+                foreach (int c in Enumerable.Range(0, 200).Where(c => VariablesGlobales.estanterias[planta, c, 0] != 0))
+                    VariablesGlobales.estanterias[planta, c, 12] = 0; // terminados de construir
             int casilla = Enumerable.Range(0, 200).First(c => VariablesGlobales.estanterias[2, c, 3] == 6);
-            VariablesGlobales.estanterias[2, casilla, 12] = 0; // la estanteria de arriba, hecha y llena
             VariablesGlobales.estanterias[2, casilla, 8] = 5;
             VariablesGlobales.contenidoestanterias[VariablesGlobales.estanterias[2, casilla, 0]] = string.Concat(Enumerable.Repeat("0000", 5));
-            VariablesGlobales.escaleras[0, 4, 8] = "3"; // a la escalera le quedan 3 segundos de obra
+            return casilla;
+        }
 
+        [Fact]
+        public void LosClientesSubenPorLaEscaleraMecanicaAComprarArriba()
+        {
+            int casilla = PlantaDosConEstanteriaLlena(("CreaEscaleraenBoton.CreaMiEscaleraeenBoton(1)", 0f, () => VariablesGlobales.plantayinicialbloques));
+            VariablesGlobales.escaleras[0, 4, 8] = "3"; // a la escalera le quedan 3 segundos de obra
             bool subio = false;
             for (int i = 0; i < 40 && VariablesGlobales.estanterias[2, casilla, 8] == 5; i++)
             {
@@ -153,6 +162,23 @@ namespace Game.Tests
             Assert.Equal("0", VariablesGlobales.escaleras[0, 4, 8]);
             Assert.True(subio); // alguno iba en la escalera
             Assert.True(VariablesGlobales.estanterias[2, casilla, 8] < 5); // y compro en la planta 2
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void LosClientesLlamanAlAscensorYSubenEnElAComprarArriba()
+        {
+            int casilla = PlantaDosConEstanteriaLlena(("CreaItemenBoton.CreaMiItemenBoton(551)", 5f, () => VariablesGlobales.plantayinicial + 1f),
+                ("CreaItemenBoton.CreaMiItemenBoton(551)", 5f, () => VariablesGlobales.plantayinicial + 1f + VariablesGlobales.alturaporplanta));
+            ascensor elascensor = Object.FindObjectsOfType<ascensor>().Single();
+            bool subio = false;
+            for (int i = 0; i < 40 && VariablesGlobales.estanterias[2, casilla, 8] == 5; i++)
+            {
+                Escena.Sigue(200);
+                subio |= elascensor.estoyenplanta == 1;
+            }
+            Assert.True(subio); // llamado, el ascensor subio a la planta 2
+            Assert.True(VariablesGlobales.estanterias[2, casilla, 8] < 5);
             Escena.SinErrores();
         }
 
