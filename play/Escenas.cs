@@ -126,7 +126,10 @@ public static class Escenas
         if (ruta.StartsWith("PAREDES") || ruta.StartsWith("SUELOS")) return new[] { typeof(PosicionaParedyConfirma) };
         switch (nombre)
         {
-            case "billetito": case "corazon": return new[] { typeof(billetitoascendente) };
+            case "billetito": case "corazon": case "corazonroto": return new[] { typeof(billetitoascendente) };
+            // la explosion de los fuegos artificiales se apaga sola
+            case "fuegosartificialesrojo": case "fuegosartificialesazul": case "fuegosartificialesamarillo": case "fuegosartificialesverde":
+                return new[] { typeof(fallece) };
             case "boladepapel": case "platano": case "caca": case "pipi": case "charcodeagua": return new[] { typeof(boladepapel) };
             case "peste": return new[] { typeof(peste) };
             case "colilla": return new[] { typeof(colilla) };
