@@ -255,7 +255,7 @@ namespace UnityEngine
         static int semilla;
         internal static void Reiniciar() { semilla = 0; azar = new System.Random(0); }
         [Obsolete("Deprecated. Use Random.InitState")]
-        public static int seed { get { return semilla; } set { semilla = value; azar = new System.Random(value); } }
+        public static int seed { get { return semilla; } set { semilla = Motor.SemillaFija ?? value; azar = new System.Random(semilla); } }
         /// Entero en [min, max) como en Unity (max excluido salvo que min == max).
         public static int Range(int min, int max) { return max <= min ? min : azar.Next(min, max); }
         /// Real en [min, max], ambos incluidos.

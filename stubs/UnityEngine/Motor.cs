@@ -29,6 +29,9 @@ namespace UnityEngine
         public static Action<GameObject, string> PreparaPlantilla;
         /// Verdadero tras Application.Quit.
         public static bool Salido { get; internal set; }
+        /// Si tiene valor, la semilla que toma Random.seed en vez de la que pide el script (los scripts
+        /// siembran con la hora; asi una prueba repite lo que pasa al azar).
+        public static int? SemillaFija;
         /// Excepciones que lanzaron los scripts (Unity las registra y sigue).
         public static readonly List<Exception> Errores = new List<Exception>();
 

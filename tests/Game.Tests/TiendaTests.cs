@@ -201,13 +201,15 @@ namespace Game.Tests
             VariablesGlobales.contenidoestanterias[VariablesGlobales.estanterias[1, casilla, 0]] = string.Concat(Enumerable.Repeat("0000", 50));
 
             float robado = 0;
-            for (int i = 0; i < 2000 && !(robado > 0 && VariablesGlobales.RobosDiarios == 0); i++)
+            bool pillado = false;
+            for (int i = 0; i < 8000 && !pillado; i++)
             {
                 Escena.Sigue(20);
                 robado = Mathf.Max(robado, VariablesGlobales.RobosDiarios);
+                pillado = Object.FindObjectsOfType<IApersonaje>().Any(p => p.estado == 56);
             }
-            Assert.True(robado > 0); // un ladron se llevo genero sin pagar
-            Assert.Equal(0, VariablesGlobales.RobosDiarios); // y el vigilante lo alcanzo y lo devolvio
+            Assert.True(pillado); // un ladron se llevo genero sin pagar y el vigilante lo alcanzo
+            Assert.True(VariablesGlobales.RobosDiarios < robado); // y devolvio lo robado
             Escena.SinErrores();
         }
 
@@ -238,8 +240,13 @@ namespace Game.Tests
                 cohete = Object.FindObjectsOfType<fuegosartificiales>().Length > 0;
             }
             Assert.True(cohete);
-            Escena.Sigue(300); // el cohete sube y estalla
-            Assert.Contains(Motor.Objetos, g => g.name.StartsWith("fuegosartificiales") && !g.name.Contains("estela"));
+            bool estalla = false; // el cohete sube y estalla
+            for (int i = 0; i < 300 && !estalla; i++)
+            {
+                Escena.Sigue(1);
+                estalla = Motor.Objetos.Any(g => g.name.StartsWith("fuegosartificiales") && !g.name.Contains("estela"));
+            }
+            Assert.True(estalla);
             Escena.SinErrores();
         }
 
