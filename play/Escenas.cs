@@ -166,6 +166,7 @@ public static class Escenas
             if (ruta.StartsWith("coches/")) MarcaVehiculo(plantilla, nombre);
             if (nombre == "bocadillointerrogante") plantilla.tag = "Interrogante";
             if (scripts.Contains(typeof(boladepapel))) plantilla.tag = "Boladepapel";
+            if (nombre == "Fire1" || nombre == "Flame") plantilla.tag = "Fuego";
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
                 // los botones de demoler del bloque

@@ -229,6 +229,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UnRociadorApagaElFuegoQueTieneCerca()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.NIVEL = 5;
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(6)", -5f, VariablesGlobales.plantayinicial); // rociador
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            GameObject rociador = Object.FindObjectsOfType<PosicionaItemyConfirma>().First(p => p.esiluminacion).gameObject;
+            VariablesGlobales.iluminacion[1, int.Parse(rociador.name.Substring(10, 3)), 12] = 0; // ya instalado
+            moduloscomunes.CreaFuego(1, rociador.transform.position.x + 2f, VariablesGlobales.plantayinicial + 0.5f, 1);
+            Assert.True(VariablesGlobales.INCENDIO);
+            Assert.Single(GameObject.FindGameObjectsWithTag("Fuego"));
+            for (int i = 0; i < 30 && GameObject.FindGameObjectsWithTag("Fuego").Length > 0; i++) Escena.Sigue(200);
+            Assert.Empty(GameObject.FindGameObjectsWithTag("Fuego")); // el rociador se activo y lo apago
+            Assert.True(VariablesGlobales.GastosDiariosAgua > 0);
+            Assert.DoesNotContain(Enumerable.Range(0, VariablesGlobales.fuegosmaximos), f => !string.IsNullOrEmpty(VariablesGlobales.fuegos[f, 0]));
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void AlFinalDeLaNocheLosFocosDeLaAzoteaLanzanFuegosArtificiales()
         {
             NivelTests.EnNivel1();
