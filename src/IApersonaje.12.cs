@@ -163,6 +163,7 @@ public partial class IApersonaje : MonoBehaviour
             return;
         }
 
+        VariablesGlobales.abrepuertasdeentrada = 1; // se abren las puertas a su paso
         dentrodecentrocomercial = true;
         VariablesGlobales.GenteenCentroComercial++;
         plantaactual = 1;
@@ -262,6 +263,7 @@ public partial class IApersonaje : MonoBehaviour
         if (dentrodecentrocomercial)
             VariablesGlobales.GenteenCentroComercial--;
         dentrodecentrocomercial = false;
+        VariablesGlobales.abrepuertasdeentrada = 1;
         transform.position = new Vector3(transform.position.x, VariablesGlobales.AceraCoordenadaY, transform.position.z);
 
         if (esunrepartidor)
