@@ -167,6 +167,12 @@ public static class Escenas
             if (nombre == "bocadillointerrogante") plantilla.tag = "Interrogante";
             if (scripts.Contains(typeof(boladepapel))) plantilla.tag = "Boladepapel";
             if (nombre == "Fire1" || nombre == "Flame") plantilla.tag = "Fuego";
+            if (ruta.StartsWith("ESTANTERIASANIMALES"))
+            {
+                // el hueco por donde se mueven los animales de la estanteria
+                foreach (var (hijo, x, y) in new[] { ("SALIDA", 0f, 1.5f), ("TOPEIZQ", -2f, 1.5f), ("TOPEDER", 2f, 1.5f), ("TOPESUP", 0f, 3f), ("TOPEINF", 0f, 0.5f) })
+                    plantilla.transform.Find(hijo).localPosition = new Vector3(x, y, 0f);
+            }
             if (ruta.StartsWith("BLOQUES/MODULO"))
             {
                 // los botones de demoler del bloque

@@ -229,6 +229,33 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EnElAcuarioRepuestoNadanLosPeces()
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.NIVEL = 20;
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(171, -5f); // acuario
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            GameObject acuario = Motor.Objetos.First(g => g.transform.parent == null && g.GetComponents<PosicionaItemyConfirma>().Any(p => p.tieneanimales));
+            int casilla = int.Parse(acuario.name.Substring(10, 3));
+            VariablesGlobales.estanterias[1, casilla, 12] = 0; // ya construido
+            Escena.Sigue(2);
+            Input.PulsaRaton(0);
+            Escena.Sigue(1, acuario.name + ":PosicionaItemyConfirma.OnMouseDown()@1");
+            Input.SueltaRaton(0);
+            Escena.Sigue(5, LC + "CompraGenero5()@3");
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            for (int i = 0; i < 40 && VariablesGlobales.estanterias[1, casilla, 8] == 0; i++) Escena.Sigue(100);
+
+            MovimientoAnimales[] peces = Object.FindObjectsOfType<MovimientoAnimales>();
+            Assert.Equal(VariablesGlobales.estanterias[1, casilla, 8], peces.Length); // uno por unidad repuesta
+            Vector3[] antes = peces.Select(p => p.transform.position).ToArray();
+            Escena.Sigue(100);
+            Assert.Contains(Enumerable.Range(0, peces.Length), i => peces[i].transform.position != antes[i]);
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void UnRociadorApagaElFuegoQueTieneCerca()
         {
             NivelTests.EnNivel1();
