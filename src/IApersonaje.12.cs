@@ -460,6 +460,23 @@ public partial class IApersonaje : MonoBehaviour
     private void PasoEmpleado()
     {
         CompruebaMenuEmpleado();
+
+        // tras siete dias sin descanso se queda dormido hasta que se le paga el descanso pulsandolo
+        cansancio = VariablesGlobales.DIA - VariablesGlobales.empleados[IdEmpleado, 7] - 1;
+        if (cansancio >= 7)
+        {
+            if (CONTADORtiempodecreacion <= 0)
+                CONTADORtiempodecreacion = 1f;
+            if (bocadilloEnfado == null)
+                CreaBocadilloDurmiendo();
+            anim.speed = 0;
+            return;
+        }
+        if (CONTADORtiempodecreacion > 0)
+        {
+            CONTADORtiempodecreacion = CONTADORtiempodecreacion - Time.deltaTime * VariablesGlobales.VELOCIDADJUEGO;
+            return;
+        }
         if (VariablesGlobales.actualizaempleado == IdEmpleado)
             ActualizaEmpleado();
 

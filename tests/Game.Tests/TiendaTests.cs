@@ -470,6 +470,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UnEmpleadoSinDescansoSeDuermeHastaQueSeLePagaElDescanso()
+        {
+            NivelTests.EnNivel1();
+            IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
+            int id = Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
+            VariablesGlobales.empleados[id, 7] = VariablesGlobales.DIA - 8; // una semana entera sin descansar
+            Escena.Sigue(10);
+            Vector3 dormido = empleado.transform.position;
+            Escena.Sigue(200);
+            Assert.Equal(dormido, empleado.transform.position); // dormido no se mueve
+
+            float dinero = Escena.Dinero();
+            Input.PulsaRaton(0);
+            Escena.Sigue(2, empleado.name + ":IApersonaje.OnMouseDown()@1");
+            Input.SueltaRaton(0);
+            Assert.Equal(dinero - VariablesGlobales.costedelacompraactual, Escena.Dinero()); // se paga su descanso
+            Assert.Equal(0, VariablesGlobales.empleados[id, 6]);
+            Escena.Sigue(400);
+            Assert.NotEqual(dormido, empleado.transform.position); // y vuelve a trabajar
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void ComprarLineasDeMetroSegunNivelYDinero()
         {
             NivelTests.EnNivel1();
