@@ -470,6 +470,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void EnModoContratarUnEmpleadoSeArrastraAOtroSitio()
+        {
+            NivelTests.EnNivel1();
+            IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
+            int id = Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
+            Escena.Sigue(2, LC + "ActivaModoCONTRATAR()@1");
+            Input.PulsaRaton(0); // termina el clic del boton
+            Escena.Sigue(1);
+            Input.SueltaRaton(0);
+            Escena.Sigue(2);
+            float origen = empleado.transform.position.x, destino = origen < 0 ? 8f : -8f;
+            Input.mousePosition = Camera.main.WorldToScreenPoint(empleado.transform.position);
+            Input.PulsaRaton(0);
+            Escena.Sigue(5, empleado.name + ":IApersonaje.OnMouseDown()@1");
+            Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(destino, empleado.transform.position.y, 0));
+            Escena.Sigue(20);
+            Input.SueltaRaton(0);
+            Escena.Sigue(2);
+            Assert.True(Mathf.Abs(empleado.transform.position.x - destino) < Mathf.Abs(origen - destino) / 2); // donde se solto
+            Assert.Equal(Mathf.FloorToInt(empleado.transform.position.x), VariablesGlobales.empleados[id, 19]);
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void UnEmpleadoSinDescansoSeDuermeHastaQueSeLePagaElDescanso()
         {
             NivelTests.EnNivel1();
