@@ -457,6 +457,9 @@ namespace Game.Tests
             Assert.Equal(13, VariablesGlobales.mododejuego); // su panel, con su cansancio
             Assert.Equal(id, VariablesGlobales.IdEmpleadoActual);
             Assert.Equal(VariablesGlobales.DIA - VariablesGlobales.empleados[id, 7] - 1, VariablesGlobales.empleados[id, 6]);
+            Text Texto(string ruta) => GameObject.Find("PanelEMPLEADOS/" + ruta).GetComponent<Text>();
+            Assert.EndsWith(" " + VariablesGlobales.empleados[id, 2], Texto("Panelproducto/ubicacion").text); // su planta
+            Assert.Equal(VariablesGlobales.TEXT699 + " (" + VariablesGlobales.PrecioDespidoEmpleado + "$)", Texto("BotonDESPEDIR/Text").text); // y lo que costaria despedirlo
 
             int funcion = empleado.funcion;
             Escena.Sigue(3, LC + "AumentaFuncionEmpleado()@1");
