@@ -33,9 +33,7 @@ namespace Game.Tests
         /// En modo diseño se coge el objeto y se arrastra a la papelera, abajo en el centro de la pantalla.
         internal static void SueltaEnLaPapelera(GameObject objeto)
         {
-            Input.PulsaRaton(0); // termina el clic del boton pulsado antes
-            Escena.Sigue(1);
-            Input.SueltaRaton(0);
+            Escena.Pulsa(); // termina el clic del boton pulsado antes
             Escena.Sigue(2);
             Input.mousePosition = Camera.main.WorldToScreenPoint(objeto.transform.position);
             Input.PulsaRaton(0);

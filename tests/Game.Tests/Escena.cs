@@ -81,6 +81,14 @@ namespace Game.Tests
             Sigue(5);
         }
 
+        /// Un clic del raton: se pulsa, se juegan esos fotogramas con el clic dado (o ninguno) y se suelta.
+        public static void Pulsa(string clic = null, int fotogramas = 1)
+        {
+            Input.PulsaRaton(0);
+            if (clic == null) Sigue(fotogramas); else Sigue(fotogramas, clic + "@1");
+            Input.SueltaRaton(0);
+        }
+
         public static GameObject NuevaConLevelControl()
         {
             Nueva();

@@ -23,9 +23,7 @@ namespace Game.Tests
             Assert.True(VariablesGlobales.estanterias[1, casilla, 12] > 0); // recien colocada: en construccion
             VariablesGlobales.estanterias[1, casilla, 12] = 0; // pasa el tiempo de construccion
             Escena.Sigue(2);
-            Input.PulsaRaton(0);
-            Escena.Sigue(1, estanteria.name + ":PosicionaItemyConfirma.OnMouseDown()@1");
-            Input.SueltaRaton(0);
+            Escena.Pulsa(estanteria.name + ":PosicionaItemyConfirma.OnMouseDown()");
             Escena.Sigue(5);
             Assert.Equal(3, VariablesGlobales.mododejuego); // panel de compra de genero
             Assert.Equal(1, VariablesGlobales.CategoriaActual);
@@ -93,6 +91,12 @@ namespace Game.Tests
     {
         const string LC = "LevelControl:moduloscomunes.";
 
+        /// La fila del empleado en la matriz de empleados, por el numero de su nombre ("EM0005...").
+        static int FilaDe(IApersonaje empleado)
+        {
+            return Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
+        }
+
         [Fact]
         public void RecogerUnaBolaDePapelDaPuntos()
         {
@@ -111,9 +115,7 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
-            Input.PulsaRaton(0);
-            Escena.Sigue(2, empleado.name + ":IApersonaje.OnMouseDown()@1");
-            Input.SueltaRaton(0);
+            Escena.Pulsa(empleado.name + ":IApersonaje.OnMouseDown()", 2);
             Escena.Sigue(30);
             for (int i = 0; i < 6 && empleado.funcion != 2; i++) Escena.Sigue(2, LC + "AumentaFuncionEmpleado()@1");
             Assert.Equal(2, empleado.funcion); // limpieza
@@ -240,9 +242,7 @@ namespace Game.Tests
             int casilla = int.Parse(acuario.name.Substring(10, 3));
             VariablesGlobales.estanterias[1, casilla, 12] = 0; // ya construido
             Escena.Sigue(2);
-            Input.PulsaRaton(0);
-            Escena.Sigue(1, acuario.name + ":PosicionaItemyConfirma.OnMouseDown()@1");
-            Input.SueltaRaton(0);
+            Escena.Pulsa(acuario.name + ":PosicionaItemyConfirma.OnMouseDown()");
             Escena.Sigue(5, LC + "CompraGenero5()@3");
             Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
             for (int i = 0; i < 40 && VariablesGlobales.estanterias[1, casilla, 8] == 0; i++) Escena.Sigue(100);
@@ -355,9 +355,7 @@ namespace Game.Tests
             Assert.True(VariablesGlobales.termometros[fila, 2] < caliente);
 
             // pulsando el termometro se abre su panel; con el compresor parado vuelve a calentarse
-            Input.PulsaRaton(0);
-            Escena.Sigue(2, termo.name + ":termometro.OnMouseDown()@1");
-            Input.SueltaRaton(0);
+            Escena.Pulsa(termo.name + ":termometro.OnMouseDown()", 2);
             Escena.Sigue(2);
             Assert.Equal(27, VariablesGlobales.mododejuego);
             GameObject.Find("PanelCOMPRESORVENTILACION/PanelCompresor/Scrollbar").GetComponent<Scrollbar>().value = 0;
@@ -449,10 +447,8 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
-            int id = Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
-            Input.PulsaRaton(0);
-            Escena.Sigue(2, empleado.name + ":IApersonaje.OnMouseDown()@1");
-            Input.SueltaRaton(0);
+            int id = FilaDe(empleado);
+            Escena.Pulsa(empleado.name + ":IApersonaje.OnMouseDown()", 2);
             Escena.Sigue(30);
             Assert.Equal(13, VariablesGlobales.mododejuego); // su panel, con su cansancio
             Assert.Equal(id, VariablesGlobales.IdEmpleadoActual);
@@ -477,11 +473,9 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
-            int id = Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
+            int id = FilaDe(empleado);
             Escena.Sigue(2, LC + "ActivaModoCONTRATAR()@1");
-            Input.PulsaRaton(0); // termina el clic del boton
-            Escena.Sigue(1);
-            Input.SueltaRaton(0);
+            Escena.Pulsa(); // termina el clic del boton
             Escena.Sigue(2);
             float origen = empleado.transform.position.x, destino = origen < 0 ? 8f : -8f;
             Input.mousePosition = Camera.main.WorldToScreenPoint(empleado.transform.position);
@@ -501,7 +495,7 @@ namespace Game.Tests
         {
             NivelTests.EnNivel1();
             IApersonaje empleado = Object.FindObjectsOfType<IApersonaje>().First(p => p.esunempleado);
-            int id = Enumerable.Range(1, 10).First(i => "EM" + VariablesGlobales.empleados[i, 0].ToString("0000") == empleado.name.Substring(0, 6));
+            int id = FilaDe(empleado);
             VariablesGlobales.empleados[id, 7] = VariablesGlobales.DIA - 8; // una semana entera sin descansar
             Escena.Sigue(10);
             Vector3 dormido = empleado.transform.position;
@@ -509,9 +503,7 @@ namespace Game.Tests
             Assert.Equal(dormido, empleado.transform.position); // dormido no se mueve
 
             float dinero = Escena.Dinero();
-            Input.PulsaRaton(0);
-            Escena.Sigue(2, empleado.name + ":IApersonaje.OnMouseDown()@1");
-            Input.SueltaRaton(0);
+            Escena.Pulsa(empleado.name + ":IApersonaje.OnMouseDown()", 2);
             Assert.Equal(dinero - VariablesGlobales.costedelacompraactual, Escena.Dinero()); // se paga su descanso
             Assert.Equal(0, VariablesGlobales.empleados[id, 6]);
             Escena.Sigue(400);
