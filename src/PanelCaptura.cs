@@ -37,6 +37,8 @@ public class PanelCaptura : MonoBehaviour
         if(VariablesGlobales.mododejuego==8){
 		if(!activado){ 
 			spritemarca.sprite = Resources.Load<Sprite>("piggycapture");
+			spritemarca2 = Resources.Load<Texture2D>("piggycapture");
+			VariablesGlobales.PANTALLAZO = spritemarca2;
 			texto1.text=VariablesGlobales.TEXT527;
 			texto2.text=VariablesGlobales.TEXT528;
 			float escalax = 410.0f/Screen.width;

@@ -38,6 +38,7 @@ public class jackpotmachine : MonoBehaviour {
 		moduloscomunes.SumaDinero(VariablesGlobales.jackpotpremio);
 		PlayerPrefs.SetFloat("DINEROA",VariablesGlobales.DINEROA );
 		PlayerPrefs.SetFloat("DINEROB",VariablesGlobales.DINEROB);
+		GameObject.Find ("LevelControl").GetComponent<moduloscomunes> ().GuardaPlayerPrefsenFicheroGUAR ();
 
 		if (Advertisement.isReady()){
 				if (!VariablesGlobales.AdsDesactivadas){

@@ -19,12 +19,153 @@ public partial class moduloscomunes : MonoBehaviour {
 		VariablesGlobales.cargartodaslasparedes = true;
 	}
 
-	public void ActivaModoCONTRATAR() { ActivaModo(12); }
-	public void ActivaModoEMPLEADO() { ActivaModo(13); }
-	public void ActivaModoJACKPOTVIDEO() { ActivaModo(20); }
-	public void ActivaModoMensajeria() { ActivaModo(23); }
-	public void ActivaModoCOMPRESORVENTILACION() { ActivaModo(27); }
-	public void ActivaModoGENERADORLUZ() { ActivaModo(28); }
+	public void ActivaModoCONTRATAR()
+	{
+		ActivaModo(12);
+	}
+
+	public void ActivaModoEMPLEADO()
+	{
+		ActivaModo(13);
+	}
+
+	public void ActivaModoJACKPOTVIDEO()
+	{
+		ActivaModo(20);
+		VariablesGlobales.actualizajackpotvideoandroid = true;
+	}
+
+	public void ActivaModoDINERO()
+	{
+		ActivaModo(2);
+	}
+
+	// El panel ofrece la siguiente planta cada vez que se abre
+	public void ActivaModoCOMPRARPLANTA()
+	{
+		CalculaNumerodePlantasDisponibles();
+		ActivaModo(7);
+	}
+
+	// El panel de videos y tragaperras: el modo 11 cierra los demas paneles
+	public void ActivaModoJACKPOT()
+	{
+		ActivaModo(11);
+		GameObject.Find("PanelBUY").SetActive(true);
+	}
+
+	public void ActivaModoAJUSTES()
+	{
+		ActivaModo(16);
+	}
+
+	// La tragaperras del nivel: la palanca y los rodillos vuelven a su inicio para otra tirada
+	public void ActivaModoCODEJACKPOT()
+	{
+		ActivaModo(19);
+		VariablesGlobales.inicializapalancajackpot = true;
+		VariablesGlobales.inicializanumerosjackpot = true;
+	}
+
+	public void ActivaModoCALENDARIO()
+	{
+		ActivaModo(21);
+		VariablesGlobales.actualizamenucalendario = VariablesGlobales.diasemana;
+	}
+
+	public void ActivaModoINFORMES()
+	{
+		ActivaModo(22);
+	}
+
+	public void ActivaModoMETRO()
+	{
+		ActivaModo(24);
+	}
+
+	public void ActivaModoBUS()
+	{
+		ActivaModo(25);
+	}
+
+	public void ActivaModoTAXIS()
+	{
+		ActivaModo(26);
+	}
+
+	// Estadisticas acumuladas: la pestaña por defecto y, para el informe, el ultimo dia acabado
+	public void ActivaModoESTADISTICAACUMULADA()
+	{
+		ActivaModo(29);
+		VariablesGlobales.diaactualestadistica = VariablesGlobales.DIA - 1;
+		VariablesGlobales.actualizapanelestadisticas = VariablesGlobales.tipodeestadistica;
+	}
+
+	// Pestañas del panel de estadisticas: 0 estado, 1 dinero, 2 balance, 3 informe del dia
+	public void ActualizaPanelEstadisticas(int tipo)
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.tipodeestadistica = tipo;
+		VariablesGlobales.actualizapanelestadisticas = tipo;
+	}
+
+	// Botones izquierda y derecha del informe: el dia anterior o el siguiente
+	public void DisminuyeDiaEstadistica()
+	{
+		VariablesGlobales.diaactualestadistica--;
+		ActualizaPanelEstadisticas(3);
+	}
+
+	public void AumentaDiaEstadistica()
+	{
+		VariablesGlobales.diaactualestadistica++;
+		ActualizaPanelEstadisticas(3);
+	}
+
+	public void ActivaModoINCIDENCIAS()
+	{
+		ActivaModo(30);
+	}
+
+	// Flechas del panel de compra de genero: otra marca u otro producto para la estanteria
+	public void AumentaMarcaEstanteria()
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.aumentamarca = true;
+	}
+
+	public void DisminuyeMarcaEstanteria()
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.disminuyemarca = true;
+	}
+
+	public void AumentaProductoEstanteria()
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.aumentaproducto = true;
+	}
+
+	public void DisminuyeProductoEstanteria()
+	{
+		ActivaClickadoBoton();
+		VariablesGlobales.disminuyeproducto = true;
+	}
+
+	public void ActivaModoMensajeria()
+	{
+		ActivaModo(23);
+	}
+
+	public void ActivaModoCOMPRESORVENTILACION()
+	{
+		ActivaModo(27);
+	}
+
+	public void ActivaModoGENERADORLUZ()
+	{
+		ActivaModo(28);
+	}
 
 	// Selecciona la categoria del menu de diseño: su boton se resalta y PanelComprarGenero muestra sus elementos
 	private void ActivaCategoria(int categoria, int boton)
@@ -35,16 +176,100 @@ public partial class moduloscomunes : MonoBehaviour {
 		GetComponent<LevelControl>().SizeBotones(boton);
 	}
 
-	public void ActivaCategoriaTextil() { ActivaCategoria(1, 1); }
-	public void ActivaCategoriaAlimentacion() { ActivaCategoria(10, 5); }
-	public void ActivaCategoriaBloques() { ActivaCategoria(15, 15); }
-	public void ActivaCategoriaPuertas() { ActivaCategoria(22, 9); }
-	public void ActivaCategoriaCajasRegistradoras() { ActivaCategoria(23, 10); }
-	public void ActivaCategoriaIluminacion() { ActivaCategoria(24, 11); }
-	public void ActivaCategoriaOrnamentacion() { ActivaCategoria(25, 12); }
-	public void ActivaCategoriaWC() { ActivaCategoria(26, 6); }
-	public void ActivaCategoriaAlmacen() { ActivaCategoria(29, 16); }
-	public void ActivaCategoriaPrevencion() { ActivaCategoria(32, 19); }
+	public void ActivaCategoriaTextil()
+	{
+		ActivaCategoria(1, 1);
+	}
+
+	public void ActivaCategoriaCalzado()
+	{
+		ActivaCategoria(2, 2);
+	}
+
+	public void ActivaCategoriaInformatica()
+	{
+		ActivaCategoria(11, 3);
+	}
+
+	public void ActivaCategoriaJoyeria()
+	{
+		ActivaCategoria(12, 4);
+	}
+
+	public void ActivaCategoriaCosmetica()
+	{
+		ActivaCategoria(13, 13);
+	}
+
+	public void ActivaCategoriaAnimales()
+	{
+		ActivaCategoria(14, 14);
+	}
+
+	public void ActivaCategoriaParedes()
+	{
+		ActivaCategoria(20, 7);
+	}
+
+	public void ActivaCategoriaSuelos()
+	{
+		ActivaCategoria(21, 8);
+	}
+
+	public void ActivaCategoriaVentilacion()
+	{
+		ActivaCategoria(30, 17);
+	}
+
+	public void ActivaCategoriaDeportes()
+	{
+		ActivaCategoria(31, 18);
+	}
+
+	public void ActivaCategoriaAlimentacion()
+	{
+		ActivaCategoria(10, 5);
+	}
+
+	public void ActivaCategoriaBloques()
+	{
+		ActivaCategoria(15, 15);
+	}
+
+	public void ActivaCategoriaPuertas()
+	{
+		ActivaCategoria(22, 9);
+	}
+
+	public void ActivaCategoriaCajasRegistradoras()
+	{
+		ActivaCategoria(23, 10);
+	}
+
+	public void ActivaCategoriaIluminacion()
+	{
+		ActivaCategoria(24, 11);
+	}
+
+	public void ActivaCategoriaOrnamentacion()
+	{
+		ActivaCategoria(25, 12);
+	}
+
+	public void ActivaCategoriaWC()
+	{
+		ActivaCategoria(26, 6);
+	}
+
+	public void ActivaCategoriaAlmacen()
+	{
+		ActivaCategoria(29, 16);
+	}
+
+	public void ActivaCategoriaPrevencion()
+	{
+		ActivaCategoria(32, 19);
+	}
 
 	// Abre el panel INFO (modo 15) en la primera pagina del bloque del tutorial
 	private static void ActivaModoTutorial(int pagina)
@@ -54,23 +279,90 @@ public partial class moduloscomunes : MonoBehaviour {
 		VariablesGlobales.actualizamenu = true;
 	}
 
-	public void ActivaModoTutorialBLOQUE1() { ActivaModoTutorial(20); }
-	public void ActivaModoTutorialBLOQUE2() { ActivaModoTutorial(22); }
-	public void ActivaModoTutorialBLOQUE3() { ActivaModoTutorial(23); }
-	public void ActivaModoTutorialBLOQUE4() { ActivaModoTutorial(30); }
-	public void ActivaModoTutorialBLOQUE7() { ActivaModoTutorial(60); }
-	public static void ActivaModoTutorialBLOQUE11() { ActivaModoTutorial(111); }
-	public static void ActivaModoTutorialBLOQUE12() { ActivaModoTutorial(112); }
-	public void ActivaModoTutorialBLOQUE14() { ActivaModoTutorial(114); }
-	public void ActivaModoTutorialBLOQUE15() { ActivaModoTutorial(115); }
-	public void ActivaModoTutorialBLOQUE16() { ActivaModoTutorial(116); }
-	public void ActivaModoTutorialBLOQUE17() { ActivaModoTutorial(117); }
-	public static void ActivaModoTutorialBLOQUE18() { ActivaModoTutorial(118); }
-	public void ActivaModoTutorialBLOQUE19() { ActivaModoTutorial(119); }
-	public void ActivaModoTutorialBLOQUE20() { ActivaModoTutorial(120); }
-	public static void ActivaModoTutorialBLOQUE21() { ActivaModoTutorial(121); }
-	public static void ActivaModoTutorialBLOQUE23() { ActivaModoTutorial(123); }
-	public static void ActivaModoTutorialBLOQUE24() { ActivaModoTutorial(124); }
+	public void ActivaModoTutorialBLOQUE1()
+	{
+		ActivaModoTutorial(20);
+	}
+
+	public void ActivaModoTutorialBLOQUE2()
+	{
+		ActivaModoTutorial(22);
+	}
+
+	public void ActivaModoTutorialBLOQUE3()
+	{
+		ActivaModoTutorial(23);
+	}
+
+	public void ActivaModoTutorialBLOQUE4()
+	{
+		ActivaModoTutorial(30);
+	}
+
+	public void ActivaModoTutorialBLOQUE7()
+	{
+		ActivaModoTutorial(60);
+	}
+
+	public static void ActivaModoTutorialBLOQUE11()
+	{
+		ActivaModoTutorial(111);
+	}
+
+	public static void ActivaModoTutorialBLOQUE12()
+	{
+		ActivaModoTutorial(112);
+	}
+
+	public void ActivaModoTutorialBLOQUE14()
+	{
+		ActivaModoTutorial(114);
+	}
+
+	public void ActivaModoTutorialBLOQUE15()
+	{
+		ActivaModoTutorial(115);
+	}
+
+	public void ActivaModoTutorialBLOQUE16()
+	{
+		ActivaModoTutorial(116);
+	}
+
+	public void ActivaModoTutorialBLOQUE17()
+	{
+		ActivaModoTutorial(117);
+	}
+
+	public static void ActivaModoTutorialBLOQUE18()
+	{
+		ActivaModoTutorial(118);
+	}
+
+	public void ActivaModoTutorialBLOQUE19()
+	{
+		ActivaModoTutorial(119);
+	}
+
+	public void ActivaModoTutorialBLOQUE20()
+	{
+		ActivaModoTutorial(120);
+	}
+
+	public static void ActivaModoTutorialBLOQUE21()
+	{
+		ActivaModoTutorial(121);
+	}
+
+	public static void ActivaModoTutorialBLOQUE23()
+	{
+		ActivaModoTutorial(123);
+	}
+
+	public static void ActivaModoTutorialBLOQUE24()
+	{
+		ActivaModoTutorial(124);
+	}
 
 	// Botones siguiente y anterior del panel INFO: la pagina que PanelINFO dejo preparada
 	public void ActivaINFOSiguiente()

@@ -222,7 +222,7 @@ public partial class moduloscomunes : MonoBehaviour {
 		CalculaPrimerLunes();
 		VariablesGlobales.tipopersonajeeventohoy = TipoEventodelDia(VariablesGlobales.DIA);
 		VariablesGlobales.tipopersonajeeventoactual = VariablesGlobales.tipopersonajeeventohoy;
-		VariablesGlobales.eventodehoy = TextoEvento(VariablesGlobales.tipopersonajeeventohoy);
+		VariablesGlobales.eventoencurso = TextoEvento(VariablesGlobales.tipopersonajeeventohoy);
 		if (VariablesGlobales.diaeventoactivado != VariablesGlobales.DIA && VariablesGlobales.tipopersonajeeventohoy != -1)
 		{
 			VariablesGlobales.diaeventoactivado = VariablesGlobales.DIA;

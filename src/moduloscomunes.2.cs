@@ -407,6 +407,7 @@ public partial class moduloscomunes : MonoBehaviour {
 			sonido.volume=VariablesGlobales.VOLUMENFX;
 			sonido.Play();
 			VariablesGlobales.horadesdecargadodenivel=0;
+			Compruebasihoyhayevento();
 			ActivaModoJuegoenMarcha();
 		}
 

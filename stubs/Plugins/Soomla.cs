@@ -31,7 +31,7 @@ namespace Soomla.Profile
         }
         public static void UploadImage(Provider p, string mensaje, string nombre, Texture2D imagen, string ruta)
         {
-            Anota("UploadImage " + p + " " + mensaje + " | " + nombre);
+            Anota("UploadImage " + p + " " + mensaje + " | " + nombre + " | " + (imagen == null ? "null" : imagen.name));
         }
         public static void UploadCurrentScreenShot(MonoBehaviour quien, Provider p, string titulo, string mensaje, string fichero)
         {

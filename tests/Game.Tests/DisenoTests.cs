@@ -139,26 +139,55 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
+        [Theory]
+        [InlineData("Calzado", 2, "CALZADO")]
+        [InlineData("Informatica", 11, "INFORMATICA")]
+        [InlineData("Joyeria", 12, "JOYERIA")]
+        [InlineData("Cosmetica", 13, "COSMETICA")]
+        [InlineData("Animales", 14, "ANIMALES")]
+        [InlineData("Paredes", 20, "PARED")]
+        [InlineData("Suelos", 21, "SUELO")]
+        [InlineData("Ventilacion", 30, "VENTILACION")]
+        [InlineData("Deportes", 31, "DEPORTES")]
+        public void CadaCategoriaDelMenuDeDisenoMuestraSusElementos(string categoria, int numero, string panel)
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(3, LC + "ActivaModoEdicion()@1", LC + "ActivaCategoriaTextil()@2");
+            Escena.Sigue(3, LC + "ActivaCategoria" + categoria + "()@1");
+            Assert.Equal(numero, VariablesGlobales.CategoriaActual);
+            Assert.True(GameObject.Find("PanelElementos" + panel).activeSelf);
+            Assert.False(GameObject.Find("PanelElementosTEXTIL").activeSelf);
+            Escena.SinErrores();
+        }
+
         [Fact]
-        public void ComprarUnaPlantaLaSumaYLaGuarda()
+        public void ComprarUnaPlantaLaSumaYLaGuardaYElPanelOfreceLaSiguiente()
         {
             string datos = NivelTests.EnNivel1();
             Assert.Equal(1, VariablesGlobales.NumerodePlantasTotales);
+            Escena.Sigue(2, LC + "ActivaModoCOMPRARPLANTA()@1");
+            Assert.True(GameObject.Find("PanelCOMPRARPLANTA").activeSelf);
             Assert.Equal(2, VariablesGlobales.plantaacomprar);
-            VariablesGlobales.mododejuego = 7; // panel de compra de planta, como lo abre su letrero
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(2);
             Assert.False(GameObject.Find("PanelCOMPRARPLANTA/ButtonOK").activeSelf); // pide nivel 2
 
-            VariablesGlobales.NIVEL = 2;
+            VariablesGlobales.NIVEL = 4;
+            VariablesGlobales.DINEROA = 20000;
             Escena.Sigue(2);
             Assert.True(GameObject.Find("PanelCOMPRARPLANTA/ButtonOK").activeSelf);
             float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "CompraPlanta()@1");
             Assert.Equal(2, VariablesGlobales.NumerodePlantasTotales);
-            Assert.Equal(dinero - VariablesGlobales.preciodecompradeplanta, Escena.Dinero());
+            Assert.Equal(dinero - 5000, Escena.Dinero());
             Assert.Equal("1", VariablesGlobales.logros[10, 2]);
             Assert.Equal("2", System.IO.File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[14]); // plantas
+
+            // abierto otra vez, ofrece la planta 3 a su precio
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1", LC + "ActivaModoCOMPRARPLANTA()@2");
+            Assert.Equal(VariablesGlobales.TEXT20 + " 3", GameObject.Find("PanelCOMPRARPLANTA/Panelcomprarplanta/textocomprarplanta").GetComponent<UnityEngine.UI.Text>().text);
+            dinero = Escena.Dinero();
+            Escena.Sigue(2, LC + "CompraPlanta()@1");
+            Assert.Equal(3, VariablesGlobales.NumerodePlantasTotales);
+            Assert.Equal(dinero - 10000, Escena.Dinero());
             Escena.SinErrores();
         }
 

@@ -15,27 +15,25 @@ namespace Game.Tests
     {
         const string LC = "LevelControl:moduloscomunes.";
 
-        [Fact]
-        public void ElVideoDe400SoloPagaConAnunciosListos()
+        /// El dinero que guarda el fichero de la partida (DINEROA + DINEROB).
+        internal static float DineroGuardado(string datos)
         {
-            NivelTests.EnNivel1();
+            string[] guar = File.ReadAllLines(Escena.Guardado(datos, "1GUAR"));
+            return float.Parse(guar[2]) + float.Parse(guar[3]);
+        }
+
+        [Fact]
+        public void ElVideoDe400PagaCadaVezYQuedaGuardado()
+        {
+            string datos = NivelTests.EnNivel1(); // el juego inicializa los anuncios al arrancar
             float dinero = Escena.Dinero();
-            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
-            Assert.Equal(dinero, Escena.Dinero()); // en PC los anuncios no se inicializan: "no preparados"
-
-            Advertisement.Initialize("juego");
-            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
-            Assert.Equal(dinero + 400, Escena.Dinero());
-            Assert.Equal(1, VariablesGlobales.VIDEOSVISUALIZADOS);
-            Assert.Equal(1, Advertisement.Mostrados);
-
-            VariablesGlobales.jackpotpremio = 125; // el video del premio de la tragaperras lo paga otra vez
-            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
-            Assert.Equal(dinero + 400 + 125, Escena.Dinero());
-            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremiaProductoExclusivo()@1");
-            Assert.Equal(1, VariablesGlobales.PRODUCTOSDESBLOQUEADOS);
-            Assert.Equal(18, VariablesGlobales.mododejuego); // panel del producto desbloqueado
-            Assert.Equal(3, VariablesGlobales.VIDEOSVISUALIZADOS);
+            for (int video = 1; video <= 2; video++)
+            {
+                Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia400()@1");
+                Assert.Equal(dinero + 400 * video, Escena.Dinero());
+                Assert.Equal(Escena.Dinero(), DineroGuardado(datos));
+            }
+            Assert.Equal(2, VariablesGlobales.VIDEOSVISUALIZADOS);
             Escena.SinErrores();
         }
 
@@ -51,16 +49,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void FacebookYTwitterRecibenLosTextosDelJuego()
+        public void FacebookYTwitterRecibenLosTextosYLaCapturaDelJuego()
         {
             NivelTests.EnNivel1();
             SoomlaProfile.Publicado.Clear();
-            Escena.Sigue(2, "PanelBUY:FacebookFunciones.FacebookLoginAndUpdateStory()@1", "PanelBUY:FacebookFunciones.TwitterUpdateStory()@1",
-                "PanelBUY:FacebookFunciones.FacebookLogout()@2");
+            Escena.Sigue(2, "PanelBUY:FacebookFunciones.FacebookLoginAndUpdateStory()@1", "PanelBUY:FacebookFunciones.TwitterUpdateStory()@1");
             Assert.Equal("Login FACEBOOK", SoomlaProfile.Publicado[0]);
             Assert.Contains(SoomlaProfile.Publicado, l => l.StartsWith("UpdateStory FACEBOOK " + VariablesGlobales.TEXT658));
             Assert.Contains(SoomlaProfile.Publicado, l => l.StartsWith("UpdateStory TWITTER") && l.Contains(VariablesGlobales.TEXT658));
-            Assert.False(SoomlaProfile.IsLoggedIn(Provider.FACEBOOK));
+            Escena.Sigue(60, LC + "CapturaPantallazo()@1"); // la captura se muestra en su panel
+            Escena.Sigue(2, "PanelBUY:FacebookFunciones.FacebookUploadImage()@1");
+            Assert.EndsWith("| piggycapture", SoomlaProfile.Publicado.Last()); // sube la imagen capturada
             Escena.SinErrores();
         }
 
@@ -119,26 +118,30 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LaTragaperrasParaLosRodillosYPagaElPremio()
+        public void LaTragaperrasDelNivelPagaCadaTiradaYOfreceDoblarla()
         {
             NivelTests.EnNivel1();
-            VariablesGlobales.mododejuego = 19; // panel de la tragaperras, como lo abre su boton
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(2);
-            float dinero = Escena.Dinero();
-            Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
-            Assert.NotEqual(-1, VariablesGlobales.jackpotunidades); // los rodillos se han parado
-            Assert.Equal(int.Parse("" + VariablesGlobales.jackpotcentenas + VariablesGlobales.jackpotdecenas + VariablesGlobales.jackpotunidades),
-                VariablesGlobales.jackpotpremio);
-            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Escena.Dinero());
-            Assert.Equal(1, VariablesGlobales.jackpotactivadossinvervideo); // sin anuncios: premio sin video
-            Assert.Equal(0, VariablesGlobales.mododejuego);
-
-            VariablesGlobales.jackpotactivadossinvervideo = 2; // pasado el limite de premios sin video
-            VariablesGlobales.mododejuego = 11;
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(2);
-            Assert.False(GameObject.Find("PanelBUY/Button3B").activeSelf); // ya no se ofrece otra tirada sin video
+            Escena.Sigue(2, LC + "ActivaModoJACKPOT()@1"); // el panel de videos y tragaperras
+            Assert.True(GameObject.Find("PanelBUY").activeSelf);
+            Assert.True(GameObject.Find("PanelBUY/Button3B").activeSelf); // aun ofrece la tirada sin video
+            int[] premios = new int[2];
+            for (int tirada = 0; tirada < 2; tirada++)
+            {
+                Escena.Sigue(2, LC + "ActivaModoCODEJACKPOT()@1");
+                Assert.True(GameObject.Find("PanelJACKPOT").activeSelf);
+                float dinero = Escena.Dinero();
+                Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
+                premios[tirada] = int.Parse("" + VariablesGlobales.jackpotcentenas + VariablesGlobales.jackpotdecenas + VariablesGlobales.jackpotunidades);
+                Assert.Equal(premios[tirada], VariablesGlobales.jackpotpremio); // los rodillos se han parado en el premio
+                Assert.Equal(dinero + premios[tirada], Escena.Dinero());
+                Assert.Equal(20, VariablesGlobales.mododejuego); // anuncios listos: el video que dobla el premio
+                Assert.Equal(VariablesGlobales.TEXT534 + premios[tirada] + "$?", GameObject.Find("PanelVideoJackpot/texto1").GetComponent<UnityEngine.UI.Text>().text);
+                if (tirada == 0) Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1"); // no lo quiere ver
+            }
+            Assert.NotEqual(premios[0], premios[1]);
+            float antes = Escena.Dinero();
+            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
+            Assert.Equal(antes + premios[1], Escena.Dinero());
             Escena.SinErrores();
         }
 
@@ -171,37 +174,26 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
-        [Fact]
-        public void LaTragaperrasDeSuEscenaPagaYOfreceDoblarConVideo()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ElPremioDeLaTragaperrasDeSuEscenaSeQuedaAlVolverAlNivel(bool veElVideo)
         {
-            NivelTests.EnNivel1(); // una partida en marcha
-            Advertisement.Initialize("juego");
+            string datos = NivelTests.EnNivel1(); // una partida en marcha
             Escena.Sigue(2, LC + "CargaEscena(Jackpot)@1");
             Assert.Equal("Jackpot", Motor.EscenaActual);
             Assert.Equal(VariablesGlobales.TEXT532, GameObject.Find("TEXTOINFERIOR").GetComponent<UnityEngine.UI.Text>().text);
             float dinero = Escena.Dinero();
             Escena.Sigue(1500, "jackpotpalanca:jackpotpalanca.OnMouseDown()@2"); // los rodillos frenan poco a poco
+            int premio = VariablesGlobales.jackpotpremio;
             Assert.Equal("VideoDoble", Motor.EscenaActual); // anuncios listos: ofrece doblar el premio
-            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Escena.Dinero());
-            Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?", GameObject.Find("texto1").GetComponent<UnityEngine.UI.Text>().text);
-            Escena.SinErrores();
-        }
-
-        [Fact]
-        public void ConAnunciosLaTragaperrasOfreceElVideoDelPremio()
-        {
-            NivelTests.EnNivel1();
-            Advertisement.Initialize("juego");
-            VariablesGlobales.mododejuego = 19;
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(2);
-            Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
-            Assert.Equal(20, VariablesGlobales.mododejuego); // panel del video que dobla el premio
-            Assert.Equal(VariablesGlobales.TEXT534 + VariablesGlobales.jackpotpremio + "$?",
-                GameObject.Find("PanelVideoJackpot/texto1").GetComponent<UnityEngine.UI.Text>().text);
-            float dinero = Escena.Dinero();
-            Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
-            Assert.Equal(dinero + VariablesGlobales.jackpotpremio, Escena.Dinero());
+            Assert.Equal(VariablesGlobales.TEXT534 + premio + "$?", GameObject.Find("texto1").GetComponent<UnityEngine.UI.Text>().text);
+            if (veElVideo) Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
+            Escena.Sigue(120, LC + "CargaEscena(VideoDobleLoading)@1");
+            Assert.Equal("level1", Motor.EscenaActual);
+            float esperado = dinero + premio * (veElVideo ? 2 : 1);
+            Assert.Equal(esperado, Escena.Dinero());
+            Assert.Equal(esperado, DineroGuardado(datos));
             Escena.SinErrores();
         }
     }

@@ -43,6 +43,8 @@ namespace Game.Tests
             VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
             Escena.Sigue(100);
             Assert.Equal(2, VariablesGlobales.DIA);
+            Assert.Equal("2", System.IO.File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[9]); // guardado con el dia nuevo
+            Assert.True(VariablesGlobales.estadisticas[0, 12] > 0); // salarios del dia
             // el codigo no abre el panel del dia ("no activa estadistica"): guarda la fila y sigue jugando
             Assert.Equal(0, VariablesGlobales.mododejuego);
             Assert.Equal(1f, VariablesGlobales.estadisticas[0, 0]);
@@ -53,20 +55,30 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LaEstadisticaAcumuladaDibujaLosDiasDelFichero()
+        public void LaEstadisticaAcumuladaDibujaLosDiasYSusBotonesRecorrenCadaDia()
         {
             NivelTests.EnNivel1();
-            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
-            Escena.Sigue(100); // acaba el dia 1: fila 0 de la matriz de estadisticas
-            VariablesGlobales.mododejuego = 29; // su boton abre el panel y pide el informe general
-            VariablesGlobales.actualizamenu = true;
-            VariablesGlobales.actualizapanelestadisticas = 1; // grafica del dinero
-            Escena.Sigue(3);
+            for (int dia = 1; dia <= 2; dia++)
+            {
+                VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+                Escena.Sigue(100); // acaba el dia: una fila de la matriz de estadisticas
+            }
+            Escena.Sigue(3, LC + "ActivaModoESTADISTICAACUMULADA()@1"); // se abre con la grafica del dinero
+            Assert.True(GameObject.Find("PanelESTADISTICAACUMULADA").activeSelf);
             int puntos = Motor.Objetos.Count(g => g.name == "puntoestadistica(Clone)");
-            Assert.True(puntos >= 1);
-            VariablesGlobales.actualizapanelestadisticas = 1; // al redibujar se quitan las lineas anteriores
-            Escena.Sigue(3);
+            Assert.True(puntos >= 2);
+            Escena.Sigue(3, LC + "ActualizaPanelEstadisticas(1)@1"); // al redibujar se quitan las lineas anteriores
             Assert.Equal(puntos, Motor.Objetos.Count(g => g.name == "puntoestadistica(Clone)"));
+
+            const string detalle = "PanelESTADISTICAACUMULADA/PanelDetallado/";
+            Escena.Sigue(3, LC + "ActualizaPanelEstadisticas(3)@1"); // informe del ultimo dia acabado
+            Assert.Equal(VariablesGlobales.TEXT4 + ": 2", GameObject.Find(detalle + "textoestedia").GetComponent<Text>().text);
+            Assert.False(GameObject.Find(detalle + "ButtonDERest").activeSelf);
+            Escena.Sigue(3, LC + "DisminuyeDiaEstadistica()@1");
+            Assert.Equal(VariablesGlobales.TEXT4 + ": 1", GameObject.Find(detalle + "textoestedia").GetComponent<Text>().text);
+            Assert.False(GameObject.Find(detalle + "ButtonIZQest").activeSelf);
+            Escena.Sigue(3, LC + "AumentaDiaEstadistica()@1");
+            Assert.Equal(VariablesGlobales.TEXT4 + ": 2", GameObject.Find(detalle + "textoestedia").GetComponent<Text>().text);
             Escena.SinErrores();
         }
 
@@ -81,9 +93,7 @@ namespace Game.Tests
             VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
             Escena.Sigue(100); // el guardado del fin del dia copia la partida del dia 1 en 1GUARSEG
             Assert.Equal(2, VariablesGlobales.DIA);
-            VariablesGlobales.mododejuego = 16; // ajustes, con las fechas de las copias
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(2);
+            Escena.Sigue(2, LC + "ActivaModoAJUSTES()@1"); // ajustes, con las fechas de las copias
             Assert.StartsWith("RECOVER COPY 1", GameObject.Find("PanelRecovery/ButtonRecovery2/Text").GetComponent<Text>().text);
             Escena.Sigue(3, "PanelAJUSTES:PanelRecovery.RecuperarDatosLocales()@1");
             Assert.Equal(1, VariablesGlobales.DIA);
@@ -126,9 +136,7 @@ namespace Game.Tests
             moduloscomunes.CreaIncidencia(7, -1, -1); // un cliente no encuentra caja
             Assert.Equal(1, VariablesGlobales.incidenciasactivas);
             string creada = VariablesGlobales.HORA.ToString();
-            VariablesGlobales.mododejuego = 30; // el boton de avisos abre la lista
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(3);
+            Escena.Sigue(3, LC + "ActivaModoINCIDENCIAS()@1"); // el boton de avisos abre la lista
             const string fila = "PanelINCIDENCIAS/PanelINCIDENCIASprincipal/Contenedor/itemPrefab(Clone)";
             Assert.Equal(VariablesGlobales.TEXT732, GameObject.Find(fila + "/Button/texto1").GetComponent<Text>().text);
             Escena.Sigue(2, fila + ":Button.onClick()@1");
@@ -158,25 +166,43 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
-        [Fact]
-        public void ElInspectorLlegaSuDiaEnCocheYAlIrseDejaElInforme()
+        [Theory]
+        [InlineData(1)] // el inspector
+        [InlineData(0)] // el inversor de la marca, el miercoles
+        public void LaVisitaLlegaSuDiaYAlAcabarElDiaSuInformePagaElPremio(int tipo)
         {
             NivelTests.EnNivel1();
-            VariablesGlobales.DIA = VariablesGlobales.PROXIMAVISITAINSPECTOR - 1;
+            int dia = tipo == 1 ? VariablesGlobales.PROXIMAVISITAINSPECTOR : 3;
+            int proxima = VariablesGlobales.PROXIMAVISITAINSPECTOR, visitas = VariablesGlobales.VISITAS;
+            VariablesGlobales.DIA = dia - 1;
             VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100);
+            Assert.Equal(tipo, VariablesGlobales.tipopersonajeeventohoy);
             bool vino = false;
             for (int i = 0; i < 40 && VariablesGlobales.actualizamenuINFORME == -1; i++)
             {
                 Escena.Sigue(100);
-                vino |= Object.FindObjectsOfType<IApersonaje>().Any(p => p.esunvisitante && p.name.StartsWith("inspector"));
+                vino |= Object.FindObjectsOfType<IApersonaje>().Any(p => p.esunvisitante);
             }
-            Assert.True(vino); // bajo de su coche
-            Assert.Equal(1, VariablesGlobales.tipopersonajeeventohoy);
-            Assert.NotEqual(-1, VariablesGlobales.actualizamenuINFORME); // al irse, sus notas esperan en el panel de informes
-            Assert.InRange(VariablesGlobales.notalinea3, 0, 10);
-            Escena.Sigue(1200); // y su coche se marcha, una sola vez al dia
-            Assert.Equal(-130f, GameObject.Find("cocheinspector").transform.position.x);
-            Assert.DoesNotContain(Object.FindObjectsOfType<IApersonaje>(), p => p.esunvisitante);
+            Assert.True(vino); // bajo de su coche y se fue
+
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            while (VariablesGlobales.DIA == dia) Escena.Sigue(1);
+            float dinero = Escena.Dinero();
+            Escena.Sigue(3); // al acabar el dia se abre su informe y paga el premio
+            Assert.Equal(5, VariablesGlobales.mododejuego);
+            Assert.True(GameObject.Find("PanelINFORMES").activeSelf);
+            Assert.True(VariablesGlobales.premiodinero > 0);
+            Assert.Equal(dinero + VariablesGlobales.premiodinero, Escena.Dinero());
+            if (tipo == 1) Assert.Equal(proxima + 10, VariablesGlobales.PROXIMAVISITAINSPECTOR);
+            else Assert.Equal(visitas + 1, VariablesGlobales.VISITAS); // la proxima vez viene otra marca
+
+            Escena.Sigue(2, LC + "ActivaModoCerrarEstadisticaCrearPersonajesyJugar()@1");
+            Assert.Equal(0, VariablesGlobales.mododejuego);
+            dinero = Escena.Dinero();
+            Escena.Sigue(3, LC + "ActivaModoINFORMES()@1"); // su boton lo vuelve a mostrar, sin pagar otra vez
+            Assert.True(GameObject.Find("PanelINFORMES").activeSelf);
+            Assert.Equal(dinero, Escena.Dinero());
             Escena.SinErrores();
         }
 
@@ -197,29 +223,20 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ElCalendarioMuestraElProximoEventoYElInformePagaElPremio()
+        public void ElCalendarioMuestraElProximoEvento()
         {
             NivelTests.EnNivel1();
-            VariablesGlobales.mododejuego = 21; // su boton abre el calendario
-            VariablesGlobales.actualizamenu = true;
-            VariablesGlobales.actualizamenucalendario = 1;
-            Escena.Sigue(3);
+            Escena.Sigue(3, LC + "ActivaModoCALENDARIO()@1");
+            Assert.True(GameObject.Find("PanelCALENDARIO").activeSelf);
             Assert.Equal(VariablesGlobales.TEXT4 + " 3\n" + VariablesGlobales.TEXT668 + ": " + VariablesGlobales.marcas[0, 0],
                 VariablesGlobales.textoeventocalendario); // el miercoles viene la primera marca
             Assert.Equal(0, VariablesGlobales.tipopersonajeeventocalendario);
 
-            // el inspector acaba su visita: informe con notas y premio
-            VariablesGlobales.tipopersonajeeventohoy = 1;
-            int proxima = VariablesGlobales.PROXIMAVISITAINSPECTOR;
-            moduloscomunes.CalculaINFORMEINSPECTOR();
-            Assert.InRange(VariablesGlobales.notalinea2, 0, 10);
-            float dinero = Escena.Dinero();
-            VariablesGlobales.mododejuego = 22;
-            VariablesGlobales.actualizamenu = true;
-            VariablesGlobales.actualizamenuINFORME = 1;
-            Escena.Sigue(3);
-            Assert.Equal(dinero + VariablesGlobales.premiodinero, Escena.Dinero());
-            Assert.Equal(proxima + 10, VariablesGlobales.PROXIMAVISITAINSPECTOR);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            VariablesGlobales.DIA = 4; // una partida del jueves
+            Escena.Sigue(3, LC + "ActivaModoCALENDARIO()@1");
+            Assert.Equal(VariablesGlobales.TEXT4 + " 6\n" + VariablesGlobales.TEXT689, VariablesGlobales.textoeventocalendario); // el inspector
+            Assert.Equal(1, VariablesGlobales.tipopersonajeeventocalendario);
             Escena.SinErrores();
         }
     }

@@ -21,21 +21,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ElRelojCorreYAlAcabarElDiaSePaganLosSalarios()
+        public void ElRelojCorreYElBotonDelDineroAbreSuPanel()
         {
-            string datos = EnNivel1();
+            EnNivel1();
             float hora = VariablesGlobales.HORA;
             Escena.Sigue(100);
             Assert.True(VariablesGlobales.HORA > hora);
-
-            float dinero = VariablesGlobales.DINEROA + VariablesGlobales.DINEROB;
-            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1; // ultimos segundos de la jornada
-            Escena.Sigue(100);
-            Assert.Equal(2, VariablesGlobales.DIA);
-            Assert.Equal(1, VariablesGlobales.estadisticas[0, 0]); // estadistica del dia 1
-            Assert.Equal("2", File.ReadAllLines(Escena.Guardado(datos, "1GUAR"))[9]); // guardado con el dia nuevo
-            Assert.True(VariablesGlobales.estadisticas[0, 12] > 0); // salarios del dia
-            Assert.True(VariablesGlobales.DINEROA + VariablesGlobales.DINEROB < dinero);
+            Escena.Sigue(2, LC + "ActivaModoDINERO()@1");
+            Assert.Equal(2, VariablesGlobales.mododejuego);
+            Assert.True(GameObject.Find("PanelDINERO").activeSelf);
             Escena.SinErrores();
         }
 

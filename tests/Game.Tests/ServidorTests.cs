@@ -37,12 +37,9 @@ namespace Game.Tests
             return datos;
         }
 
-        /// El panel de ajustes abierto, como lo deja su boton de la escena (modo 16).
         static void AbreAjustes()
         {
-            VariablesGlobales.mododejuego = 16;
-            VariablesGlobales.actualizamenu = true;
-            Escena.Sigue(2);
+            Escena.Sigue(2, LC + "ActivaModoAJUSTES()@1");
         }
 
         static void AcabaElDia()

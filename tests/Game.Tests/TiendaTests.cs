@@ -30,6 +30,16 @@ namespace Game.Tests
             Assert.Equal("1", VariablesGlobales.productos[VariablesGlobales.ProductoActual, 2]); // ofrece genero textil
             Assert.True(VariablesGlobales.CosteGeneroaComprar > 0);
 
+            // las flechas de marca ofrecen otro producto: la marca 2, y vuelta a la 1
+            int primero = VariablesGlobales.ProductoActual;
+            Escena.Sigue(3, LC + "AumentaMarcaEstanteria()@1", LC + "AumentaMarcaEstanteria()@2");
+            Assert.Equal(2, VariablesGlobales.MarcaActual);
+            int segundo = VariablesGlobales.ProductoActual;
+            Escena.Sigue(2, LC + "DisminuyeMarcaEstanteria()@1");
+            Assert.Equal(1, VariablesGlobales.MarcaActual);
+            Assert.Equal(3, new[] { primero, segundo, VariablesGlobales.ProductoActual }.Distinct().Count());
+            Assert.Equal("1", VariablesGlobales.productos[VariablesGlobales.ProductoActual, 2]); // sigue siendo textil
+
             float dinero = Escena.Dinero();
             int pendiente = VariablesGlobales.cantidadactualgeneroestanteriapendiente;
             Escena.Sigue(3, LC + "CompraGenero5()@1");
@@ -41,6 +51,7 @@ namespace Game.Tests
             Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
             for (int i = 0; i < 40 && VariablesGlobales.estanterias[1, casilla, 8] == 0; i++) Escena.Sigue(100);
             Assert.True(VariablesGlobales.estanterias[1, casilla, 8] > 0);
+            Assert.Equal(1, VariablesGlobales.estanterias[1, casilla, 10]); // con genero de la marca elegida
             Assert.False(string.IsNullOrEmpty(VariablesGlobales.contenidoestanterias[id]));
             Assert.DoesNotContain(Enumerable.Range(0, VariablesGlobales.pedidosmaximos), p => VariablesGlobales.pedidos[p, 0] == id); // pedido servido
 
@@ -411,7 +422,11 @@ namespace Game.Tests
         public void BusMetroYCochesLleganYLosLetrerosLoMuestran()
         {
             NivelTests.EnNivel1();
-            Escena.Sigue(3, LC + "CompraLineadeMetro(1)@1", LC + "CompraLineadeBus(1)@2");
+            Escena.Sigue(3, LC + "ActivaModoBUS()@1", LC + "CompraLineadeBus(1)@2");
+            Assert.True(GameObject.Find("PanelBUS").activeSelf);
+            Escena.Sigue(3, LC + "ActivaModoMETRO()@1", LC + "CompraLineadeMetro(1)@2");
+            Assert.True(GameObject.Find("PanelMETRO").activeSelf);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
             bool bus = false;
             for (int i = 0; i < 30 && !(bus && VariablesGlobales.abrepuertasdelmetro > 0); i++)
             {
@@ -431,7 +446,9 @@ namespace Game.Tests
             Assert.Equal("0", GameObject.Find("salidaentradaparking/letreroparking/plazaslibres").GetComponent<TextMesh>().text);
 
             // un taxi contratado llega cada rato y se va
-            Escena.Sigue(2, LC + "ContrataTaxi()@1");
+            Escena.Sigue(3, LC + "ActivaModoTAXIS()@1", LC + "ContrataTaxi()@2");
+            Assert.True(GameObject.Find("PanelTAXIS").activeSelf);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
             bool taxi = false;
             for (int i = 0; i < 100 && !taxi; i++)
             {
@@ -515,6 +532,9 @@ namespace Game.Tests
         public void ComprarLineasDeMetroSegunNivelYDinero()
         {
             NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoMETRO()@1"); // el plano de las lineas
+            SpriteRenderer linea1 = GameObject.Find("PanelMETRO/PanelLineas/plano/linea1").GetComponent<SpriteRenderer>();
+            Assert.Equal(0.3f, linea1.color.a);
             float dinero = Escena.Dinero();
             Escena.Sigue(2, LC + "CompraLineadeMetro(2)@1"); // la linea 2 pide nivel 2
             Assert.Equal(0, VariablesGlobales.metros[2, 0]);
@@ -522,6 +542,7 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "CompraLineadeMetro(1)@1");
             Assert.Equal(1, VariablesGlobales.metros[1, 0]);
             Assert.Equal(dinero - 500, Escena.Dinero());
+            Assert.Equal(1f, linea1.color.a); // el plano la muestra comprada
             Escena.SinErrores();
         }
     }
