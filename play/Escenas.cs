@@ -32,6 +32,7 @@ public static class Escenas
         },
         ["CrearProfile"] = new[] {
             ("LevelControl", LevelControlComun),
+            ("PanelProfile", new[] { typeof(PanelSceneCrearProfile) }),
         },
         ["level1"] = new[] {
             ("PanelDESIGN", new[] { typeof(CreaItemenBoton), typeof(CreaBloqueenBoton), typeof(CreaEscaleraenBoton), typeof(CreaSueloenBoton),

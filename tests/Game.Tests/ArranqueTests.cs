@@ -11,39 +11,34 @@ namespace Game.Tests
     {
         const string LC = "LevelControl:moduloscomunes.";
 
-        [Fact]
-        public void PrimeraVezCreaCONFIGyVaAIdiomaLuegoAMain()
+        [Theory]
+        [InlineData("Ana", "Madrid", "Spain")]
+        [InlineData("Bernat", "Girona", "Catalonia")]
+        public void UnJugadorNuevoEligeIdiomaEscribeSuPerfilYLlegaAMain(string nombre, string ciudad, string pais)
         {
             string datos = Escena.Nueva();
-            Escena.Juega(Escenas.Primera, 260);
-            Assert.Equal("Idioma", Motor.EscenaActual);
-            Assert.True(File.Exists(Escena.Guardado(datos, "CONFIG")));
-            Assert.Equal("Loading", VariablesGlobales.TEXT530);
-
-            // el perfil del jugador queda en CONFIG; el siguiente arranque va al menu
-            VariablesGlobales.USERNAME = "Ana";
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
-            Escena.Nueva(datos);
-            Escena.Juega(Escenas.Primera, 260);
+            Escena.Juega(Escenas.Primera, 265, Escena.ClicsDelPerfil(nombre, ciudad, pais)); // Idioma, CrearProfile y su OK
             Assert.Equal("Main", Motor.EscenaActual);
+            string[] config = File.ReadAllLines(Escena.Guardado(datos, "CONFIG"));
+            Assert.Equal(new[] { "1", nombre, ciudad, pais }, new[] { config[0], config[3], config[4], config[5] });
+            Assert.Equal("Nueva partida", GameObject.Find("PanelMenu/ButtonNuevaPartida/Text").GetComponent<Text>().text);
+
+            // el siguiente arranque va directo al menu, y en el nivel el cartel de la entrada lleva su nombre
+            Escena.Nueva(datos);
+            Escena.Juega(Escenas.Primera, 230, LC + "CreaPartidaNueva(2)@220");
+            Assert.Equal("level1", Motor.EscenaActual);
+            Assert.Equal(nombre, GameObject.Find("cartelentrada").GetComponentInChildren<TextMesh>().text);
             Escena.SinErrores();
         }
 
         [Fact]
-        public void ElIdiomaElegidoQuedaEnCONFIGyEnLosMenus()
+        public void SinNombreSeQuedaEnLaPantallaDelPerfil()
         {
-            string datos = Escena.Nueva();
-            Escena.Juega(Escenas.Primera, 260, "LevelControl:CargaTextosIdiomas.CargarTextosporIdioma(1)@250",
-                LC + "GuardaPlayerConfigenFicheroCONFIG()@251", LC + "CargaMainoProfile()@252");
+            Escena.Nueva();
+            Escena.Juega(Escenas.Primera, 270, Escena.ClicsDelPerfil(""));
             Assert.Equal("CrearProfile", Motor.EscenaActual);
-            Assert.Equal("1", File.ReadAllLines(Escena.Guardado(datos, "CONFIG"))[0]);
-
-            VariablesGlobales.USERNAME = "Ana";
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
-            Escena.Nueva(datos);
-            Escena.Juega(Escenas.Primera, 260);
-            Assert.Equal("Main", Motor.EscenaActual);
-            Assert.Equal("Nueva partida", GameObject.Find("PanelMenu/ButtonNuevaPartida/Text").GetComponent<Text>().text);
+            Assert.Equal(string.Empty, VariablesGlobales.USERNAME);
+            Escena.SinErrores();
         }
 
         /// Un jugador con perfil en el menu principal.

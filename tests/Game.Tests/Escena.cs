@@ -59,13 +59,22 @@ namespace Game.Tests
 
         public static float Dinero() { return VariablesGlobales.DINEROA + VariablesGlobales.DINEROB; }
 
-        /// Un jugador con perfil (el que CrearProfile guardaria en CONFIG) en una carpeta nueva; devuelve la carpeta.
+        /// Los clics de un jugador nuevo: elige el idioma y escribe su perfil en CrearProfile, que le lleva a Main.
+        public static string[] ClicsDelPerfil(string nombre, string ciudad = "", string pais = "")
+        {
+            const string perfil = "PanelProfile/";
+            return new[] {
+                "LevelControl:CargaTextosIdiomas.CargarTextosporIdioma(1)@250", "LevelControl:moduloscomunes.GuardaPlayerConfigenFicheroCONFIG()@251",
+                "LevelControl:moduloscomunes.CargaMainoProfile()@252",
+                perfil + "InputNombre:InputField.set_text(\"" + nombre + "\")@260", perfil + "InputCiudad:InputField.set_text(\"" + ciudad + "\")@260",
+                perfil + "InputPais:InputField.set_text(\"" + pais + "\")@260", "PanelProfile:PanelSceneCrearProfile.GuardaProfile()@262" };
+        }
+
+        /// Un jugador con perfil, creado en la pantalla CrearProfile, en una carpeta nueva; devuelve la carpeta.
         public static string ConPerfil(string ciudad = "", string pais = "")
         {
             string datos = Nueva();
-            Juega(Escenas.Primera, 10);
-            VariablesGlobales.USERNAME = "Ana"; VariablesGlobales.CITY = ciudad; VariablesGlobales.COUNTRY = pais;
-            GameObject.Find("LevelControl").GetComponent<moduloscomunes>().GuardaPlayerConfigenFicheroCONFIG();
+            Juega(Escenas.Primera, 265, ClicsDelPerfil("Ana", ciudad, pais));
             return Nueva(datos);
         }
 

@@ -5,7 +5,6 @@ using Soomla.Profile;
 using TMPro;
 using TMPro.Examples;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using Xunit;
 
 namespace Game.Tests

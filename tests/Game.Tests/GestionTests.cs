@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -207,18 +206,21 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UnProductoExclusivoSeDesbloqueaConElVideo()
+        public void CadaVideoDesbloqueaElSiguienteProductoExclusivo()
         {
             NivelTests.EnNivel1();
             VariablesGlobales.NIVEL = 30;
-            Escena.Sigue(2, LC + "ActivaDesbloqueoProductosExclusivos()@1");
-            Assert.Equal(17, VariablesGlobales.mododejuego); // ofrece el video
-            Advertisement.Initialize("juego");
-            Escena.Sigue(3, LC + "ReproduceVideoUnityAdsypremiaProductoExclusivo()@1");
-            Assert.Equal(1, VariablesGlobales.PRODUCTOSDESBLOQUEADOS);
-            Assert.Equal(18, VariablesGlobales.mododejuego);
-            Assert.Equal("1", VariablesGlobales.productos[VariablesGlobales.ProductoActual, 18]);
-            Assert.Equal(VariablesGlobales.NombreProductoActual, GameObject.Find("PanelPRODUCTODESBLOQUEADO/textoproducto").GetComponent<Text>().text);
+            for (int orden = 1; orden <= 2; orden++)
+            {
+                Escena.Sigue(2, LC + "ActivaDesbloqueoProductosExclusivos()@1");
+                Assert.Equal(17, VariablesGlobales.mododejuego); // ofrece el video
+                Escena.Sigue(3, LC + "ReproduceVideoUnityAdsypremiaProductoExclusivo()@1");
+                Assert.Equal(orden, VariablesGlobales.PRODUCTOSDESBLOQUEADOS);
+                Assert.Equal(18, VariablesGlobales.mododejuego);
+                Assert.Equal(orden.ToString(), VariablesGlobales.productos[VariablesGlobales.ProductoActual, 18]);
+                Assert.Equal(VariablesGlobales.NombreProductoActual, GameObject.Find("PanelPRODUCTODESBLOQUEADO/textoproducto").GetComponent<Text>().text);
+                Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            }
             Escena.SinErrores();
         }
 
