@@ -38,7 +38,7 @@ public class PanelVenderGenero : MonoBehaviour {
             if (contenidoestanteria != string.Empty) {
                 int numeroelementosenestanteria = contenidoestanteria.Length / 4;
                 int indicedestanteria = 0;
-                for (int indice = 1; indice < numeroelementosenestanteria; indice++) {
+                for (int indice = 0; indice < numeroelementosenestanteria; indice++) {
                     string val = contenidoestanteria.Substring(indicedestanteria, 4);
                     indicedestanteria = indicedestanteria + 4;
                     string valorproductoestanteria = VariablesGlobales.productos[int.Parse(val), 4];

@@ -1476,7 +1476,7 @@ public class coches : MonoBehaviour {
 						textpersonal.text = pasta.ToString ("F1") + "$";
 
 
-						Destroy (bocadillo, 4 / VariablesGlobales.VELOCIDADJUEGO);
+						Destroy (bocadillo, 4 / Mathf.Max (1, VariablesGlobales.VELOCIDADJUEGO));
 
 
 
@@ -1992,7 +1992,7 @@ public class coches : MonoBehaviour {
 						textpersonal.text = ingresos.ToString ("F2") + "$";
 
 
-						Destroy (bocadillo, 4 / VariablesGlobales.VELOCIDADJUEGO);
+						Destroy (bocadillo, 4 / Mathf.Max (1, VariablesGlobales.VELOCIDADJUEGO));
 
 
 
@@ -2139,7 +2139,7 @@ public class coches : MonoBehaviour {
 							textpersonal.text = (gananciastotales).ToString () + "$";
 
 
-							Destroy (bocadillo, 4 / VariablesGlobales.VELOCIDADJUEGO);
+							Destroy (bocadillo, 4 / Mathf.Max (1, VariablesGlobales.VELOCIDADJUEGO));
 
 
 							objetosonido = Instantiate (Resources.Load ("AUDIObusseva")) as GameObject;
@@ -2320,7 +2320,7 @@ public class coches : MonoBehaviour {
 							textpersonal.text = gananciastotales.ToString() + "$";
 
 
-							Destroy (bocadillo, 4 / VariablesGlobales.VELOCIDADJUEGO);
+							Destroy (bocadillo, 4 / Mathf.Max (1, VariablesGlobales.VELOCIDADJUEGO));
 
 
 

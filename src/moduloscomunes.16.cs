@@ -435,7 +435,8 @@ public partial class moduloscomunes : MonoBehaviour {
 		}
 	}
 
-	// Los dias sin jugar los clientes siguen comprando: cada estanteria pierde una unidad de genero por dia
+	// Los dias sin jugar los clientes siguen comprando: cada estanteria pierde una unidad de su contenido por dia,
+	// la ultima como en una compra; cada dia se cuenta una sola vez
 	public void CalculaConsumoProductosDiasDesconectado(int dias)
 	{
 		if (dias <= 0)
@@ -451,13 +452,23 @@ public partial class moduloscomunes : MonoBehaviour {
 				{
 					continue;
 				}
-				int contenido = Mathf.Max(0, VariablesGlobales.estanterias[planta, casilla, 8] - dias);
+				string contenido = VariablesGlobales.contenidoestanterias[id];
+				if (string.IsNullOrEmpty(contenido))
+				{
+					continue;
+				}
+				for (int dia = 0; dia < dias && contenido.Length >= 4; dia++)
+				{
+					contenido = contenido.Substring(0, contenido.Length - 4);
+				}
+				VariablesGlobales.contenidoestanterias[id] = contenido;
 				for (int k = casilla; k < casilla + Mathf.Max(1, VariablesGlobales.estanterias[planta, casilla, 6]) && k < VariablesGlobales.limiteplantas * 2; k++)
 				{
-					VariablesGlobales.estanterias[planta, k, 8] = contenido;
+					VariablesGlobales.estanterias[planta, k, 8] = contenido.Length / 4;
 				}
 			}
 		}
+		VariablesGlobales.diasdesconectado = 0;
 		Debug.Log("consumo de productos de " + dias + " dias desconectado");
 	}
 

@@ -692,7 +692,7 @@ using UnityEngine.UI;
 								int drs = VariablesGlobales.mensajeria[i,0] - VariablesGlobales.mensajeria[i,3];
 							
 								if(drs>0){
-									if(azar==passtep){
+									if(azar<passtep+drs){
 										// es la que toca
 										
 										GameObject objeto =null;
@@ -719,7 +719,7 @@ using UnityEngine.UI;
 										return true;
 										
 									}else{
-										passtep++;
+										passtep+=drs;
 									}
 								}
 							}

@@ -85,6 +85,43 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
+        /// Arranca otra vez el juego sobre la partida, como si se jugo por ultima vez hace esos dias, y la continua.
+        static void VuelveTrasDias(string datos, int dias)
+        {
+            string config = Escena.Guardado(datos, "CONFIG");
+            string[] lineas = File.ReadAllLines(config);
+            System.DateTime ultimo = System.DateTime.Now.AddDays(-dias);
+            lineas[6] = ultimo.Month.ToString();
+            lineas[7] = ultimo.Day.ToString();
+            File.WriteAllLines(config, lineas);
+            Escena.Nueva(datos);
+            Escena.Juega(Escenas.Primera, 230, "1:Button.onClick()@210");
+            Assert.Equal("level1", Motor.EscenaActual);
+        }
+
+        [Fact]
+        public void LoQueSeConsumeConElJuegoCerradoSeCuentaUnaVezPorDia()
+        {
+            string datos = NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(6, -5f);
+            int casilla = Enumerable.Range(80, 10).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            int id = VariablesGlobales.estanterias[1, casilla, 0];
+            VariablesGlobales.contenidoestanterias[id] = "00070007000700070007"; // 5 unidades, como las guarda la partida
+            Escena.Sigue(30, LC + "ActivaModoJuegoenMarcha()@1", LC + "GuardarySalirdelJuego()@2");
+
+            VuelveTrasDias(datos, 2);
+            Assert.Equal(3, VariablesGlobales.estanterias[1, casilla, 8]);
+            Assert.Equal("000700070007", VariablesGlobales.contenidoestanterias[id]);
+            Escena.Sigue(60, LC + "GuardarySalirdelJuego()@1", "1:Button.onClick()@30"); // otra vez en la misma sesion
+            Assert.Equal(3, VariablesGlobales.estanterias[1, casilla, 8]);
+            Escena.Sigue(30, LC + "GuardarySalirdelJuego()@1");
+            VuelveTrasDias(datos, 1);
+            Assert.Equal(2, VariablesGlobales.estanterias[1, casilla, 8]);
+            Assert.Equal("00070007", VariablesGlobales.contenidoestanterias[id]);
+            Escena.SinErrores();
+        }
+
         [Fact]
         public void CargaEscenaYSalirLlevanDondeDicen()
         {

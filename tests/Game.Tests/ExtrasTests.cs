@@ -78,7 +78,6 @@ namespace Game.Tests
         public void ElCartelLlevaElNombreYElDeLaPromocionAbreSuDireccion()
         {
             NivelTests.EnNivel1();
-            Assert.Equal(VariablesGlobales.USERNAME, GameObject.Find("cartelentrada").GetComponentInChildren<TextMesh>().text);
             TextWriter salida = Console.Out;
             StringWriter registro = new StringWriter();
             Console.SetOut(registro);

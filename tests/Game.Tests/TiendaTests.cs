@@ -460,6 +460,70 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ConElJuegoParadoLosCochesDelAparcamientoPaganSinErrores()
+        {
+            NivelTests.EnNivel1();
+            bool pagado = false;
+            for (int i = 0; i < 300 && !pagado; i++) // se para y se reanuda, como al abrir y cerrar el panel del genero
+            {
+                float cobrado = VariablesGlobales.BeneficiosDiariosParking;
+                Escena.Sigue(100, LC + (i % 2 == 0 ? "VelocidadJuego(0)" : "VelocidadJuego(3)") + "@1");
+                pagado = i % 2 == 0 && VariablesGlobales.BeneficiosDiariosParking > cobrado;
+            }
+            Assert.True(pagado); // con el juego parado un coche se fue y pago, con su bocadillo
+            Escena.SinErrores();
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void UnaEstanteriaConGeneroSeVendePorSuMitadYLaDeCadaUnidad(int unidades)
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(6, -5f);
+            int casilla = Enumerable.Range(80, 10).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            int id = VariablesGlobales.estanterias[1, casilla, 0];
+            int producto = Enumerable.Range(0, VariablesGlobales.productosdisponiblestotales).First(p => VariablesGlobales.productos[p, 2] == "1");
+            VariablesGlobales.estanterias[1, casilla, 12] = 0;
+            VariablesGlobales.estanterias[1, casilla, 8] = unidades;
+            VariablesGlobales.contenidoestanterias[id] = string.Concat(Enumerable.Repeat(producto.ToString("0000"), unidades));
+            GameObject estanteria = Motor.Objetos.First(g => g.transform.parent == null && g.GetComponents<PosicionaItemyConfirma>().Length > 0
+                && g.name.StartsWith("ID") && g.name.Contains("P01C08"));
+            DisenoTests.SueltaEnLaPapelera(estanteria);
+            Assert.True(GameObject.Find("PanelVENDERGENERO").activeSelf);
+            float esperado = VariablesGlobales.estanterias[1, casilla, 9] / 2 + unidades * float.Parse(VariablesGlobales.productos[producto, 4]) / 2;
+            Assert.Equal(esperado, VariablesGlobales.precioventaestanteria);
+            Escena.SinErrores();
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(5)]
+        public void UnPedidoSaleEnLaPrimeraFurgonetaLibreTengaLaEmpresaUnaOVarias(int furgonetas)
+        {
+            NivelTests.EnNivel1();
+            VariablesGlobales.DINEROA = 20000;
+            while (VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0] < furgonetas) Escena.Sigue(1, LC + "ContrataFurgonetaMensajero()@1");
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(6, -5f);
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            int casilla = Enumerable.Range(80, 10).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
+            VariablesGlobales.estanterias[1, casilla, 12] = 0;
+            GameObject estanteria = Motor.Objetos.First(g => g.transform.parent == null && g.GetComponents<PosicionaItemyConfirma>().Length > 0
+                && g.name.StartsWith("ID") && g.name.Contains("P01C08"));
+            Escena.Sigue(2);
+            Escena.Pulsa(estanteria.name + ":PosicionaItemyConfirma.OnMouseDown()");
+            Escena.Sigue(5);
+            Escena.Sigue(3, LC + "CompraGenero5()@1", LC + "ActivaModoJuegoenMarcha()@2");
+            Assert.Contains(Enumerable.Range(0, VariablesGlobales.pedidosmaximos), p => VariablesGlobales.pedidos[p, 0] != -1);
+            int fotogramas = 0;
+            while (fotogramas < 1000 && !Motor.Objetos.Any(g => g.name.StartsWith("camioneta"))) { Escena.Sigue(1); fotogramas++; }
+            Assert.True(fotogramas < 300, fotogramas.ToString()); // a la primera revision de los pedidos
+            Escena.SinErrores();
+        }
+
+        [Fact]
         public void ElPanelDelEmpleadoLeCambiaLaFuncionYLeCompraEficacia()
         {
             NivelTests.EnNivel1();
