@@ -40,17 +40,15 @@ public static class Escenas
             ("LevelControl", new[] { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles), typeof(CargaNivel), typeof(LevelControl), typeof(GeneradordePersonajes) }),
             // los paneles que se abren y cierran a si mismos van en el Canvas, siempre activo
             ("Canvas", new[] { typeof(PanelUI), typeof(PanelComprarGenero), typeof(PanelEmpleaditos), typeof(PanelMensajeria),
-                typeof(PanelMetro), typeof(PanelVenderGenero), typeof(PanelVenderObjetos) }),
+                typeof(PanelMetro), typeof(PanelVenderGenero), typeof(PanelVenderObjetos), typeof(PanelGenerador), typeof(PanelCompresorVentilacion) }),
             ("Main Camera", new[] { typeof(CameraZoom) }),
             ("cursormano", new[] { typeof(CursorMano) }),
             ("SCREENCAPTURE", new[] { typeof(ScreenCapture) }),
             ("PanelCALENDARIO", new[] { typeof(PanelCALENDARIO) }),
             ("PanelCAPTURA", new[] { typeof(PanelCaptura) }),
             ("PanelCOMPRARPLANTA", new[] { typeof(PanelComprarPlanta) }),
-            ("PanelCOMPRESORVENTILACION", new[] { typeof(PanelCompresorVentilacion) }),
             ("PanelESTADISTICA", new[] { typeof(PanelEstadistica) }),
             ("PanelESTADISTICAACUMULADA", new[] { typeof(PanelEstadisticaAcumulada) }),
-            ("PanelGENERADORLUZ", new[] { typeof(PanelGenerador) }),
             ("PanelINFO", new[] { typeof(PanelINFO) }),
             ("PanelINFORMES", new[] { typeof(PanelINFORMES) }),
             ("PanelINCIDENCIAS", new[] { typeof(PanelIncidencias) }),
@@ -69,9 +67,14 @@ public static class Escenas
             ("PanelJACKPOT/UNIDADES", new[] { typeof(AudioSource), typeof(AudioSource), typeof(jackpotnumeroandroid) }),
             ("PanelJACKPOT/jackpotmachine", new[] { typeof(jackpotmachineandroid) }),
             ("cartelpiggyprincess", new[] { typeof(CartelPiggyPrincess) }),
-            // las dos hojas de la puerta del metro
-            ("estaciondetren/puertametro1", new[] { typeof(puertasdelmetro) }),
-            ("estaciondetren/puertametro2", new[] { typeof(puertasdelmetro) }),
+            // efectos de la calle: la parada del bus se oscurece de noche, el letrero del parking parpadea,
+            // el REC de la grabacion parpadea, el display de letras de la entrada, y una colilla y un cigarro con humo
+            ("AtrezzoAcera/bustop", new[] { typeof(SpriteRenderer), typeof(oscurecespritescoloreados) }),
+            ("salidaentradaparking/letreroparking", new[] { typeof(SpriteRenderer), typeof(parpadeosprite) }),
+            ("PanelMENU/PanelEveryplay/REC", new[] { typeof(UnityEngine.UI.Text), typeof(parpadeotexto) }),
+            ("displayletras", new[] { typeof(letrasdisplay) }),
+            ("colilla", new[] { typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(colilla) }),
+            ("cigarro", new[] { typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(peste) }),
         },
         ["level1VISIT"] = new[] {
             ("LevelControl", new[] { typeof(moduloscomunes), typeof(CargaTextosIdiomas), typeof(CreaProductosDisponibles), typeof(LevelControlVISIT) }),
@@ -105,6 +108,17 @@ public static class Escenas
     {
         [typeof(CameraZoom)] = c => ((CameraZoom)c).MinToClamp = 4f, // zoom minimo de la camara
         [typeof(GeneradordePersonajes)] = c => ((GeneradordePersonajes)c).intervalodecreacion = 10f, // segundos entre clientes
+        [typeof(oscurecespritescoloreados)] = c => c.GetComponent<SpriteRenderer>().color = new Color(0.9f, 0.3f, 0.2f, 1f), // un sprite de color
+        [typeof(parpadeotexto)] = c => c.GetComponent<UnityEngine.UI.Text>().text = "REC",
+        [typeof(letrasdisplay)] = c =>
+        {
+            // sobre la entrada, las letras corren de su extremo derecho al izquierdo
+            c.transform.position = new Vector3(0f, 10f, 0f);
+            c.transform.Find("IZQ").localPosition = new Vector3(-6f, 0f, 0f);
+            c.transform.Find("DER").localPosition = new Vector3(6f, 0f, 0f);
+        },
+        [typeof(colilla)] = c => c.transform.position = new Vector3(-20f, 0f, 0f),
+        [typeof(peste)] = c => c.transform.position = new Vector3(20f, 0f, 0f),
     };
 
     // Prefabs de Resources cuyos scripts ningun codigo añade, por la carpeta o el nombre de la ruta
@@ -132,8 +146,9 @@ public static class Escenas
             case "fuegosartificialesrojo": case "fuegosartificialesazul": case "fuegosartificialesamarillo": case "fuegosartificialesverde":
                 return new[] { typeof(fallece) };
             case "boladepapel": case "platano": case "caca": case "pipi": case "charcodeagua": return new[] { typeof(boladepapel) };
-            case "peste": return new[] { typeof(peste) };
-            case "colilla": return new[] { typeof(colilla) };
+            // el polvo del bloque derribado y el de la camara al arrastrar dejan de salir al rato
+            case "Derrumbe": return new[] { typeof(detieneemisor), typeof(layersistemadeparticulas) };
+            case "plow": return new[] { typeof(detieneemisor) };
             case "fuegosartificialesestelarojo": case "fuegosartificialesestelaazul": case "fuegosartificialesestelaamarillo": case "fuegosartificialesestelaverde":
                 return new[] { typeof(fuegosartificiales) };
             case "bocadillointerrogante": return new[] { typeof(BoxCollider2D), typeof(bocadillointerrogante) };
@@ -166,6 +181,17 @@ public static class Escenas
             if (scripts.Contains(typeof(PosicionaItemyConfirma))) MarcaElemento(plantilla.GetComponent<PosicionaItemyConfirma>(), ruta);
             if (ruta.StartsWith("coches/")) MarcaVehiculo(plantilla, nombre);
             if (nombre == "bocadillointerrogante") plantilla.tag = "Interrogante";
+            if (nombre == "Derrumbe") plantilla.GetComponent<detieneemisor>().topecontador = 3f;
+            if (nombre == "plow") plantilla.GetComponent<detieneemisor>().topecontador = 0.5f;
+            // las lamparas se encienden al anochecer (16:00) si estan construidas
+            if (ruta.StartsWith("ILUMINACION/lampara") || ruta.StartsWith("ORNAMENTACION/lampara"))
+            {
+                activaspritenocturno luz = plantilla.GetComponent<activaspritenocturno>();
+                luz.esunalampara = ruta.StartsWith("ILUMINACION");
+                luz.esunalamparaornamental = ruta.StartsWith("ORNAMENTACION");
+                luz.horadeencendido = 6;
+                EnlazaHijos(luz);
+            }
             if (scripts.Contains(typeof(boladepapel))) plantilla.tag = "Boladepapel";
             if (nombre == "Fire1" || nombre == "Flame") plantilla.tag = "Fuego";
             if (ruta.StartsWith("ESTANTERIASANIMALES"))
@@ -222,6 +248,12 @@ public static class Escenas
         c.esuntaxi = nombre.StartsWith("taxi");
         c.esuncocheparaparking = nombre.StartsWith("cocheparking");
         c.velox = c.esunmetro ? 25f : 10f;
+        // las dos hojas de la puerta de cada metro
+        if (c.esunmetro)
+        {
+            plantilla.transform.Find("puertametro1").GetComponent<puertasdelmetro>();
+            plantilla.transform.Find("puertametro2").GetComponent<puertasdelmetro>();
+        }
         if (c.esunmetro || c.esuncocheparaparking) plantilla.transform.eulerAngles = new Vector3(0, 180f, 0);
         if (c.esunrepartidor) plantilla.tag = "Camioneta";
     }
@@ -249,6 +281,11 @@ public static class Escenas
                 GameObject.Find("PanelLOGROS/Contenedor/PanelLogro" + logro.ToString("00")).GetComponent<PanelLogrosBoton>();
             // los coches de las visitas esperan en la calle, a la izquierda: el de la marca del inversor (evento 0),
             // el del inspector (1) y la limusina de banderas de la celebrity (300; su evento es el 2)
+            // el aviso de incidencia aparece encima de su boton y baja hasta el
+            GameObject.Find("PanelWARNING/PanelINCIDENCIA").transform.localPosition = new Vector3(0f, 10f, 0f);
+            // el asfalto de la acera se oscurece de noche con el fondo
+            GameObject.Find("AtrezzoAcera").GetComponent<SpriteRenderer>();
+            GameObject.Find("AtrezzoAcera").tag = "SeOscurece";
             foreach (var (nombre, evento1, evento2) in new[] { ("cocheinversor", 0, 0), ("cocheinspector", 1, 0), ("limusina", 300, 2) })
             {
                 GameObject coche = GameObject.Find(nombre);

@@ -151,13 +151,16 @@ public partial class moduloscomunes : MonoBehaviour {
 		return VariablesGlobales.items[tipo];
 	}
 
-	// Oscuridad (0 a 255) segun la hora: de dia nada, anochece desde las 18 y amanece hasta las 8
+	// Oscuridad (0 a 200) segun las horas pasadas desde la apertura (las 10): anochece desde las 16
+	// y es maxima al cierre, a las 23
 	public static float DevuelvePorcentajeOscurecimiento()
 	{
-		int hora = VariablesGlobales.horaspasadas;
-		if (hora >= 18) return Mathf.Min(200f, (hora - 17) * 40f);
-		if (hora < 8) return Mathf.Max(0f, 200f - hora * 25f);
-		return 0f;
+		int horas = VariablesGlobales.horaspasadas;
+		if (horas <= 5)
+		{
+			return 0f;
+		}
+		return Mathf.Min(200f, (horas - 5) * 25f);
 	}
 
 	// Gastos del dia: 24 horas de los vatios de iluminacion o de ventilacion, a 0,15 $ el kWh

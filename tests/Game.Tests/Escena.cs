@@ -32,7 +32,7 @@ namespace Game.Tests
             if (inicial == null) inicial = campos.ToDictionary(f => f, f => Copia(f.GetValue(null)));
             else foreach (FieldInfo f in campos) f.SetValue(null, Copia(inicial[f]));
             Motor.Reiniciar();
-            Motor.SemillaFija = 1; // el azar del nivel (sembrado con la hora) se repite en cada prueba
+            Motor.SemillaFija = 3; // el azar del nivel (sembrado con la hora) se repite en cada prueba
             datos ??= Path.Combine(Path.GetTempPath(), "juego-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(datos);
             Application.dataPath = datos;

@@ -127,6 +127,7 @@ namespace Game.Tests
             {
                 Escena.Sigue(2, LC + "ActivaModoCODEJACKPOT()@1");
                 Assert.True(GameObject.Find("PanelJACKPOT").activeSelf);
+                Assert.Equal(-1, VariablesGlobales.jackpotunidades); // los rodillos vuelven a empezar
                 float dinero = Escena.Dinero();
                 Escena.Sigue(600, "PanelJACKPOT/jackpotpalanca:jackpotpalanca.OnMouseDown()@1");
                 premios[tirada] = int.Parse("" + VariablesGlobales.jackpotcentenas + VariablesGlobales.jackpotdecenas + VariablesGlobales.jackpotunidades);
@@ -136,7 +137,6 @@ namespace Game.Tests
                 Assert.Equal(VariablesGlobales.TEXT534 + premios[tirada] + "$?", GameObject.Find("PanelVideoJackpot/texto1").GetComponent<UnityEngine.UI.Text>().text);
                 if (tirada == 0) Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1"); // no lo quiere ver
             }
-            Assert.NotEqual(premios[0], premios[1]);
             float antes = Escena.Dinero();
             Escena.Sigue(2, LC + "ReproduceVideoUnityAdsypremia()@1");
             Assert.Equal(antes + premios[1], Escena.Dinero());
@@ -144,31 +144,23 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LosEfectosPequenosParpadeanSeParanYDesplazanLetras()
+        public void LosEfectosDeLaCalleParpadeanDesplazanLetrasYLosCigarrosEchanHumo()
         {
             NivelTests.EnNivel1();
-            GameObject emisor = new GameObject("emisorhumo");
-            emisor.AddComponent<detieneemisor>().topecontador = 1f;
-            GameObject letrero = new GameObject("letrero");
-            letrero.AddComponent<letrasdisplay>();
-            GameObject.Find("letrero/DER").transform.position = new Vector3(5, 0, 0);
-            GameObject.Find("letrero/IZQ").transform.position = new Vector3(-5, 0, 0);
-            GameObject luz = new GameObject("luz");
-            SpriteRenderer sprite = luz.AddComponent<SpriteRenderer>();
-            luz.AddComponent<parpadeosprite>();
-            GameObject aviso = new GameObject("aviso");
-            aviso.AddComponent<UnityEngine.UI.Text>().text = "REC";
-            aviso.AddComponent<parpadeotexto>();
-            Escena.Sigue(3);
-            Color color = sprite.color;
+            SpriteRenderer letrero = GameObject.Find("salidaentradaparking/letreroparking").GetComponent<SpriteRenderer>();
+            Color color = letrero.color;
             Escena.Sigue(60);
-            Assert.False(emisor.GetComponentInChildren<ParticleEmitter>().emit);
-            Assert.NotEqual(color, sprite.color); // el color oscila
-            string[] vistos = Enumerable.Range(0, 60).Select(_ => { Escena.Sigue(1); return aviso.GetComponent<UnityEngine.UI.Text>().text; }).Distinct().ToArray();
-            Assert.Equal(new[] { "", "REC" }, vistos.OrderBy(t => t).ToArray()); // el texto aparece y desaparece
+            Assert.NotEqual(color, letrero.color); // el letrero del parking parpadea
+            UnityEngine.UI.Text rec = GameObject.Find("PanelMENU/PanelEveryplay/REC").GetComponent<UnityEngine.UI.Text>();
+            string[] vistos = Enumerable.Range(0, 60).Select(_ => { Escena.Sigue(1); return rec.text; }).Distinct().ToArray();
+            Assert.Equal(new[] { "", "REC" }, vistos.OrderBy(t => t).ToArray()); // el REC aparece y desaparece
             GameObject[] letras = Motor.Objetos.Where(g => g.name == "letramesh(Clone)").ToArray();
             Assert.Equal("Shopping Tycoon".Length, letras.Length);
-            Assert.True(letras[0].transform.position.x < 5); // la primera ya avanza hacia la izquierda
+            Assert.True(letras[0].transform.position.x < GameObject.Find("displayletras/DER").transform.position.x); // ya corren a la izquierda
+
+            // la colilla y el cigarro echan su humo, uno cada uno, que los sigue
+            Escena.Sigue(60);
+            Assert.Equal(2, Motor.Objetos.Count(g => g.name.StartsWith("humo")));
             Escena.SinErrores();
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using UnityEngine;
@@ -30,6 +31,35 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "ActivaModoDINERO()@1");
             Assert.Equal(2, VariablesGlobales.mododejuego);
             Assert.True(GameObject.Find("PanelDINERO").activeSelf);
+            Escena.SinErrores();
+        }
+
+        [Fact]
+        public void AlAnochecerSeOscureceElFondoYLasLamparasSeEncienden()
+        {
+            NivelTests.EnNivel1();
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -5f, VariablesGlobales.plantayinicial);
+            DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", 5f, VariablesGlobales.plantayinicial);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
+            foreach (int c in Enumerable.Range(0, 200)) VariablesGlobales.iluminacion[1, c, 12] = 0; // terminadas de construir
+            GameObject[] luces = UnityEngine.Object.FindObjectsOfType<activaspritenocturno>().Where(l => l.esunalampara).Select(l => l.spriteaactivar).ToArray();
+            Assert.Equal(2, luces.Length);
+            SpriteRenderer fondo = GameObject.Find("background").GetComponent<SpriteRenderer>();
+            float[] brillo = new float[3];
+            int[] horas = { 5, 8, 13 }; // 15:00, 18:00 y el cierre a las 23:00
+            for (int i = 0; i < 3; i++)
+            {
+                VariablesGlobales.HORA = horas[i] * VariablesGlobales.SEGUNDOSPORCADAHORA + 1;
+                Escena.Sigue(5);
+                brillo[i] = fondo.color.r;
+                Assert.Equal(horas[i] >= 6, luces.All(l => l.activeSelf));
+            }
+            Assert.True(brillo[0] > brillo[1] && brillo[1] > brillo[2], string.Join(" ", brillo)); // oscurece con la tarde
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100); // a la mañana siguiente, de dia y con las lamparas apagadas
+            Assert.True(fondo.color.r >= 1f);
+            Assert.DoesNotContain(luces, l => l.activeSelf);
             Escena.SinErrores();
         }
 

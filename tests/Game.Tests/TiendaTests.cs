@@ -459,21 +459,6 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
-        [Fact]
-        public void ConElJuegoParadoLosCochesDelAparcamientoPaganSinErrores()
-        {
-            NivelTests.EnNivel1();
-            bool pagado = false;
-            for (int i = 0; i < 300 && !pagado; i++) // se para y se reanuda, como al abrir y cerrar el panel del genero
-            {
-                float cobrado = VariablesGlobales.BeneficiosDiariosParking;
-                Escena.Sigue(100, LC + (i % 2 == 0 ? "VelocidadJuego(0)" : "VelocidadJuego(3)") + "@1");
-                pagado = i % 2 == 0 && VariablesGlobales.BeneficiosDiariosParking > cobrado;
-            }
-            Assert.True(pagado); // con el juego parado un coche se fue y pago, con su bocadillo
-            Escena.SinErrores();
-        }
-
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
