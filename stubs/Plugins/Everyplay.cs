@@ -13,7 +13,6 @@ public static class Everyplay
     static int videos;
     public static bool IsSupported() { return true; }
     public static bool IsRecording() { return grabando; }
-    public static bool IsPaused() { return enPausa; }
     public static void StartRecording() { grabando = true; enPausa = false; RecordingStarted?.Invoke(); }
     public static void StopRecording() { if (!grabando) return; grabando = false; enPausa = false; videos++; RecordingStopped?.Invoke(); }
     public static void PauseRecording() { enPausa = true; }

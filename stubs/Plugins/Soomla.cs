@@ -6,7 +6,6 @@ using UnityEngine;
 
 namespace Soomla
 {
-    public static class SoomlaConfig { public static bool logDebug; }
 }
 
 namespace Soomla.Profile

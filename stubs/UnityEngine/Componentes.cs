@@ -95,12 +95,10 @@ namespace UnityEngine
         public bool playOnAwake { get; set; } = true;
         public bool isPlaying { get; private set; }
         public float time { get; set; }
-        /// Veces que ha sonado algo (no hay salida de sonido).
-        public int Reproducciones { get; private set; }
-        public void Play() { isPlaying = true; Reproducciones++; }
+        public void Play() { isPlaying = true; }
         public void Play(ulong retraso) { Play(); }
-        public void PlayOneShot(AudioClip c) { Reproducciones++; }
-        public void PlayOneShot(AudioClip c, float volumen) { Reproducciones++; }
+        public void PlayOneShot(AudioClip c) { }
+        public void PlayOneShot(AudioClip c, float volumen) { }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
     }
@@ -139,14 +137,9 @@ namespace UnityEngine
     public enum ForceMode2D { Force, Impulse }
     public class Rigidbody2D : Component
     {
-        public Vector2 velocity { get; set; }
-        public float angularVelocity { get; set; }
-        public float gravityScale { get; set; } = 1f;
-        public float mass { get; set; } = 1f;
         public bool isKinematic { get; set; }
-        public bool simulated { get; set; } = true;
         public void AddForce(Vector2 f) { AddForce(f, ForceMode2D.Force); }
-        public void AddForce(Vector2 f, ForceMode2D modo) { velocity += modo == ForceMode2D.Impulse ? f / mass : f * Time.fixedDeltaTime / mass; }
+        public void AddForce(Vector2 f, ForceMode2D modo) { }
     }
     public class Collider2D : Behaviour
     {
@@ -187,11 +180,6 @@ namespace UnityEngine
     {
         public bool emit { get; set; } = true;
         public bool enabled { get; set; } = true;
-        public float minEmission { get; set; }
-        public float maxEmission { get; set; }
-        public float minEnergy { get; set; }
-        public float maxEnergy { get; set; }
-        public int particleCount { get { return emit ? 1 : 0; } }
     }
     [Obsolete("This component is part of the legacy particle system.")]
     public class ParticleRenderer : Renderer { }

@@ -109,28 +109,17 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine.Advertisements
 {
-    public enum ShowResult { Failed, Skipped, Finished }
-    public class ShowOptions { public Action<ShowResult> resultCallback { get; set; } }
     public static class Advertisement
     {
         public static bool isInitialized { get; private set; }
         public static bool isSupported { get { return true; } }
         public static bool testMode { get; private set; }
-        /// Vídeos mostrados (no hay anuncios aquí: cada uno termina al momento).
-        public static int Mostrados { get; private set; }
         public static void Initialize(string idJuego) { Initialize(idJuego, false); }
         public static void Initialize(string idJuego, bool modoPrueba) { isInitialized = true; testMode = modoPrueba; }
         public static bool isReady() { return isInitialized; }
         public static bool isReady(string zona) { return isInitialized; }
-        public static void Show() { Show(null, null); }
-        public static void Show(string zona) { Show(zona, null); }
-        public static void Show(string zona, ShowOptions opciones)
-        {
-            if (!isInitialized) { opciones?.resultCallback?.Invoke(ShowResult.Failed); return; }
-            Mostrados++;
-            opciones?.resultCallback?.Invoke(ShowResult.Finished);
-        }
-        public static void Reiniciar() { isInitialized = false; Mostrados = 0; }
+        public static void Show() { }
+        public static void Reiniciar() { isInitialized = false; }
     }
 }
 
@@ -139,14 +128,13 @@ namespace UnityEngine.Analytics
     public enum AnalyticsResult { Ok, NotInitialized }
     public static class Analytics
     {
-        public static AnalyticsResult CustomEvent(string nombre) { return AnalyticsResult.Ok; }
-        public static AnalyticsResult CustomEvent(string nombre, IDictionary<string, object> datos) { return AnalyticsResult.Ok; }
     }
 }
 
 namespace UnityEngine.AI
 {
-    public class NavMeshAgent : Behaviour { public bool SetDestination(Vector3 p) { return true; } }
+    // src/ only imports this namespace
+    public class NavMeshAgent : Behaviour { }
 }
 
 namespace UnityEngine.Serialization

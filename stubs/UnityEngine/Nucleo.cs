@@ -17,10 +17,8 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static float timeSinceLevelLoad { get { return time; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float smoothDeltaTime { get { return deltaTime; } }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         internal static void Avanzar(float paso)
@@ -35,17 +33,12 @@ namespace UnityEngine
     {
         public static int width { get; private set; } = 1280;
         public static int height { get; private set; } = 720;
-        public static bool fullScreen { get; set; }
-        public static float dpi { get { return 96f; } }
-        public static int sleepTimeout { get; set; }
     }
 
     public enum CursorMode { Auto, ForceSoftware }
     public static class Cursor
     {
         public static bool visible { get; set; } = true;
-        public static Texture2D Actual { get; private set; }
-        public static void SetCursor(Texture2D textura, Vector2 punto, CursorMode modo) { Actual = textura; }
     }
 
     public static class Debug
@@ -77,15 +70,7 @@ namespace UnityEngine
         internal static void Reiniciar() { valores = null; }
         static string Leer(string clave) { return Valores.TryGetValue(clave, out string v) ? v : null; }
         static void Poner(string clave, string valor) { Valores[clave] = valor; Save(); }
-        public static void SetInt(string clave, int v) { Poner(clave, v.ToString(CultureInfo.InvariantCulture)); }
         public static void SetFloat(string clave, float v) { Poner(clave, v.ToString("R", CultureInfo.InvariantCulture)); }
-        public static void SetString(string clave, string v) { Poner(clave, (v ?? "").Replace("\n", "\\n")); }
-        public static int GetInt(string clave) { return GetInt(clave, 0); }
-        public static int GetInt(string clave, int defecto) { return int.TryParse(Leer(clave), NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : defecto; }
-        public static float GetFloat(string clave) { return GetFloat(clave, 0f); }
-        public static float GetFloat(string clave, float defecto) { return float.TryParse(Leer(clave), NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : defecto; }
-        public static string GetString(string clave) { return GetString(clave, ""); }
-        public static string GetString(string clave, string defecto) { string v = Leer(clave); return v == null ? defecto : v.Replace("\\n", "\n"); }
         public static void Save()
         {
             Directory.CreateDirectory(Application.dataPath);
@@ -122,7 +107,6 @@ namespace UnityEngine
             }
         }
         public static float GetAxis(string eje) { return ejes.TryGetValue(eje, out float v) ? v : 0f; }
-        public static int touchCount { get { return 0; } }
 
         // Para el programa de inicio y las pruebas: lo que el jugador pulsa en el próximo fotograma.
         public static void PulsaRaton(int b) { botones.Add(b); botonesAbajo.Add(b); }
@@ -163,12 +147,8 @@ namespace UnityEngine
             set { persistentes = value; }
         }
         public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
-        public static bool isMobilePlatform { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
         public static string version { get { return "1.0"; } }
-        [Obsolete("Use SceneManager.GetActiveScene")]
-        public static string loadedLevelName { get { return Motor.EscenaActual; } }
         [Obsolete("Use SceneManager.LoadScene")]
         public static void LoadLevel(string nombre) { Motor.CargarEscena(nombre); }
         public static void Quit() { Motor.Salir(); }
@@ -217,11 +197,8 @@ namespace UnityEngine
         }
         public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
-        public Color backgroundColor { get; set; }
-        public int cullingMask { get; set; } = -1;
         public float depth { get; set; }
         public float aspect { get { return (float)Screen.width / Screen.height; } }
-        public int pixelWidth { get { return Screen.width; } }
         public int pixelHeight { get { return Screen.height; } }
         float Escala { get { return orthographicSize / (Screen.height / 2f); } }
 
@@ -235,7 +212,6 @@ namespace UnityEngine
             Vector3 c = transform.position;
             return new Vector3((p.x - c.x) / Escala + Screen.width / 2f, (p.y - c.y) / Escala + Screen.height / 2f, p.z - c.z);
         }
-        public Vector3 ViewportToWorldPoint(Vector3 v) { return ScreenToWorldPoint(new Vector3(v.x * Screen.width, v.y * Screen.height, v.z)); }
         public Vector3 WorldToViewportPoint(Vector3 p) { Vector3 s = WorldToScreenPoint(p); return new Vector3(s.x / Screen.width, s.y / Screen.height, s.z); }
     }
 

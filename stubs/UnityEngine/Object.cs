@@ -16,7 +16,6 @@ namespace UnityEngine
         string nombre = "";
 
         public virtual string name { get { return nombre; } set { nombre = value ?? ""; } }
-        public int GetInstanceID() { return id; }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
         static bool EsNulo(Object o) { return ReferenceEquals(o, null) || o.destruido; }
@@ -79,10 +78,6 @@ namespace UnityEngine
                 return Motor.Objetos.Where(g => g.activeInHierarchy).Cast<T>().ToArray();
             return Motor.Objetos.Where(g => g.activeInHierarchy).SelectMany(g => g.componentes).OfType<T>().ToArray();
         }
-        public static Object FindObjectOfType(Type tipo)
-        {
-            return Motor.Objetos.Where(g => g.activeInHierarchy).SelectMany(g => g.componentes).FirstOrDefault(tipo.IsInstanceOfType);
-        }
     }
 
     public sealed class GameObject : Object
@@ -119,7 +114,6 @@ namespace UnityEngine
         {
             get { return activo && !destruido && !esPlantilla && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
         {
@@ -247,7 +241,6 @@ namespace UnityEngine
         public Transform transform { get { return go?.transform; } }
         public override string name { get { return go != null ? go.name : base.name; } set { if (go != null) go.name = value; else base.name = value; } }
         public string tag { get { return go.tag; } set { go.tag = value; } }
-        public bool CompareTag(string t) { return go.CompareTag(t); }
 
         internal virtual Component CopiaPara(GameObject destino)
         {
@@ -324,17 +317,8 @@ namespace UnityEngine
         {
             return StartCoroutine((IEnumerator)Motor.Llamar(this, metodo, null));
         }
-        public void StopCoroutine(Coroutine c) { if (c != null) c.terminada = true; }
-        public void StopCoroutine(IEnumerator rutina) { Motor.PararCorrutinas(this, rutina); }
-        public void StopCoroutine(string metodo) { Motor.PararCorrutinas(this, metodo); }
-        public void StopAllCoroutines() { Motor.PararCorrutinas(this, null); }
 
         public void Invoke(string metodo, float t) { Motor.Programar(this, metodo, t, -1f); }
-        public void InvokeRepeating(string metodo, float t, float repetir) { Motor.Programar(this, metodo, t, repetir); }
-        public void CancelInvoke() { Motor.Cancelar(this, null); }
-        public void CancelInvoke(string metodo) { Motor.Cancelar(this, metodo); }
-        public bool IsInvoking(string metodo) { return Motor.EstaProgramado(this, metodo); }
-        public bool IsInvoking() { return Motor.EstaProgramado(this, null); }
 
         public static void print(object mensaje) { Debug.Log(mensaje); }
     }
@@ -372,12 +356,7 @@ namespace UnityEngine
         static float Div(float a, float b) { return b == 0 ? a : a / b; }
 
         public Transform root { get { Transform t = this; while (t.padre != null) t = t.padre; return t; } }
-        public int childCount { get { return hijos.Count(h => !h.destruido); } }
-        public Transform GetChild(int i) { return hijos.Where(h => !h.destruido).ElementAt(i); }
         public IEnumerator GetEnumerator() { return hijos.Where(h => !h.destruido).ToList().GetEnumerator(); }
-        public int GetSiblingIndex() { return padre == null ? 0 : padre.hijos.IndexOf(this); }
-        public void SetSiblingIndex(int i) { if (padre != null) { padre.hijos.Remove(this); padre.hijos.Insert(Math.Min(i, padre.hijos.Count), this); } }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public Transform Find(string path) { return Motor.Hijo(this, path, true)?.transform; }
         [Obsolete("FindChild has been deprecated. Use Find instead.")]
@@ -386,7 +365,6 @@ namespace UnityEngine
         public Vector3 localPosition { get { return posLocal; } set { posLocal = value; } }
         public Quaternion localRotation { get { return rotLocal; } set { rotLocal = value; } }
         public Vector3 localScale { get { return escalaLocal; } set { escalaLocal = value; } }
-        public Vector3 localEulerAngles { get { return rotLocal.eulerAngles; } set { rotLocal = Quaternion.Euler(value); } }
 
         public Vector3 lossyScale
         {
@@ -413,7 +391,7 @@ namespace UnityEngine
         public Vector3 right
         {
             get { return rotation * Vector3.right; }
-            set { rotation = Quaternion.Euler(0, 0, Mathf.Atan2(value.y, value.x) * Mathf.Rad2Deg); }
+            set { rotation = Quaternion.Euler(0, 0, (float)Math.Atan2(value.y, value.x) * Mathf.Rad2Deg); }
         }
         public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
@@ -436,10 +414,7 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Vector2 anchoredPosition { get { return localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-        public Vector2 anchorMin { get; set; }
-        public Vector2 anchorMax { get; set; }
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 offsetMin { get; set; }
         public Vector2 offsetMax { get; set; }
