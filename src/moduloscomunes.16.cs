@@ -475,13 +475,13 @@ public partial class moduloscomunes : MonoBehaviour {
 	// Hash MD5 en hexadecimal, el que se envia con los records
 	public string Md5Sum(string texto)
 	{
-		byte[] bytes = new System.Text.UTF8Encoding().GetBytes(texto);
-		byte[] hashBytes = MD5.Create().ComputeHash(bytes);
-		string hash = string.Empty;
-		for (int i = 0; i < hashBytes.Length; i++)
+		byte[] octetos = new System.Text.UTF8Encoding().GetBytes(texto);
+		byte[] resumen = MD5.Create().ComputeHash(octetos);
+		string codigo = string.Empty;
+		for (int i = 0; i < resumen.Length; i++)
 		{
-			hash += System.Convert.ToString(hashBytes[i], 16).PadLeft(2, '0');
+			codigo += System.Convert.ToString(resumen[i], 16).PadLeft(2, '0');
 		}
-		return hash.PadLeft(32, '0');
+		return codigo.PadLeft(32, '0');
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 // Recuentos del escenario, electricidad, incendios, gastos del dia, calendario de eventos e informes
 public partial class moduloscomunes : MonoBehaviour {
@@ -7,24 +6,43 @@ public partial class moduloscomunes : MonoBehaviour {
 	// Elementos distintos (por su id) de una categoria ya construidos en una matriz del escenario
 	private static int CuentaElementos(int[,,] matriz, int categoria)
 	{
-		HashSet<int> ids = new HashSet<int>();
+		int total = 0;
 		for (int planta = 1; planta < VariablesGlobales.NumerodePlantasConstruidas + 1; planta++)
 		{
 			for (int casilla = 0; casilla < VariablesGlobales.limiteplantas * 2; casilla++)
 			{
 				if (matriz[planta, casilla, 0] != 0 && matriz[planta, casilla, 4] == categoria && matriz[planta, casilla, 12] == 0)
 				{
-					ids.Add(matriz[planta, casilla, 0]);
+					// cada elemento ocupa varias casillas seguidas: se cuenta en la primera
+					if (casilla == 0 || matriz[planta, casilla - 1, 0] != matriz[planta, casilla, 0])
+					{
+						total++;
+					}
 				}
 			}
 		}
-		return ids.Count;
+		return total;
 	}
 
-	public static int CalculaNumeroCajasRegistradoras() { return CuentaElementos(VariablesGlobales.estanterias, 23); }
-	public static int CalculaNumeroWC() { return CuentaElementos(VariablesGlobales.estanterias, 26); }
-	public static int CalculaNumeroCOMIDA() { return CuentaElementos(VariablesGlobales.estanterias, 28); }
-	public static int CalculaNumeroSILLAS() { return CuentaElementos(VariablesGlobales.sillasmesas, 30); }
+	public static int CalculaNumeroCajasRegistradoras()
+	{
+		return CuentaElementos(VariablesGlobales.estanterias, 23);
+	}
+
+	public static int CalculaNumeroWC()
+	{
+		return CuentaElementos(VariablesGlobales.estanterias, 26);
+	}
+
+	public static int CalculaNumeroCOMIDA()
+	{
+		return CuentaElementos(VariablesGlobales.estanterias, 28);
+	}
+
+	public static int CalculaNumeroSILLAS()
+	{
+		return CuentaElementos(VariablesGlobales.sillasmesas, 30);
+	}
 
 	// La siguiente planta que se puede comprar, su precio y el nivel que pide
 	public static void CalculaNumerodePlantasDisponibles()
@@ -124,20 +142,37 @@ public partial class moduloscomunes : MonoBehaviour {
 	public static void PoneTexturaenPared(int bloque, int planta, int casilla, Sprite sprite, int idtextura, float r, float g, float b)
 	{
 		string rutasuelo = VariablesGlobales.texturassuelos[idtextura];
-		GameObject prefabsuelo = string.IsNullOrEmpty(rutasuelo) ? null : Resources.Load(rutasuelo, typeof(GameObject)) as GameObject;
+		GameObject prefabsuelo = null;
+		if (!string.IsNullOrEmpty(rutasuelo))
+		{
+			prefabsuelo = Resources.Load(rutasuelo, typeof(GameObject)) as GameObject;
+		}
 		bool essuelo = prefabsuelo != null && prefabsuelo.GetComponent<SpriteRenderer>().sprite == sprite;
 		int casillaenbloque = casilla % VariablesGlobales.casillasparedsueloporbloque;
-		string nombre = "B" + bloque.ToString("00") + (essuelo ? "PAS" : "PAP") + planta.ToString("00") + "C" + casillaenbloque.ToString("00");
+		string tipo = "PAP";
+		if (essuelo)
+		{
+			tipo = "PAS";
+		}
+		string nombre = "B" + bloque.ToString("00") + tipo + planta.ToString("00") + "C" + casillaenbloque.ToString("00");
 		GameObject pared = GameObject.Find(nombre);
 		if (pared != null)
 		{
 			pared.GetComponent<SpriteRenderer>().sprite = sprite;
 			pared.GetComponent<SpriteRenderer>().color = new Color(r, g, b);
 		}
-		string[,] matriz = essuelo ? VariablesGlobales.suelos : VariablesGlobales.paredes;
-		matriz[planta, bloque * VariablesGlobales.casillasparedsueloporbloque + casillaenbloque] = nombre + "T" + idtextura.ToString("000");
+		int posicion = bloque * VariablesGlobales.casillasparedsueloporbloque + casillaenbloque;
 		moduloscomunes modulos = GameObject.Find("LevelControl").GetComponent<moduloscomunes>();
-		if (essuelo) modulos.GuardaTodoslosSuelos(); else modulos.GuardaTodaslasParedes();
+		if (essuelo)
+		{
+			VariablesGlobales.suelos[planta, posicion] = nombre + "T" + idtextura.ToString("000");
+			modulos.GuardaTodoslosSuelos();
+		}
+		else
+		{
+			VariablesGlobales.paredes[planta, posicion] = nombre + "T" + idtextura.ToString("000");
+			modulos.GuardaTodaslasParedes();
+		}
 	}
 
 	public static bool AnimatorIsPlaying(Animator animador)
@@ -196,16 +231,29 @@ public partial class moduloscomunes : MonoBehaviour {
 	public static void CalculaPrimerLunes()
 	{
 		VariablesGlobales.diasemana = VariablesGlobales.DIA % 5;
-		int desde = VariablesGlobales.diasemana == 0 ? 4 : VariablesGlobales.diasemana - 1;
+		int desde = VariablesGlobales.diasemana - 1;
+		if (VariablesGlobales.diasemana == 0)
+		{
+			desde = 4;
+		}
 		VariablesGlobales.primerlunes = VariablesGlobales.DIA - desde;
 	}
 
 	// Evento de un dia: 0 visita de marca (inversor, el miercoles), 1 inspector, 2 celebrity; -1 ninguno
 	private static int TipoEventodelDia(int dia)
 	{
-		if (dia == VariablesGlobales.PROXIMAVISITAINSPECTOR) return 1;
-		if (dia == VariablesGlobales.PROXIMAVISITACELEBRITY) return 2;
-		if (dia % 5 == 3 && VariablesGlobales.VISITAS < VariablesGlobales.marcasdisponiblestotales) return 0;
+		if (dia == VariablesGlobales.PROXIMAVISITAINSPECTOR)
+		{
+			return 1;
+		}
+		if (dia == VariablesGlobales.PROXIMAVISITACELEBRITY)
+		{
+			return 2;
+		}
+		if (dia % 5 == 3 && VariablesGlobales.VISITAS < VariablesGlobales.marcasdisponiblestotales)
+		{
+			return 0;
+		}
 		return -1;
 	}
 
@@ -245,7 +293,12 @@ public partial class moduloscomunes : MonoBehaviour {
 			{
 				VariablesGlobales.diaproximoevento = dia;
 				VariablesGlobales.tipopersonajeeventocalendario = tipo;
-				VariablesGlobales.siguienteevento = VariablesGlobales.TEXT4 + " " + dia + "\n" + (tipo != -1 ? TextoEvento(tipo) : "BLACK FRIDAY");
+				string evento = "BLACK FRIDAY";
+				if (tipo != -1)
+				{
+					evento = TextoEvento(tipo);
+				}
+				VariablesGlobales.siguienteevento = VariablesGlobales.TEXT4 + " " + dia + "\n" + evento;
 				return;
 			}
 		}
@@ -273,22 +326,40 @@ public partial class moduloscomunes : MonoBehaviour {
 		VariablesGlobales.premiodinero = total * multiplicador * 10;
 	}
 
-	private static int NotaLimpieza() { return 10 - GameObject.FindGameObjectsWithTag("Boladepapel").Length; }
+	private static int NotaLimpieza()
+	{
+		return 10 - GameObject.FindGameObjectsWithTag("Boladepapel").Length;
+	}
+
 	private static int NotaAgrado()
 	{
 		int total = VariablesGlobales.PuntosPositivosDiarios + VariablesGlobales.PuntosNegativosDiarios;
-		return total == 0 ? 5 : 10 * VariablesGlobales.PuntosPositivosDiarios / total;
+		if (total == 0)
+		{
+			return 5;
+		}
+		return 10 * VariablesGlobales.PuntosPositivosDiarios / total;
 	}
-	private static int NotaIncidencias() { return 10 - VariablesGlobales.incidenciasactivas; }
+
+	private static int NotaIncidencias()
+	{
+		return 10 - VariablesGlobales.incidenciasactivas;
+	}
 
 	// Notas del inversor: productos de su marca, agrado, limpieza, cajas y mensajeria
 	public static void CalculaINFORMEINVERSOR()
 	{
 		int estanteriasdemarca = 0;
 		for (int planta = 1; planta < VariablesGlobales.NumerodePlantasConstruidas + 1; planta++)
+		{
 			for (int casilla = 0; casilla < VariablesGlobales.limiteplantas * 2; casilla++)
+			{
 				if (VariablesGlobales.estanterias[planta, casilla, 0] != 0 && VariablesGlobales.estanterias[planta, casilla, 10] == VariablesGlobales.VISITAS && VariablesGlobales.estanterias[planta, casilla, 8] > 0)
+				{
 					estanteriasdemarca++;
+				}
+			}
+		}
 		int mensajeria = VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 0] + VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 1] + VariablesGlobales.mensajeria[VariablesGlobales.IdMensajeriaActual, 2];
 		PoneNotas(estanteriasdemarca * 2, NotaAgrado(), NotaLimpieza(), CalculaNumeroCajasRegistradoras() * 3, mensajeria * 2, 5);
 	}

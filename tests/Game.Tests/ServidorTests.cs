@@ -55,8 +55,7 @@ namespace Game.Tests
             AcabaElDia();
             Escena.Sigue(2, LC + "ActualizaRecordsWeb()@1");
             var registro = servidor.Registros[ServidorJuego.Clave("Ana", "Madrid", "Spain")];
-            moduloscomunes modulos = GameObject.Find("LevelControl").GetComponent<moduloscomunes>();
-            Assert.Equal(modulos.Md5Sum("Ana" + "Madrid" + "YOUR_SECRET_KEY"), registro["hash"]);
+            Assert.Equal("6f6b151295b29e28ea45ef3f9046fef0", registro["hash"]); // MD5 de "AnaMadridYOUR_SECRET_KEY"
             Assert.Equal("2", registro["dia"]);
             Assert.Equal(VariablesGlobales.GUAR, registro["GUAR"]);
             Escena.SinErrores();
