@@ -174,15 +174,33 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	private void DescuentaTiempodeCreacion()
 	{
 		contadorsegundodecreacion += Time.deltaTime * VariablesGlobales.VELOCIDADJUEGO;
-		if (contadorsegundodecreacion < 1f) return;
+		if (contadorsegundodecreacion < 1f)
+		{
+			return;
+		}
 		contadorsegundodecreacion -= 1f;
 		if (esunapuertadeentrada)
 		{
 			VariablesGlobales.puertadeentrada[casillamascercana, 12] = Mathf.Max(0, VariablesGlobales.puertadeentrada[casillamascercana, 12] - 1);
 			return;
 		}
-		int[,,] matriz = esiluminacion ? VariablesGlobales.iluminacion : esornamentacion ? (essillaomesa ? VariablesGlobales.sillasmesas : VariablesGlobales.ornamentacion)
-			: esventilacion ? VariablesGlobales.ventilacion : VariablesGlobales.estanterias;
+		int[,,] matriz = VariablesGlobales.estanterias;
+		if (esiluminacion)
+		{
+			matriz = VariablesGlobales.iluminacion;
+		}
+		else if (esornamentacion && essillaomesa)
+		{
+			matriz = VariablesGlobales.sillasmesas;
+		}
+		else if (esornamentacion)
+		{
+			matriz = VariablesGlobales.ornamentacion;
+		}
+		else if (esventilacion)
+		{
+			matriz = VariablesGlobales.ventilacion;
+		}
 		matriz[plantamascercana, casillamascercana, 12] = Mathf.Max(0, matriz[plantamascercana, casillamascercana, 12] - 1);
 	}
 }
