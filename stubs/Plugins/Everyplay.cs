@@ -9,14 +9,14 @@ public static class Everyplay
     public static event RecordingStoppedDelegate RecordingStopped;
     public static event UploadDidCompleteDelegate UploadDidComplete;
 
-    static bool grabando, enPausa;
+    static bool grabando;
     static int videos;
     public static bool IsSupported() { return true; }
     public static bool IsRecording() { return grabando; }
-    public static void StartRecording() { grabando = true; enPausa = false; RecordingStarted?.Invoke(); }
-    public static void StopRecording() { if (!grabando) return; grabando = false; enPausa = false; videos++; RecordingStopped?.Invoke(); }
-    public static void PauseRecording() { enPausa = true; }
-    public static void ResumeRecording() { enPausa = false; }
+    public static void StartRecording() { grabando = true; RecordingStarted?.Invoke(); }
+    public static void StopRecording() { if (!grabando) return; grabando = false; videos++; RecordingStopped?.Invoke(); }
+    public static void PauseRecording() { }
+    public static void ResumeRecording() { }
     public static void SetMetadata(string clave, object valor) { UnityEngine.Debug.Log("[Everyplay] " + clave + " = " + valor); }
     /// Compartir sube el último vídeo grabado.
     public static void ShowSharingModal() { if (videos > 0) UploadDidComplete?.Invoke(videos); }

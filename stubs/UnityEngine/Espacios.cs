@@ -112,10 +112,8 @@ namespace UnityEngine.Advertisements
     public static class Advertisement
     {
         public static bool isInitialized { get; private set; }
-        public static bool isSupported { get { return true; } }
-        public static bool testMode { get; private set; }
         public static void Initialize(string idJuego) { Initialize(idJuego, false); }
-        public static void Initialize(string idJuego, bool modoPrueba) { isInitialized = true; testMode = modoPrueba; }
+        public static void Initialize(string idJuego, bool modoPrueba) { isInitialized = true; }
         public static bool isReady() { return isInitialized; }
         public static bool isReady(string zona) { return isInitialized; }
         public static void Show() { }
