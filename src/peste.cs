@@ -35,6 +35,6 @@ public class peste : MonoBehaviour {
 			Destroy(humo);
 		}
 		//destruimos el gameobject
-		moduloscomunes.EliminaBoladePapel(gameObject,gameObject.name);
+		Destroy(gameObject);
 	}
 }

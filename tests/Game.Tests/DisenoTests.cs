@@ -231,6 +231,10 @@ namespace Game.Tests
             Escena.Sigue(10, bloque + "/BOTONdemoler:EliminaBloqueActivaConfirmacion.OnMouseUp()@2",
                 bloque + "/BOTONconfirmardemoler:EliminaBloque.OnMouseUp()@6");
             Assert.True(string.IsNullOrEmpty(VariablesGlobales.bloques[0, 6, 0]));
+            ParticleEmitter polvo = GameObject.Find("Derrumbe(Clone)").GetComponentInChildren<ParticleEmitter>();
+            Assert.True(polvo.emit);
+            Escena.Sigue(200);
+            Assert.False(polvo.emit); // el polvo del derrumbe deja de salir
             Escena.SinErrores();
         }
 

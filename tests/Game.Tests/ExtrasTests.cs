@@ -161,6 +161,11 @@ namespace Game.Tests
             // la colilla y el cigarro echan su humo, uno cada uno, que los sigue
             Escena.Sigue(60);
             Assert.Equal(2, Motor.Objetos.Count(g => g.name.StartsWith("humo")));
+            GameObject cigarro = GameObject.FindObjectsOfType<peste>().Single().gameObject;
+            Escena.Pulsa(cigarro.name + ":peste.OnMouseDown()"); // pulsado, se quita con su humo
+            Escena.Sigue(60);
+            Assert.DoesNotContain(Motor.Objetos, g => g == cigarro || g.name == "humo" + cigarro.name);
+            Assert.Equal(1, Motor.Objetos.Count(g => g.name.StartsWith("humo")));
             Escena.SinErrores();
         }
 

@@ -135,6 +135,11 @@ namespace Game.Tests
             moduloscomunes.CreaIncidencia(7, -1, -1); // un cliente no encuentra caja
             Assert.Equal(1, VariablesGlobales.incidenciasactivas);
             string creada = VariablesGlobales.HORA.ToString();
+            GameObject aviso = GameObject.Find("PanelWARNING/PanelINCIDENCIA"); // el aviso baja despacio hasta su boton y se oculta
+            Escena.Sigue(100);
+            Assert.True(aviso.activeSelf);
+            Escena.Sigue(1000);
+            Assert.False(aviso.activeSelf);
             Escena.Sigue(3, LC + "ActivaModoINCIDENCIAS()@1"); // el boton de avisos abre la lista
             const string fila = "PanelINCIDENCIAS/PanelINCIDENCIASprincipal/Contenedor/itemPrefab(Clone)";
             Assert.Equal(VariablesGlobales.TEXT732, GameObject.Find(fila + "/Button/texto1").GetComponent<Text>().text);

@@ -330,7 +330,12 @@ namespace Game.Tests
             int libre = moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla);
             int generador = VariablesGlobales.IdGeneradorActual;
             float antes = VariablesGlobales.generadores[generador, 4];
-            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            string dinamo = GameObject.FindObjectsOfType<dinamometro>().First().name + ":dinamometro.OnMouseDown()";
+            Text necesaria = GameObject.Find("PanelGENERADORLUZ/PanelPotencia/Panelinfo/potencianecesaria").GetComponent<Text>();
+            Escena.Pulsa(dinamo, 2);
+            Escena.Sigue(2); // el panel del generador muestra lo que se gasta cada vez que se abre
+            Assert.Equal(((int)antes).ToString(), necesaria.text);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1", LC + "ActivaModoEdicion()@2");
             DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -5f, VariablesGlobales.plantayinicial);
             Escena.Sigue(30);
             int gasto = (int)VariablesGlobales.generadores[generador, 4];
@@ -338,6 +343,11 @@ namespace Game.Tests
             Assert.Equal(libre - (gasto - antes), moduloscomunes.CompruebaPotenciaElectricaDisponible(1, casilla));
             Assert.EndsWith("%", GameObject.FindObjectsOfType<dinamometro>().First().transform.Find("dinamometro/power").GetComponent<TextMesh>().text);
             Assert.Contains(Enumerable.Range(0, 200), c => VariablesGlobales.iluminacion[1, c, 0] != 0 && VariablesGlobales.iluminacion[1, c, 19] == 1);
+            Escena.Sigue(10, LC + "ActivaModoJuegoenMarcha()@1");
+            Escena.Pulsa(dinamo, 2);
+            Escena.Sigue(2);
+            Assert.Equal(gasto.ToString(), necesaria.text);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1", LC + "ActivaModoEdicion()@2");
 
             // sin vatios libres la siguiente luz se pone pero sin suministro
             VariablesGlobales.generadores[generador, 3] = gasto;
@@ -353,10 +363,15 @@ namespace Game.Tests
             Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
             for (int i = 0; i < 3; i++) DisenoTests.Coloca("CreaIluminacionenBoton.CreaMiIluminacionenBoton(1)", -9f + i * 3, VariablesGlobales.plantayinicial);
             for (int i = 0; i < 3; i++) DisenoTests.Coloca("CreaVentilacionenBoton.CreaMiVentilacionenBoton(1)", i * 4f, VariablesGlobales.plantayinicial);
-            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1");
+            Escena.Sigue(10, LC + "ActivaModoJuegoenMarcha()@1");
             termometro termo = Object.FindObjectsOfType<termometro>().Single();
             int fila = Enumerable.Range(0, VariablesGlobales.termometrosmaximos).First(i => VariablesGlobales.termometros[i, 0] == 1);
 
+            Escena.Pulsa(termo.name + ":termometro.OnMouseDown()", 2); // el panel del compresor, cada vez con los datos de ese momento
+            Escena.Sigue(2);
+            Text rejillas = GameObject.Find("PanelCOMPRESORVENTILACION/PanelDatos/rejillas/cantidad").GetComponent<Text>();
+            Assert.Equal("x " + VariablesGlobales.termometros[fila, 4], rejillas.text);
+            Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
             Escena.Sigue(5400); // las luces ya dan calor; las rejillas aun se construyen
             float caliente = VariablesGlobales.termometros[fila, 2];
             Assert.True(caliente > 24f);
@@ -369,9 +384,13 @@ namespace Game.Tests
             Escena.Pulsa(termo.name + ":termometro.OnMouseDown()", 2);
             Escena.Sigue(2);
             Assert.Equal(27, VariablesGlobales.mododejuego);
-            GameObject.Find("PanelCOMPRESORVENTILACION/PanelCompresor/Scrollbar").GetComponent<Scrollbar>().value = 0;
+            Assert.Equal("x 3", rejillas.text);
+            Scrollbar barra = GameObject.Find("PanelCOMPRESORVENTILACION/PanelCompresor/Scrollbar").GetComponent<Scrollbar>();
+            Assert.Equal(1f, barra.value);
+            barra.value = 0;
             Escena.Sigue(2);
             Assert.Equal(0, VariablesGlobales.termometros[fila, 8]);
+            Assert.Equal("0w", GameObject.Find("PanelCOMPRESORVENTILACION/PanelDatos/rejillas/potencia").GetComponent<Text>().text);
             float fria = VariablesGlobales.termometros[fila, 2];
             Escena.Sigue(3000);
             Assert.True(VariablesGlobales.termometros[fila, 2] > fria);
@@ -424,20 +443,25 @@ namespace Game.Tests
             NivelTests.EnNivel1();
             Escena.Sigue(3, LC + "ActivaModoBUS()@1", LC + "CompraLineadeBus(1)@2");
             Assert.True(GameObject.Find("PanelBUS").activeSelf);
-            Escena.Sigue(3, LC + "ActivaModoMETRO()@1", LC + "CompraLineadeMetro(1)@2");
+            VariablesGlobales.NIVEL = 4; VariablesGlobales.DINEROA = 20000; // tres lineas: un metro tras otro
+            Escena.Sigue(5, LC + "ActivaModoMETRO()@1", LC + "CompraLineadeMetro(1)@2", LC + "CompraLineadeMetro(2)@3", LC + "CompraLineadeMetro(3)@4");
             Assert.True(GameObject.Find("PanelMETRO").activeSelf);
             Escena.Sigue(2, LC + "ActivaModoJuegoenMarcha()@1");
             bool bus = false;
-            for (int i = 0; i < 30 && !(bus && VariablesGlobales.abrepuertasdelmetro > 0); i++)
+            var metros = new System.Collections.Generic.HashSet<string>();
+            int aperturas = 0, abre = VariablesGlobales.abrepuertasdelmetro;
+            for (int i = 0; i < 600 && metros.Count < 4; i++)
             {
-                Escena.Sigue(100);
+                Escena.Sigue(20);
                 bus |= Motor.Objetos.Any(g => g.name.StartsWith("BUS1-"));
+                metros.UnionWith(Motor.Objetos.Where(g => g.name.StartsWith("METRO")).Select(g => g.name));
+                if (abre != 1 && VariablesGlobales.abrepuertasdelmetro == 1) aperturas++;
+                abre = VariablesGlobales.abrepuertasdelmetro;
             }
             Assert.True(bus);
-            Assert.True(VariablesGlobales.abrepuertasdelmetro > 0); // el metro paro y abrio sus puertas
-            Escena.Sigue(400);
-            for (int i = 0; i < 20 && Motor.Objetos.Any(g => g.name.StartsWith("METRO1-")); i++) Escena.Sigue(100);
-            Assert.DoesNotContain(Motor.Objetos, g => g.name.StartsWith("METRO1-")); // cerro las puertas y se fue
+            // tres metros seguidos paran, abren sus puertas y se van antes de que llegue el cuarto
+            Assert.True(aperturas >= 3, "aperturas " + aperturas + " metros " + metros.Count);
+            Assert.True(Motor.Objetos.Count(g => g.name.StartsWith("METRO")) <= 1);
             Assert.Matches(@"\d\d:\d\d", GameObject.Find("estaciondetren/displayhorametro").GetComponentInChildren<TextMesh>().text);
             Assert.Matches(@"\d\d:\d\d", GameObject.Find("AtrezzoAcera/bustop/displayhorabus").GetComponentInChildren<TextMesh>().text);
 
