@@ -468,6 +468,10 @@ namespace Game.Tests
             // los coches ocupan las plazas del aparcamiento y el letrero dice las libres
             Assert.Equal(0, VariablesGlobales.plazaslibresdeparking);
             Assert.Equal("0", GameObject.Find("salidaentradaparking/letreroparking/plazaslibres").GetComponent<TextMesh>().text);
+            // en pausa, quien lleva 20 s sin moverse se va y su coche paga el parking
+            float parking = VariablesGlobales.BeneficiosDiariosParking;
+            Escena.Sigue(1500, LC + "VelocidadJuego(0)@1");
+            Assert.True(VariablesGlobales.BeneficiosDiariosParking > parking);
 
             // un taxi contratado llega cada rato y se va
             Escena.Sigue(3, LC + "ActivaModoTAXIS()@1", LC + "ContrataTaxi()@2");
