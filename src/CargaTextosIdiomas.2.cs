@@ -28,7 +28,8 @@ public partial class CargaTextosIdiomas : MonoBehaviour
 	}
 
 	// Ingles
-	void TextosIngles() {
+	void TextosIngles()
+	{
 		VariablesGlobales.TEXT1 = "Level";
 		VariablesGlobales.TEXT2 = "Requires";
 		VariablesGlobales.TEXT3 = "level";
@@ -275,7 +276,8 @@ public partial class CargaTextosIdiomas : MonoBehaviour
 	}
 
 	// Castellano
-	void TextosCastellano() {
+	void TextosCastellano()
+	{
 		VariablesGlobales.TEXT1 = "Nivel";
 		VariablesGlobales.TEXT2 = "Requiere";
 		VariablesGlobales.TEXT3 = "nivel";
@@ -522,7 +524,8 @@ public partial class CargaTextosIdiomas : MonoBehaviour
 	}
 
 	// Catalan
-	void TextosCatalan() {
+	void TextosCatalan()
+	{
 		VariablesGlobales.TEXT1 = "Nivell";
 		VariablesGlobales.TEXT2 = "Requereix";
 		VariablesGlobales.TEXT3 = "nivell";

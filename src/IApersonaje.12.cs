@@ -64,7 +64,11 @@ public partial class IApersonaje : MonoBehaviour
             case 46:
                 if (estado != 13)
                 {
-                    destinox = vaaderecha ? VariablesGlobales.LimiteBordeDerechoEscenario : -VariablesGlobales.LimiteBordeDerechoEscenario;
+                    destinox = VariablesGlobales.LimiteBordeDerechoEscenario;
+                    if (!vaaderecha)
+                    {
+                        destinox = -VariablesGlobales.LimiteBordeDerechoEscenario;
+                    }
                     estado = 13;
                     DecidesiRota();
                 }
@@ -158,7 +162,11 @@ public partial class IApersonaje : MonoBehaviour
         {
             // lleno: sigue por la acera
             AsignaPuntosDesagrado(1);
-            destinox = vaaderecha ? VariablesGlobales.LimiteBordeDerechoEscenario : -VariablesGlobales.LimiteBordeDerechoEscenario;
+            destinox = VariablesGlobales.LimiteBordeDerechoEscenario;
+            if (!vaaderecha)
+            {
+                destinox = -VariablesGlobales.LimiteBordeDerechoEscenario;
+            }
             estado = 13;
             ActivaDesaparecedor();
             return;
@@ -274,7 +282,11 @@ public partial class IApersonaje : MonoBehaviour
             DestroyPersonaje();
             return;
         }
-        destinox = transform.position.x < 0 ? -VariablesGlobales.LimiteBordeDerechoEscenario : VariablesGlobales.LimiteBordeDerechoEscenario;
+        destinox = VariablesGlobales.LimiteBordeDerechoEscenario;
+        if (transform.position.x < 0)
+        {
+            destinox = -VariablesGlobales.LimiteBordeDerechoEscenario;
+        }
         estado = 13;
         ActivaDesaparecedor();
         DecidesiRota();
@@ -385,7 +397,11 @@ public partial class IApersonaje : MonoBehaviour
         if (tipopuerta == 2 && !EsperaAscensor())
             return;
         plantaactual = plantadestino;
-        float x = casilladedestino != -1 ? moduloscomunes.DevuelvePosicionXentuCasilla(casilladedestino) : transform.position.x;
+        float x = transform.position.x;
+        if (casilladedestino != -1)
+        {
+            x = moduloscomunes.DevuelvePosicionXentuCasilla(casilladedestino);
+        }
         transform.position = new Vector3(x, AlturaPlanta(plantaactual), transform.position.z);
         casillita = guardacasilla;
         destinox = guardadestinox;
@@ -399,13 +415,23 @@ public partial class IApersonaje : MonoBehaviour
     {
         ascensor elascensor = null;
         foreach (ascensor a in FindObjectsOfType<ascensor>())
+        {
             for (int p = 0; p < VariablesGlobales.plantasmaximas; p++)
+            {
                 if (a.plantasllamadas[p, 0] == indicepuerta)
+                {
                     elascensor = a;
+                }
+            }
+        }
         if (elascensor == null)
             return true;
 
-        int puerta = transportado ? indicepuertadestino : indicepuerta;
+        int puerta = indicepuerta;
+        if (transportado)
+        {
+            puerta = indicepuertadestino;
+        }
         anim.speed = 0;
         if (elascensor.aceptacionabrirpuertaascensor == puerta)
         {
@@ -437,7 +463,11 @@ public partial class IApersonaje : MonoBehaviour
             transportado = true;
         }
 
-        int siguiente = plantadestino > plantaactual ? plantaactual + 1 : plantaactual - 1;
+        int siguiente = plantaactual - 1;
+        if (plantadestino > plantaactual)
+        {
+            siguiente = plantaactual + 1;
+        }
         Vector3 salida = new Vector3(escalerax2, AlturaPlanta(siguiente), transform.position.z);
         transform.position = Vector3.MoveTowards(transform.position, salida, Mathf.Abs(velox) * Time.deltaTime * VariablesGlobales.VELOCIDADJUEGO);
         if (transform.position != salida)

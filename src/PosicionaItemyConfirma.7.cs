@@ -171,36 +171,24 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 	}
 
 	// Cada segundo de juego resta uno al tiempo de construccion que guarda la matriz del elemento (el contador y la barra lo leen de alli)
-	private void DescuentaTiempodeCreacion()
-	{
+	void DescuentaTiempodeCreacion () {
 		contadorsegundodecreacion += Time.deltaTime * VariablesGlobales.VELOCIDADJUEGO;
-		if (contadorsegundodecreacion < 1f)
-		{
-			return;
-		}
+		if ( contadorsegundodecreacion < 1f ) return;
 		contadorsegundodecreacion -= 1f;
-		if (esunapuertadeentrada)
-		{
-			VariablesGlobales.puertadeentrada[casillamascercana, 12] = Mathf.Max(0, VariablesGlobales.puertadeentrada[casillamascercana, 12] - 1);
+		if ( esunapuertadeentrada ) {
+			VariablesGlobales.puertadeentrada [casillamascercana, 12] = Mathf.Max (0, VariablesGlobales.puertadeentrada [casillamascercana, 12] - 1);
 			return;
 		}
 		int[,,] matriz = VariablesGlobales.estanterias;
-		if (esiluminacion)
-		{
+		if ( esiluminacion ) {
 			matriz = VariablesGlobales.iluminacion;
-		}
-		else if (esornamentacion && essillaomesa)
-		{
+		} else if ( esornamentacion && essillaomesa ) {
 			matriz = VariablesGlobales.sillasmesas;
-		}
-		else if (esornamentacion)
-		{
+		} else if ( esornamentacion ) {
 			matriz = VariablesGlobales.ornamentacion;
-		}
-		else if (esventilacion)
-		{
+		} else if ( esventilacion ) {
 			matriz = VariablesGlobales.ventilacion;
 		}
-		matriz[plantamascercana, casillamascercana, 12] = Mathf.Max(0, matriz[plantamascercana, casillamascercana, 12] - 1);
+		matriz [plantamascercana, casillamascercana, 12] = Mathf.Max (0, matriz [plantamascercana, casillamascercana, 12] - 1);
 	}
 }
