@@ -46,6 +46,8 @@ namespace Game.Tests
             GameObject[] luces = UnityEngine.Object.FindObjectsOfType<activaspritenocturno>().Where(l => l.esunalampara).Select(l => l.spriteaactivar).ToArray();
             Assert.Equal(2, luces.Length);
             SpriteRenderer fondo = GameObject.Find("background").GetComponent<SpriteRenderer>();
+            SpriteRenderer parada = GameObject.Find("AtrezzoAcera/bustop").GetComponent<SpriteRenderer>();
+            Color colorparada = parada.color;
             float[] brillo = new float[3];
             int[] horas = { 5, 8, 13 }; // 15:00, 18:00 y el cierre a las 23:00
             for (int i = 0; i < 3; i++)
@@ -56,9 +58,12 @@ namespace Game.Tests
                 Assert.Equal(horas[i] >= 6, luces.All(l => l.activeSelf));
             }
             Assert.True(brillo[0] > brillo[1] && brillo[1] > brillo[2], string.Join(" ", brillo)); // oscurece con la tarde
+            Assert.True(parada.color.r < colorparada.r); // la parada del bus tambien
             VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
-            Escena.Sigue(100); // a la mañana siguiente, de dia y con las lamparas apagadas
+            Escena.Sigue(100); // a la mañana siguiente, cerrado su informe, de dia y con las lamparas apagadas
+            Escena.Sigue(5, LC + "ActivaModoCerrarEstadisticaCrearPersonajesyJugar()@1");
             Assert.True(fondo.color.r >= 1f);
+            Assert.Equal(colorparada.r, parada.color.r);
             Assert.DoesNotContain(luces, l => l.activeSelf);
             Escena.SinErrores();
         }
