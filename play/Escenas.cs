@@ -279,13 +279,13 @@ public static class Escenas
             // una fila por logro en el panel de logros; su nombre lleva el numero ("PanelLogro07")
             for (int logro = 1; logro <= 40; logro++)
                 GameObject.Find("PanelLOGROS/Contenedor/PanelLogro" + logro.ToString("00")).GetComponent<PanelLogrosBoton>();
-            // los coches de las visitas esperan en la calle, a la izquierda: el de la marca del inversor (evento 0),
-            // el del inspector (1) y la limusina de banderas de la celebrity (300; su evento es el 2)
             // el aviso de incidencia aparece encima de su boton y baja hasta el
             GameObject.Find("PanelWARNING/PanelINCIDENCIA").transform.localPosition = new Vector3(0f, 10f, 0f);
             // el asfalto de la acera se oscurece de noche con el fondo
             GameObject.Find("AtrezzoAcera").GetComponent<SpriteRenderer>();
             GameObject.Find("AtrezzoAcera").tag = "SeOscurece";
+            // los coches de las visitas esperan en la calle, a la izquierda: el de la marca del inversor (evento 0),
+            // el del inspector (1) y la limusina de banderas de la celebrity (300; su evento es el 2)
             foreach (var (nombre, evento1, evento2) in new[] { ("cocheinversor", 0, 0), ("cocheinspector", 1, 0), ("limusina", 300, 2) })
             {
                 GameObject coche = GameObject.Find(nombre);
