@@ -211,7 +211,7 @@ public class ActualizarMenuMain : MonoBehaviour {
 				// The button's name carries the slot number, for example "3" for the file 3GUAR.
 				btn.name=i.ToString();
 				int partida = i;
-				btn.onClick.AddListener(delegate { VariablesGlobales.IDPARTIDA = partida; Application.LoadLevel("level1"); });
+				btn.onClick.AddListener(delegate { VariablesGlobales.IDPARTIDA = partida; GameObject.Find ("LevelControl").GetComponent<moduloscomunes> ().CargaEscena("level1"); });
 				
 			}
 			else

@@ -85,6 +85,45 @@ namespace Game.Tests
             Escena.SinErrores();
         }
 
+        /// Pone una caja registradora en x y espera a que quede construida.
+        static void ConstruyeCaja(float x)
+        {
+            int cajas = VariablesGlobales.cajasregistradorasenescenario;
+            Escena.Sigue(2, LC + "ActivaModoEdicion()@1");
+            DisenoTests.Arrastra(600, x);
+            Escena.Sigue(3, LC + "ActivaModoJuegoenMarcha()@1", LC + "VelocidadJuego(3)@2"); // tarda 400 s de juego
+            for (int i = 0; i < 80 && VariablesGlobales.cajasregistradorasenescenario == cajas; i++) Escena.Sigue(100);
+            Assert.Equal(cajas + 1, VariablesGlobales.cajasregistradorasenescenario);
+        }
+
+        /// Acaba el dia y devuelve lo que se pago en salarios.
+        static float SalariosDelDia()
+        {
+            VariablesGlobales.HORA = 14 * VariablesGlobales.SEGUNDOSPORCADAHORA - 1;
+            Escena.Sigue(100);
+            return VariablesGlobales.estadisticas[VariablesGlobales.DIA - 2, 12];
+        }
+
+        [Fact]
+        public void ReabrirLaPartidaDesdeSuFilaCuentaCadaCajaUnaVez()
+        {
+            NivelTests.EnNivel1();
+            ConstruyeCaja(8f);
+            float salarios = SalariosDelDia();
+            for (int vez = 0; vez < 2; vez++)
+            {
+                Escena.Sigue(60, LC + "GuardarySalirdelJuego()@1", "1:Button.onClick()@30");
+                Assert.Equal(1, VariablesGlobales.cajasregistradorasenescenario);
+            }
+            Assert.Equal(salarios, SalariosDelDia()); // 15 por la unica caja, como antes de salir
+
+            ConstruyeCaja(12f);
+            Escena.Sigue(60, LC + "GuardarySalirdelJuego()@1", "1:Button.onClick()@30");
+            Assert.Equal(2, VariablesGlobales.cajasregistradorasenescenario);
+            Assert.Equal(salarios + 15, SalariosDelDia());
+            Escena.SinErrores();
+        }
+
         /// Arranca otra vez el juego sobre la partida, como si se jugo por ultima vez hace esos dias, y la continua.
         static void VuelveTrasDias(string datos, int dias)
         {
