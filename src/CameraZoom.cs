@@ -277,7 +277,7 @@ public class CameraZoom : MonoBehaviour
             }
             else
             {
-                if (VariablesGlobales.mododejuego != 9 && VariablesGlobales.mododejuego != 10 && VariablesGlobales.mododejuego != 19)
+                if (VariablesGlobales.mododejuego != 9 && VariablesGlobales.mododejuego != 10 && VariablesGlobales.mododejuego != 19 && VariablesGlobales.mododejuego != 29)
                 {
                     if (ZoomAmount != 0)
                     {
