@@ -155,7 +155,7 @@ public class EliminaBloque : MonoBehaviour {
 					tipodebloque="11";
 				}				
 				
-				MIPLANTA=MIPLANTA+1;								
+				MIPLANTA=plantamascercana+1;								
 				for (int i=0;i<VariablesGlobales.generadoresmaximos;i++){					
 					if (VariablesGlobales.generadores[i,0]==MIPLANTA && VariablesGlobales.generadores[i,1]==casillamascercana){
 						VariablesGlobales.potenciageneradorantiguo=VariablesGlobales.generadores[i,3];		
