@@ -10,6 +10,7 @@ public class EsperaPantallaInicioyCarga : MonoBehaviour {
 	private Text usuariosteam;
 	private string puntitos="...";
 	float contador=0.8f;
+	private bool esperaIniciada=false;
 			
 	void Awake () { 
 		if(VariablesGlobales.ReiniciaJuego==false){
@@ -41,7 +42,10 @@ public class EsperaPantallaInicioyCarga : MonoBehaviour {
 			}
 		}
 
-		StartCoroutine (Espera1segundo ());
+		if (!esperaIniciada){
+			esperaIniciada=true;
+			StartCoroutine (Espera1segundo ());
+		}
 		GameObject.Find("LevelControl").GetComponent<moduloscomunes>().CreaCorazonesyBilletes();		
 		
 		GameObject.Find("LevelControl").GetComponent<moduloscomunes>().DesplazaProductos();		
@@ -55,6 +59,9 @@ public class EsperaPantallaInicioyCarga : MonoBehaviour {
 			}
 		}		
 	}	
+	void OnDisable () {
+		esperaIniciada=false;
+	}
 	IEnumerator Espera1segundo() {
 		yield return new WaitForSeconds (4);		
 		if (VariablesGlobales.NUEVOJUGADOR == true){//comprueba si es nuevo jugador, para mostrar idioma.			
