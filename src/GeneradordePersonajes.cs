@@ -22,7 +22,7 @@ public class GeneradordePersonajes : MonoBehaviour {
 			if (numeroinicial>nmaximo){
 				numeroinicial=nmaximo;
 			}
-			for (int i=1;i<numeroinicial;i++){				
+			for (int i=0;i<numeroinicial;i++){				
 				moduloscomunes.CreaPersonaje(0,0,false);				
 			}
 		}			
