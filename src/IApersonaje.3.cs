@@ -67,7 +67,7 @@ public partial class IApersonaje : MonoBehaviour
     }
     int DesaparecePersonaje()
     {
-        if (empleadodecentrocomercial)
+        if (empleadodecentrocomercial && !esunrepartidor)
         {
             return 0;
         }        
