@@ -101,8 +101,8 @@ public partial class IApersonaje : MonoBehaviour
                                         mascotasonido1.volume = VariablesGlobales.VOLUMENFX;
                                         mascotasonido1.Play();
                                         mascotayaresbalo = true;
+                                        break;
                                     }
-                                    break;
                                 }
                             }
                         }
@@ -372,7 +372,7 @@ public partial class IApersonaje : MonoBehaviour
                             mascotacontadorinactividad = 1;
                         }
                                                 
-                        if (mascotaestado == 2)
+                        else if (mascotaestado == 2)
                         {                       
                             animmascota.Play(animacionsentado);
                             animmascota.speed = 0.8f;
