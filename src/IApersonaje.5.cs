@@ -23,19 +23,19 @@ public partial class IApersonaje : MonoBehaviour {
 					string queprogu = donde.Substring(donde.Length-4,4);
 					string quecaro = VariablesGlobales.productos[int.Parse(queprogu),4];
 					float caro = float.Parse(quecaro);
-					int porcentaje = VariablesGlobales.estanterias [plantadestino, casillita, 11];
+					int porcentaje = VariablesGlobales.estanterias [plantadestino, k, 11];
 					float multiplicador = (100+porcentaje)/100f;
 					float coste = caro*multiplicador;
 					if (dinero>=coste) {
 
-						CompraProducto (0, plantadestino, casillita, indiceestanteria, queprogu, donde, coste, porcentaje,indiceproducto);
+						CompraProducto (0, plantadestino, k, indiceestanteria, queprogu, donde, coste, porcentaje,indiceproducto);
 						return 1;
 					}
 					if (saldotarjetadecredito>=coste) {
 						if (tipotarjetadecredito==1 && VariablesGlobales.tarjetasdecreditodisponible1) {
 							bool tiene = TienesCajasTarjetasCredito1 ();
 							if (tiene) {
-								CompraProducto (1, plantadestino, casillita, indiceestanteria, queprogu, donde, coste, porcentaje,indiceproducto);
+								CompraProducto (1, plantadestino, k, indiceestanteria, queprogu, donde, coste, porcentaje,indiceproducto);
 								return 2;
 							}
 						}
@@ -43,7 +43,7 @@ public partial class IApersonaje : MonoBehaviour {
 						if (tipotarjetadecredito==2 && VariablesGlobales.tarjetasdecreditodisponible2) {
 							bool tiene = TienesCajasTarjetasCredito2 ();
 							if (tiene) {
-								CompraProducto (2, plantadestino, casillita, indiceestanteria, queprogu, donde, coste, porcentaje,indiceproducto);
+								CompraProducto (2, plantadestino, k, indiceestanteria, queprogu, donde, coste, porcentaje,indiceproducto);
 								return 2;
 							}
 						}
@@ -175,7 +175,7 @@ public partial class IApersonaje : MonoBehaviour {
 		plantaactual = CalculaPlantaEmpleado ();
 		if (plantaactual == plantaempleado) {
 			if (estadoreponedor == 1) {
-				if (plantadestinopedido == VariablesGlobales.pedidos [idpedidoreponedor, 3]) {
+				if (plantaactual == VariablesGlobales.pedidos [idpedidoreponedor, 3]) {
 					int BloqueInicial = moduloscomunes.DevuelveBloqueentuPosicion (transform.position.x);
 					int BloqueFinal = moduloscomunes.DevuelveBloqueenPosicionCasilla (VariablesGlobales.pedidos [idpedidoreponedor, 4]); //tiene numero bloque caja en estanteria inicial
 					bool existencamino = moduloscomunes.HayBloquesenRecorrido(BloqueInicial, BloqueFinal, plantaactual);
