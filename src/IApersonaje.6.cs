@@ -59,9 +59,9 @@ public partial class IApersonaje : MonoBehaviour {
 			VariablesGlobales.ornamentacion[VariablesGlobales.PlantaSeleccionada,VariablesGlobales.CasillaSeleccionada,23]=0;
 			VariablesGlobales.ornamentacion[VariablesGlobales.PlantaSeleccionada,VariablesGlobales.CasillaSeleccionada,24]=0;
 			VariablesGlobales.IdActual=VariablesGlobales.IdActual+1;
+			Vector3 nuevapos=new Vector3(transform.position.x,transform.position.y-0.1f,0);
+			GameObject nuevoestante=Instantiate(Resources.Load(VariablesGlobales.texturasornamentacion[item]),nuevapos,Quaternion.identity)as GameObject;
 		}
-		Vector3 nuevapos=new Vector3(transform.position.x,transform.position.y-0.1f,0);
-GameObject nuevoestante=Instantiate(Resources.Load(VariablesGlobales.texturasornamentacion[item]),nuevapos,Quaternion.identity)as GameObject;
 		moduloscomunes.CompruebaExistenciadeFuego();
 	}
 	
@@ -453,7 +453,7 @@ GameObject nuevoestante=Instantiate(Resources.Load(VariablesGlobales.texturasorn
 			}
 			bocadilloprobador.transform.position=new Vector3(transform.position.x-mibocadillox,transform.position.y+bocadilloy,transform.position.z);
 		}
-		Destroy(bocadilloprobador, 0.1f+VariablesGlobales.VELOCIDADJUEGO);
+		Destroy(bocadilloprobador, 1/(0.1f+VariablesGlobales.VELOCIDADJUEGO));
 	}
 	void CreaBocadilloPagando(){
 		contadorpensar=3/(0.1f+VariablesGlobales.VELOCIDADJUEGO);
