@@ -183,7 +183,7 @@ public partial class IApersonaje : MonoBehaviour {
 					if (tubloque > tubloquedestino) {
 						haybloqueintermedio = moduloscomunes.HayBloquesenRecorrido(tubloque-1, tubloquedestino, i);
 					} else {
-						haybloqueintermedio = moduloscomunes.HayBloquesenRecorrido(tubloque-1, tubloquedestino, i);
+						haybloqueintermedio = moduloscomunes.HayBloquesenRecorrido(tubloque+1, tubloquedestino, i);
 					}
 				}
 			}
@@ -300,7 +300,7 @@ public partial class IApersonaje : MonoBehaviour {
 					Debug.Log(IdPersonaje + " hay camino intermedio por puerta o ascensor " + tuplanta+" - "+tubloque+" - "+i+" - "+tubloquedestino + " - ");
 					casillita = VariablesGlobales.PERSONAJEcasillapuertaoascensorplantaactual;
 					if ((wc == false) && (hambre == false) && (descanso == false) ) {
-						objetivoactual = VariablesGlobales.estanterias[i, tubloquedestino, 0];
+						objetivoactual = VariablesGlobales.estanterias[i, casillaintermedia, 0];
 					}
 					Debug.Log (IdPersonaje + " destinox " + destinox+" - estado "+estado);
 					SedirigeaPuertaAccesoparairaotraplanta();
