@@ -801,7 +801,7 @@ public partial class IApersonaje : MonoBehaviour
             if ((VariablesGlobales.estanterias[tuplanta, i, 4] != 0) && (VariablesGlobales.estanterias[tuplanta, i, 4] != 22) && (VariablesGlobales.estanterias[tuplanta, i, 4] != 23))
             {
                 if ((VariablesGlobales.estanterias[tuplanta, i, 4] == categoria1) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria2) ||
-                    (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria3) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria4) || (VariablesGlobales.estanterias[tuplanta, i, 5] == categoria5))
+                    (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria3) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria4) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria5))
                 {
                     int xdestino = moduloscomunes.DevuelveBloqueentuPosicion(this.transform.position.x);
                     int eldestino = moduloscomunes.DevuelveBloqueenPosicionCasilla(i);
@@ -828,7 +828,7 @@ public partial class IApersonaje : MonoBehaviour
                 if ((VariablesGlobales.estanterias[tuplanta, i, 4] != 0) && (VariablesGlobales.estanterias[tuplanta, i, 4] != 22) && (VariablesGlobales.estanterias[tuplanta, i, 4] != 23))
                 {
                     if ((VariablesGlobales.estanterias[tuplanta, i, 4] == categoria1) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria2) ||
-                        (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria3) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria4) || (VariablesGlobales.estanterias[tuplanta, i, 5] == categoria5))
+                        (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria3) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria4) || (VariablesGlobales.estanterias[tuplanta, i, 4] == categoria5))
                     {
                         int xdestino = moduloscomunes.DevuelveBloqueentuPosicion(this.transform.position.x);
                         int eldestino = moduloscomunes.DevuelveBloqueenPosicionCasilla(i);
