@@ -1183,7 +1183,7 @@ public class LevelControl : MonoBehaviour {
 	void Update () {
 
 
-		if (VariablesGlobales.incidenciasactivas > 1)
+		if (VariablesGlobales.incidenciasactivas > 0)
 		{
 			contadorincidencia += Time.deltaTime;
 			if (contadorincidencia > (0.08f))
@@ -2935,14 +2935,15 @@ public void OscureceFondoInicial()
 					float bb = ZZ.b-incremento;
 					if (bb < 0f) bb = 0f;
 
-					if ((rr < 40f) && (gg < 40f) && (bb < 40f))
+					if ((rr < 40f / 255f) && (gg < 40f / 255f) && (bb < 40f / 255f))
 					{
-						if (rr < 40f) rr = 40f;
-						if (gg < 40f) gg = 40f;
-						if (bb < 40f) bb = 40f;
+						if (rr < 40f / 255f) rr = 40f / 255f;
+						if (gg < 40f / 255f) gg = 40f / 255f;
+						if (bb < 40f / 255f) bb = 40f / 255f;
 
 					}
 					ZZ = new Color(rr, gg, bb, ZZ.a);
+					objetososcuro.GetComponent<SpriteRenderer>().color = ZZ;
 				}
 
 			}

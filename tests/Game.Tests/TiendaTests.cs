@@ -210,13 +210,16 @@ namespace Game.Tests
             foreach (int c in Enumerable.Range(0, 200).Where(c => VariablesGlobales.estanterias[1, c, 0] != 0))
                 VariablesGlobales.estanterias[1, c, 12] = 0;
             int casilla = Enumerable.Range(0, 200).First(c => VariablesGlobales.estanterias[1, c, 3] == 6);
-            VariablesGlobales.estanterias[1, casilla, 8] = 50;
-            VariablesGlobales.contenidoestanterias[VariablesGlobales.estanterias[1, casilla, 0]] = string.Concat(Enumerable.Repeat("0000", 50));
 
             float robado = 0;
             bool pillado = false;
             for (int i = 0; i < 8000 && !pillado; i++)
             {
+                if (VariablesGlobales.estanterias[1, casilla, 8] == 0) // el ladron aparece al azar: la estanteria siempre tiene genero
+                {
+                    VariablesGlobales.estanterias[1, casilla, 8] = 50;
+                    VariablesGlobales.contenidoestanterias[VariablesGlobales.estanterias[1, casilla, 0]] = string.Concat(Enumerable.Repeat("0000", 50));
+                }
                 Escena.Sigue(20);
                 robado = Mathf.Max(robado, VariablesGlobales.RobosDiarios);
                 pillado = Object.FindObjectsOfType<IApersonaje>().Any(p => p.estado == 56);
