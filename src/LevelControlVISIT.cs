@@ -945,13 +945,14 @@ public class LevelControlVISIT : MonoBehaviour
 						exBVAL=0;
 					}
 					
-					if(exRVAL<40 && exGVAL <40 && exBVAL <40)
+					if(exRVAL<40/255.0f && exGVAL <40/255.0f && exBVAL <40/255.0f)
 					{
-						if(exRVAL <40){ exRVAL=40;}
-						if(exGVAL <40){ exGVAL=40;}
-						if(exBVAL <40){ exBVAL=40;}
+						if(exRVAL <40/255.0f){ exRVAL=40/255.0f;}
+						if(exGVAL <40/255.0f){ exGVAL=40/255.0f;}
+						if(exBVAL <40/255.0f){ exBVAL=40/255.0f;}
 					}
 					auxcolor=new Color(exRVAL,exGVAL,exBVAL,auxcolor.a);
+					go.GetComponent<SpriteRenderer> ().color = auxcolor;
 				}
 				
 
