@@ -190,7 +190,7 @@ public class MovimientoAnimales : MonoBehaviour {
             else
             {
                 transform.eulerAngles = new Vector3(0, 180, 0);
-                facintRight = false;
+                facintRight = true;
                 targetPosition = new Vector3(TOPEDER.transform.position.x, TOPEDER.transform.position.y, 0);
             }
         }
@@ -510,7 +510,7 @@ public class MovimientoAnimales : MonoBehaviour {
             else
             {
                 transform.eulerAngles = new Vector3(0, 180, 0);
-                facintRight = false;
+                facintRight = true;
                 if (!semueveenelsuelo)
                 {
                     targetPosition = new Vector3(TOPEDER.transform.position.x, TOPEDER.transform.position.y, 0);
@@ -610,7 +610,7 @@ public class MovimientoAnimales : MonoBehaviour {
 
         {
 
-            float diferenciadetiempo = UnityEngine.Time.deltaTime - VariablesGlobales.timedesplazamientoestanteria;
+            float diferenciadetiempo = UnityEngine.Time.time - VariablesGlobales.timedesplazamientoestanteria;
             if (diferenciadetiempo > 0.5f)
             {
                 VariablesGlobales.estanteriaanimalesdesplazada = -1;

@@ -1653,7 +1653,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour
                             {
                                 VariablesGlobales.estanteriaanimalesdesplazada = IdEstanteria;
                                 Debug.Log( "estanteria animales desplazada "+IdEstanteria );
-                                VariablesGlobales.timedesplazamientoestanteria = Time.deltaTime;
+                                VariablesGlobales.timedesplazamientoestanteria = Time.time;
                             }
                         }
                         // coloca al empleado sobre el suelo o la estanteria
