@@ -79,6 +79,7 @@ public class PanelCALENDARIO : MonoBehaviour
 
 
 	void ReescribeCalendario(){
+		VariablesGlobales.primerlunes=primerlunes;
 		if(VariablesGlobales.DIA >primerlunes+2){
 			visitasemanaencurso=VariablesGlobales.VISITAS-1;
 			visitasemanaqueviene=VariablesGlobales.VISITAS;
