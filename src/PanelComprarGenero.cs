@@ -434,7 +434,7 @@ public class PanelComprarGenero : MonoBehaviour
             {
                 int r = BuscaMarquita(buscaproducto, i);
 
-                if (r == -1)
+                if (r < 0)
                 {
                     continue;
                 }
@@ -451,7 +451,7 @@ public class PanelComprarGenero : MonoBehaviour
                 int r = BuscaMarquita(buscaproducto, i);
 
 
-                if (r == -1)
+                if (r < 0)
                 {
                     continue;
                 }
@@ -703,7 +703,7 @@ public class PanelComprarGenero : MonoBehaviour
                                         float c = float.Parse(VariablesGlobales.productos[i, 13]);
                                         c = c / 255;
 
-                                        imagenproducto2.GetComponent<SpriteRenderer>().color = new Color(a, b, c, 255);
+                                        imagenproducto2.GetComponent<SpriteRenderer>().color = new Color(a, b, c, alfa);
                                     }
                                     else
                                     {
@@ -726,7 +726,7 @@ public class PanelComprarGenero : MonoBehaviour
                                         float j = float.Parse(VariablesGlobales.productos[i, 17]);
                                         j = j / 255;
 
-                                        imagenproducto3.GetComponent<SpriteRenderer>().color = new Color(d, e, j, 255);
+                                        imagenproducto3.GetComponent<SpriteRenderer>().color = new Color(d, e, j, alfa);
                                     }
                                     else
                                     {
@@ -874,7 +874,7 @@ public class PanelComprarGenero : MonoBehaviour
 
                                         float c = float.Parse(VariablesGlobales.productos[i, 13]);
                                         c = c / 255;
-                                        imagenproducto2.GetComponent<SpriteRenderer>().color = new Color(a, b, c, 255);
+                                        imagenproducto2.GetComponent<SpriteRenderer>().color = new Color(a, b, c, alfa);
                                     }
                                     else
                                     {
@@ -897,7 +897,7 @@ public class PanelComprarGenero : MonoBehaviour
                                         float j = float.Parse(VariablesGlobales.productos[i, 17]);
                                         j = j / 255;
 
-                                        imagenproducto3.GetComponent<SpriteRenderer>().color = new Color(d, e, j, 255);
+                                        imagenproducto3.GetComponent<SpriteRenderer>().color = new Color(d, e, j, alfa);
                                     }
                                     else
                                     {
@@ -2007,7 +2007,7 @@ public class PanelComprarGenero : MonoBehaviour
                     float factorincremento = porcentajetotal / 100;
                     float precioventacalculado = VariablesGlobales.PrecioProductoaComprar * factorincremento;
 
-                    string precioventaredondeado = System.Math.Round(precioventacalculado, 2).ToString("#.00");
+                    string precioventaredondeado = System.Math.Round(precioventacalculado, 2).ToString("0.00");
 
 
                     preciodeventa.text = precioventaredondeado + "$";

@@ -145,7 +145,7 @@ public class PanelEstadistica : MonoBehaviour
         textoventas.text = VariablesGlobales.TEXT645 + ":";
         textoventastotal.text = VariablesGlobales.TEXT646 + " " + VariablesGlobales.TEXT645 + "/" + VariablesGlobales.TEXT4 + ":";
         cantidadventas.text = VariablesGlobales.VentasDiarias + "";
-        cantidadventastotal.text = System.Math.Round(VariablesGlobales.RatioVentasDiarias, 2).ToString("#.00");
+        cantidadventastotal.text = System.Math.Round(VariablesGlobales.RatioVentasDiarias, 2).ToString("0.00");
         textoavisoeventos.text = VariablesGlobales.TEXT667 + VariablesGlobales.siguienteevento;
     }
 
