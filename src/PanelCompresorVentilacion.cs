@@ -101,6 +101,7 @@ public class PanelCompresorVentilacion : MonoBehaviour
 
 
 				porcentajefuncionamientocompresor =(int) VariablesGlobales.termometros [VariablesGlobales.IdTermometroActual, 8];
+				ultimoporcentajefuncionamiento = porcentajefuncionamientocompresor;
 				float valordelabarra = porcentajefuncionamientocompresor / 100f;
 				BarraSelectoraPotencia.value = valordelabarra;
 				ReflejaTemperatura (); //refresco los datos de temperatura
