@@ -97,7 +97,7 @@ public class PanelEstadistica : MonoBehaviour
         cantidadluz.text = System.Math.Round(VariablesGlobales.GastosDiariosLuz, 2) + "$";
         cantidadagua.text = System.Math.Round(VariablesGlobales.GastosDiariosAgua, 2) + "$";
 
-        var diferencia = VariablesGlobales.BeneficiosDiarios + VariablesGlobales.BeneficiosTarjetasDiarios - (VariablesGlobales.GastosDiariosMobiliario + VariablesGlobales.GastosDiariosDecoracion + VariablesGlobales.GastosDiariosProductos + VariablesGlobales.GastosDiariosSalarios);
+        var diferencia = VariablesGlobales.BeneficiosDiarios + VariablesGlobales.BeneficiosTarjetasDiarios - (VariablesGlobales.GastosDiariosMobiliario + VariablesGlobales.GastosDiariosDecoracion + VariablesGlobales.GastosDiariosProductos + VariablesGlobales.GastosDiariosSalarios + VariablesGlobales.GastosDiariosLuz + VariablesGlobales.GastosDiariosAgua);
         if (diferencia > 0)
         {
             balance.color = new Color(0f, 200f, 0f, 255f);
