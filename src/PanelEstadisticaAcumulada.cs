@@ -327,7 +327,7 @@ public class PanelEstadisticaAcumulada : MonoBehaviour {
 					float beneficios=VariablesGlobales.estadisticas[ultimoindice,1]+VariablesGlobales.estadisticas[ultimoindice,2]+VariablesGlobales.estadisticas[ultimoindice,19]+VariablesGlobales.estadisticas[ultimoindice,20]+VariablesGlobales.estadisticas[ultimoindice,21]+VariablesGlobales.estadisticas[ultimoindice,22]+VariablesGlobales.estadisticas[ultimoindice,7];
 					float desembolsos=VariablesGlobales.estadisticas[ultimoindice,12]+VariablesGlobales.estadisticas[ultimoindice,13]+VariablesGlobales.estadisticas[ultimoindice,14]+VariablesGlobales.estadisticas[ultimoindice,15]+VariablesGlobales.estadisticas[ultimoindice,16]+VariablesGlobales.estadisticas[ultimoindice,17]+VariablesGlobales.estadisticas[ultimoindice,18] +VariablesGlobales.estadisticas[ultimoindice,24];
 					float diferencia=beneficios-desembolsos;
-					float valory=yorigen-diferencia*ynulo/valormedio;
+					float valory=valormedio!=0?yorigen-diferencia*ynulo/valormedio:yorigen;
 					guardaposy=valory;
 				}
 				float valordesembolsos=0;
@@ -337,7 +337,7 @@ public class PanelEstadisticaAcumulada : MonoBehaviour {
 						float beneficios=VariablesGlobales.estadisticas[i,1]+VariablesGlobales.estadisticas[i,2]+VariablesGlobales.estadisticas[i,19]+VariablesGlobales.estadisticas[i,20]+VariablesGlobales.estadisticas[i,21]+VariablesGlobales.estadisticas[i,22]+VariablesGlobales.estadisticas[i,7];
 						float desembolsos=VariablesGlobales.estadisticas[i,12]+VariablesGlobales.estadisticas[i,13]+VariablesGlobales.estadisticas[i,14]+VariablesGlobales.estadisticas[i,15]+VariablesGlobales.estadisticas[i,16]+VariablesGlobales.estadisticas[i,17]+VariablesGlobales.estadisticas[i,18] +VariablesGlobales.estadisticas[i,24];
 						valordesembolsos=valordesembolsos+beneficios-desembolsos;
-						float valory=yorigen-valordesembolsos*ynulo/valormedio;
+						float valory=valormedio!=0?yorigen-valordesembolsos*ynulo/valormedio:yorigen;
 						punto.transform.position=new Vector3(xorigen+incx*(i+1),valory,1);
 						Vector3 posini=new Vector3(xorigen+incx*(i),guardaposy,1);
 						Vector2 pos2Dini=new Vector2(xorigen+incx*(i),guardaposy);		
@@ -401,7 +401,7 @@ public class PanelEstadisticaAcumulada : MonoBehaviour {
 					if(VariablesGlobales.estadisticas[i,0]!=0){
 						GameObject punto=Instantiate(Resources.Load("puntoestadistica")) as GameObject;
 						float diferencia=VariablesGlobales.estadisticas[i,10];
-						float valory=yorigen+ynulo-diferencia*ynulo*2/valormedio;
+						float valory=valormedio>0?yorigen+ynulo-diferencia*ynulo*2/valormedio:yorigen+ynulo;
 						punto.transform.position=new Vector3(xorigen+incx*(i+1),valory,1);
 						Vector3 posini=new Vector3(xorigen+incx*(i),guardaposy,1);
 						Vector2 pos2Dini=new Vector2(xorigen+incx*(i),guardaposy);		
@@ -480,8 +480,8 @@ public class PanelEstadisticaAcumulada : MonoBehaviour {
 							cantidadbeneficioslogros.text=System.Math.Round(VariablesGlobales.estadisticas[i,7], 2).ToString()+"$";
 							cantidadbeneficiosvisitas.text=System.Math.Round(VariablesGlobales.estadisticas[i,23], 2).ToString()+"$";
 							cantidadrobos.text=System.Math.Round(VariablesGlobales.estadisticas[i,24], 2).ToString()+"$";
-							float totalben=VariablesGlobales.estadisticas[i,1]+VariablesGlobales.estadisticas[i,2]+dineroporbeneficiostransporte+VariablesGlobales.estadisticas[i,7];	
-							float totalgas=VariablesGlobales.estadisticas[i,14]+VariablesGlobales.estadisticas[i,13]+VariablesGlobales.estadisticas[i,15]+VariablesGlobales.estadisticas[i,12]+VariablesGlobales.estadisticas[i,16]+VariablesGlobales.estadisticas[i,17]+VariablesGlobales.estadisticas[i,18];	
+							float totalben=VariablesGlobales.estadisticas[i,1]+VariablesGlobales.estadisticas[i,2]+dineroporbeneficiostransporte+VariablesGlobales.estadisticas[i,19]+VariablesGlobales.estadisticas[i,7];	
+							float totalgas=VariablesGlobales.estadisticas[i,14]+VariablesGlobales.estadisticas[i,13]+VariablesGlobales.estadisticas[i,15]+VariablesGlobales.estadisticas[i,12]+VariablesGlobales.estadisticas[i,16]+VariablesGlobales.estadisticas[i,17]+VariablesGlobales.estadisticas[i,18]+VariablesGlobales.estadisticas[i,24];	
 							totalbeneficios.text=System.Math.Round(totalben, 2).ToString()+"$";
 							totalgastos.text=System.Math.Round(totalgas,2).ToString()+"$";
 							float balancegeneral=totalben-totalgas;
