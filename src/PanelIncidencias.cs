@@ -22,6 +22,7 @@ public class PanelIncidencias : MonoBehaviour
     private float posy;
     private float incy;
     private int incidenciaspanel = -1;
+    private string incidenciasfirma = string.Empty;
     private bool rankingmoneydesplazado;
     private bool rankingdesplazado;
     private bool cargando;
@@ -381,13 +382,25 @@ public class PanelIncidencias : MonoBehaviour
 
     }
 
+    private string FirmaIncidencias()
+    {
+        var firma = new System.Text.StringBuilder();
+        for (int i = 0; i < VariablesGlobales.incidenciasmaximas; i++)
+        {
+            firma.Append(VariablesGlobales.incidencias[i, 0]).Append('|').Append(VariablesGlobales.incidencias[i, 3]).Append('|').Append(VariablesGlobales.incidencias[i, 8]).Append('|').Append(VariablesGlobales.incidencias[i, 4]).Append('|').Append(VariablesGlobales.incidencias[i, 5]).Append(';');
+        }
+        return firma.ToString();
+    }
+
     // Update is called once per frame
     void Update () {
         if (VariablesGlobales.mododejuego == 30)
         {
-            if (VariablesGlobales.incidenciasactivas != incidenciaspanel)
+            string firma = FirmaIncidencias();
+            if (VariablesGlobales.incidenciasactivas != incidenciaspanel || firma != incidenciasfirma)
             {
                 incidenciaspanel = VariablesGlobales.incidenciasactivas;
+                incidenciasfirma = firma;
                 activado = true;
                 CreaBotonesIncidencia();
 
