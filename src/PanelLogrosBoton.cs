@@ -55,7 +55,7 @@ public class PanelLogrosBoton : MonoBehaviour
                 
                 Boton.gameObject.SetActive(true);
                 textoboton.text = VariablesGlobales.TEXT548;
-                fondopanel.color = new Color(20f, 200f, 0f);
+                fondopanel.color = new Color(20f / 255f, 200f / 255f, 0f);
             }
             if (recibido == "2")
             {
