@@ -90,45 +90,45 @@ public class PanelMetro : MonoBehaviour {
 	void ActualizaLineas(){
 
 		if (VariablesGlobales.metros [1, 0] == 1) {
-			linea1.color = new Color (255, 255, 255, 1);
+			linea1.color = new Color (1, 1, 1, 1);
 		} else {
-			linea1.color = new Color (200, 200, 200, 0.3f);
+			linea1.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 		if (VariablesGlobales.metros [2, 0] == 1) {
-			linea2.color = new Color (255, 255, 255, 1);
+			linea2.color = new Color (1, 1, 1, 1);
 		} else {
-			linea2.color = new Color (200, 200, 200, 0.3f);
+			linea2.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 		if (VariablesGlobales.metros [3, 0] == 1) {
-			linea3.color = new Color (255, 255, 255, 1);
+			linea3.color = new Color (1, 1, 1, 1);
 		} else {
-			linea3.color = new Color (200, 200, 200, 0.3f);
+			linea3.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 		if (VariablesGlobales.metros [4, 0] == 1) {
-			linea4.color = new Color (255, 255, 255, 1);
+			linea4.color = new Color (1, 1, 1, 1);
 		} else {
-			linea4.color = new Color (200, 200, 200, 0.3f);
+			linea4.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 		if (VariablesGlobales.metros [5, 0] == 1) {
-			linea5.color = new Color (255, 255, 255, 1);
+			linea5.color = new Color (1, 1, 1, 1);
 		} else {
-			linea5.color = new Color (200, 200, 200, 0.3f);
+			linea5.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 		if (VariablesGlobales.metros [6, 0] == 1) {
-			linea6.color = new Color (255, 255, 255, 1);
+			linea6.color = new Color (1, 1, 1, 1);
 		} else {
-			linea6.color = new Color (200, 200, 200, 0.3f);
+			linea6.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 		if (VariablesGlobales.metros [7, 0] == 1) {
-			linea7.color = new Color (255, 255, 255, 1);
+			linea7.color = new Color (1, 1, 1, 1);
 		} else {
-			linea7.color = new Color (200, 200, 200, 0.3f);
+			linea7.color = new Color (200 / 255f, 200 / 255f, 200 / 255f, 0.3f);
 		}
 
 	}
