@@ -483,6 +483,7 @@ public class PanelRecovery : MonoBehaviour
                 GameObject.Find("LevelControl").GetComponent<moduloscomunes>().EliminaTodoslosObjetosEMP();
                 GameObject.Find("LevelControl").GetComponent<moduloscomunes>().EliminaTodoslosObjetosAscensor();
                 GameObject.Find("LevelControl").GetComponent<moduloscomunes>().EliminaTodoslosObjetosESCALERAS();
+                GameObject.Find("LevelControl").GetComponent<moduloscomunes>().EliminaTodoslosObjetosPUERTAS();
                 GameObject.Find("LevelControl").GetComponent<moduloscomunes>().CargarNivelVISIT();
                 GameObject.Find("LevelControl").GetComponent<moduloscomunes>().ActivaModoJuegoenMarcha();
 
