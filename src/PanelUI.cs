@@ -501,7 +501,7 @@ public class PanelUI : MonoBehaviour {
 			//PUNTOS DE AGRADO A PARTIR DE AHORA NEGATIVOS PUEDEN SER
 			float operapuntos=(VariablesGlobales.PuntosPositivosDiarios-VariablesGlobales.PuntosNegativosDiarios);
 			if(operapuntos>100.0f) {
-				VariablesGlobales.PUNTOSDEAGRADO+=(int)operapuntos/10;
+				VariablesGlobales.PUNTOSDEAGRADOA+=(int)operapuntos/10;
 			}
 			VariablesGlobales.mododejuego=5;
 			VariablesGlobales.actualizamenu=true;
