@@ -154,7 +154,7 @@ public class PosicionaBloqueParkingyConfirma : MonoBehaviour
 				
 					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,1]=VariablesGlobales.nombrebloque;
 					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,2]=(VariablesGlobales.estanteriaacolocar[2]).ToString();
-					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,3]=(VariablesGlobales.IdActual).ToString();
+					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,3]=(VariablesGlobales.IdActual-1).ToString();
 					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,4]=(VariablesGlobales.estanteriaacolocar[4]).ToString();
 					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,5]=(VariablesGlobales.estanteriaacolocar[3]).ToString();
 					VariablesGlobales.bloquesparking[plantamascercana,casillamascercana,6]=(VariablesGlobales.estanteriaacolocar[6]).ToString();
@@ -218,7 +218,7 @@ public class PosicionaBloqueParkingyConfirma : MonoBehaviour
 				
 				Destroy(myobj);
 				Debug.Log (tipodebloque+" "+mypatch+" "+plantamascercana+" "+casillabloqueizq+" "+int.Parse(cortastring)+" "+VariablesGlobales.estanteriaacolocar[3]+" "+VariablesGlobales.estanteriaacolocar[4]+" "+VariablesGlobales.estanteriaacolocar[6]+" "+VariablesGlobales.estanteriaacolocar[7]);
-				moduloscomunes.CreaBloqueParking(tipodebloque,mypatch,plantamascercana,casillabloqueizq,int.Parse(cortastring),VariablesGlobales.estanteriaacolocar[3],VariablesGlobales.estanteriaacolocar[4],VariablesGlobales.estanteriaacolocar[6],VariablesGlobales.estanteriaacolocar[7]);
+				moduloscomunes.CreaBloqueParking(tipodebloque,mypatch,plantamascercana,casillabloqueizq,int.Parse(cortastring),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueizq,5]),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueizq,4]),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueizq,6]),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueizq,7]));
 
 				
 			}
@@ -255,7 +255,7 @@ public class PosicionaBloqueParkingyConfirma : MonoBehaviour
 				
 				Destroy(myobj);
 					
-				moduloscomunes.CreaBloqueParking(tipodebloque,mypatch,plantamascercana,casillabloqueder,int.Parse(cortastring),VariablesGlobales.estanteriaacolocar[3],VariablesGlobales.estanteriaacolocar[4],VariablesGlobales.estanteriaacolocar[6],VariablesGlobales.estanteriaacolocar[7]);
+				moduloscomunes.CreaBloqueParking(tipodebloque,mypatch,plantamascercana,casillabloqueder,int.Parse(cortastring),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueder,5]),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueder,4]),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueder,6]),int.Parse(VariablesGlobales.bloquesparking[plantamascercana,casillabloqueder,7]));
 				
 			}
 		
@@ -369,7 +369,7 @@ public class PosicionaBloqueParkingyConfirma : MonoBehaviour
 					else
 					{
 						//SI EL BLOQUE ES ANCHO SIMPLEMENTE SOPORTA , SI NO ES ANCHO CHEQUEO SI HAY ESTANTE BAJO Y QUE SI ES ANCHO;
-						if (VariablesGlobales.estanteriaacolocar[3]==1)
+						if (plantamascercana==0 || VariablesGlobales.estanteriaacolocar[3]==1)
 						{
 							ocupada=false;
 							VariablesGlobales.modeloestanteria=string.Empty;
@@ -508,7 +508,7 @@ public class PosicionaBloqueParkingyConfirma : MonoBehaviour
 			
 			case 2:
 				//DERECHA
-				if(casillamascercana<VariablesGlobales.bloquesparkingporplanta)
+				if(casillamascercana<VariablesGlobales.bloquesparkingporplanta-1)
 				{					
 					string condicionaladerecha=VariablesGlobales.bloquesparking[plantamascercana,casillamascercana+1,0];					
 					if (condicionaladerecha==string.Empty)
