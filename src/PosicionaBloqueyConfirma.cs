@@ -148,7 +148,7 @@ public class PosicionaBloqueyConfirma : MonoBehaviour {
 
 					VariablesGlobales.bloques [plantamascercana, casillamascercana, 1] = VariablesGlobales.nombrebloque;
 					VariablesGlobales.bloques [plantamascercana, casillamascercana, 2] = VariablesGlobales.estanteriaacolocar [2].ToString ();
-					VariablesGlobales.bloques [plantamascercana, casillamascercana, 3] = VariablesGlobales.IdActual.ToString ();
+					VariablesGlobales.bloques [plantamascercana, casillamascercana, 3] = (VariablesGlobales.IdActual - 1).ToString ();
 					VariablesGlobales.bloques [plantamascercana, casillamascercana, 4] = VariablesGlobales.estanteriaacolocar [4].ToString ();
 					VariablesGlobales.bloques [plantamascercana, casillamascercana, 5] = VariablesGlobales.estanteriaacolocar [3].ToString ();
 					VariablesGlobales.bloques [plantamascercana, casillamascercana, 6] = VariablesGlobales.estanteriaacolocar [6].ToString ();
@@ -206,7 +206,7 @@ public class PosicionaBloqueyConfirma : MonoBehaviour {
 
 				moduloscomunes.CambiaTermometroCompresoralColocarBloque(plantamascercana,casillabloqueizq);
 				Destroy (miobjeto);
-				moduloscomunes.CreaBloque (tipodebloque, elnombre, plantamascercana, casillabloqueizq, int.Parse(IdentificacionBloque), VariablesGlobales.estanteriaacolocar [3], VariablesGlobales.estanteriaacolocar [4], VariablesGlobales.estanteriaacolocar [6], VariablesGlobales.estanteriaacolocar [7]);
+				moduloscomunes.CreaBloque (tipodebloque, elnombre, plantamascercana, casillabloqueizq, int.Parse(IdentificacionBloque), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueizq, 5]), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueizq, 4]), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueizq, 6]), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueizq, 7]));
 			}
 		}
 	}
@@ -238,7 +238,7 @@ public class PosicionaBloqueyConfirma : MonoBehaviour {
 
 				moduloscomunes.CambiaDinamometroGeneradorElectricoalColocarBloque(plantamascercana,casillabloqueder);
 				Destroy (miobjeto);
-				moduloscomunes.CreaBloque (tipodebloque, elnombre, plantamascercana, casillabloqueder, int.Parse(IdentificacionBloque), VariablesGlobales.estanteriaacolocar [3], VariablesGlobales.estanteriaacolocar [4], VariablesGlobales.estanteriaacolocar [6], VariablesGlobales.estanteriaacolocar [7]);
+				moduloscomunes.CreaBloque (tipodebloque, elnombre, plantamascercana, casillabloqueder, int.Parse(IdentificacionBloque), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueder, 5]), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueder, 4]), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueder, 6]), int.Parse(VariablesGlobales.bloques[plantamascercana, casillabloqueder, 7]));
 			}
 		}
 	}

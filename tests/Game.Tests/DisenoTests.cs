@@ -228,6 +228,8 @@ namespace Game.Tests
             Assert.Equal(dinero - 3000, Escena.Dinero());
 
             string bloque = Motor.Objetos.First(g => g.transform.parent == null && g.name.StartsWith("IDB") && g.name.EndsWith("P00C06")).name;
+            Assert.Equal(int.Parse(bloque.Substring(3, 4)).ToString(), VariablesGlobales.bloques[0, 6, 3]); // la matriz guarda el id del bloque creado
+            Assert.Equal("500", VariablesGlobales.bloques[0, 5, 6]); // el vecino rehecho conserva su precio
             Escena.Sigue(10, bloque + "/BOTONdemoler:EliminaBloqueActivaConfirmacion.OnMouseUp()@2",
                 bloque + "/BOTONconfirmardemoler:EliminaBloque.OnMouseUp()@6");
             Assert.True(string.IsNullOrEmpty(VariablesGlobales.bloques[0, 6, 0]));
