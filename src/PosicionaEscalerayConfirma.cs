@@ -171,12 +171,13 @@ public class PosicionaEscalerayConfirma : MonoBehaviour {
 				{
 					MItiempodecreacion=0;
 					CONTADORtiempodecreacion=0;
-					VariablesGlobales.estanterias[plantamascercana,casillamascercana,8]=0;
+					VariablesGlobales.escaleras[plantamascercana,casillamascercana,8]="0";
 					CONTADORPROGRESO.SetActive (false);
 				}
 
 				clickedOn=false;
 
+				VariablesGlobales.arrastrandoitem=false;
 				if(int.Parse(VariablesGlobales.escaleras [VariablesGlobales.PlantaSeleccionada,VariablesGlobales.CasillaSeleccionada,19])==1)
 				{
 					ActivaPorSuministroElectrico();
@@ -458,7 +459,7 @@ public class PosicionaEscalerayConfirma : MonoBehaviour {
 						{
 							CONTADORtiempodecreacion=0;
 							
-							VariablesGlobales.estanterias[plantamascercana,casillamascercana,8]=0;
+							VariablesGlobales.escaleras[plantamascercana,casillamascercana,8]="0";
 							
 							CONTADORPROGRESO.SetActive (false);
 	
@@ -787,6 +788,20 @@ public class PosicionaEscalerayConfirma : MonoBehaviour {
 			plantamascercana=PLANTAoriginal;
 			
 			CreaElementoenMatriz();//rellena el elemento y el name con los datos correspondientes
+			
+			if(int.Parse(MIconsumo)>0)
+			{
+				int casilladeinicioBloque=moduloscomunes.DevuelveCasillaInicialentuBloque(casillamascercana);
+				int electricidad=moduloscomunes.CompruebaPotenciaElectricaDisponible(plantamascercana+1,casilladeinicioBloque);
+				VariablesGlobales.ActualizaGenerador=VariablesGlobales.IdGeneradorActual;
+				if(electricidad-int.Parse(MIconsumo)<0)
+				{
+					DesactivaPorNoSuministroElectrico();
+				} else 
+				{
+					ActivaPorSuministroElectrico();
+				}
+			}
 		}
 		
 		private void CreaElementoenMatriz()
