@@ -142,6 +142,10 @@ public partial class PosicionaItemyConfirma : MonoBehaviour
                     {
                         VariablesGlobales.ventilacion[plantamascercana,casillamascercana,12] = 0;
                     }
+                    else if( esunapuertadeentrada == true )
+                    {
+                        VariablesGlobales.puertadeentrada[casillamascercana,12] = 0;
+                    }
                     else
                     {
                         VariablesGlobales.estanterias[plantamascercana,casillamascercana,12] = 0;
@@ -1058,7 +1062,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour
                 }
 
                 // si alguien ocupa la puerta y despues no se a abierto, cerrarla y liberar
-                if( puertaocupada == true )
+                if( puertaocupada == true && puertaabierta == false )
                 {
                     puertaocupadacontador += Time.deltaTime*VariablesGlobales.VELOCIDADJUEGO;
                     if( puertaocupadacontador > 2f )
@@ -1722,13 +1726,33 @@ public partial class PosicionaItemyConfirma : MonoBehaviour
                             int mipotenciaelectricdisp = moduloscomunes.CompruebaPotenciaElectricaDisponible( plantamascercana,casillamascercana );
                             Debug.Log( "wativos en tu planta: "+mipotenciaelectricdisp+" y tu consumo: "+MIconsumo );
                             VariablesGlobales.ActualizaGenerador = VariablesGlobales.IdGeneradorActual;
+                            int valorelectricidad = 0;
                             if( mipotenciaelectricdisp >= MIconsumo )
                             {
-                                VariablesGlobales.estanterias[plantamascercana,casillamascercana,19] = 1;
+                                valorelectricidad = 1;
+                            }
+                            if( esiluminacion == true )
+                            {
+                                VariablesGlobales.iluminacion[plantamascercana,casillamascercana,19] = valorelectricidad;
+                            }
+                            else if( esventilacion == true )
+                            {
+                                VariablesGlobales.ventilacion[plantamascercana,casillamascercana,19] = valorelectricidad;
+                            }
+                            else if( esornamentacion == true )
+                            {
+                                if( essillaomesa == true )
+                                {
+                                    VariablesGlobales.sillasmesas[plantamascercana,casillamascercana,19] = valorelectricidad;
+                                }
+                                else
+                                {
+                                    VariablesGlobales.ornamentacion[plantamascercana,casillamascercana,19] = valorelectricidad;
+                                }
                             }
                             else
                             {
-                                VariablesGlobales.estanterias[plantamascercana,casillamascercana,19] = 0;
+                                VariablesGlobales.estanterias[plantamascercana,casillamascercana,19] = valorelectricidad;
                             }
                             if( esiluminacion == true )
                             {
