@@ -428,6 +428,13 @@ public partial class PosicionaItemyConfirma : MonoBehaviour
                     return false;
                 }
             }
+            else if (esunapuertadeentrada)
+            {
+                if (VariablesGlobales.puertadeentrada[j, 0] != 0)
+                {
+                    return false;
+                }
+            }
             else
             {
                 if (VariablesGlobales.estanterias[plantamascercana, j, 0] != 0)
