@@ -25,6 +25,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 					if (transform.FindChild ("A10") == null) {
 						A10 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 						A10.name = "A10";
+						A10.transform.parent = transform;
 
 					}
 				
@@ -33,6 +34,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 				if (transform.FindChild ("A20") == null) {
 					A20 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 					A20.name = "A20";
+					A20.transform.parent = transform;
 
 				}
 				}
@@ -40,6 +42,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 				if (transform.FindChild ("A30") == null) {
 					A30 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 					A30.name = "A30";
+					A30.transform.parent = transform;
 
 				}
 				}
@@ -47,6 +50,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 				if (transform.FindChild ("A40") == null) {
 					A40 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 					A40.name = "A40";
+					A40.transform.parent = transform;
 
 				}
 				}
@@ -54,6 +58,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 				if (transform.FindChild ("A50") == null) {
 					A50 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 					A50.name = "A50";
+					A50.transform.parent = transform;
 
 				}
 				}
@@ -62,6 +67,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 						if (transform.FindChild ("A60") == null) {
 							A60 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 							A60.name = "A60";
+							A60.transform.parent = transform;
 
 						}
 					}
@@ -72,6 +78,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 						if (transform.FindChild ("A70") == null) {
 							A70 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 							A70.name = "A70";
+							A70.transform.parent = transform;
 
 						}
 					}
@@ -82,6 +89,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 						if (transform.FindChild ("A80") == null) {
 							A80 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 							A80.name = "A80";
+							A80.transform.parent = transform;
 
 						}
 					}
@@ -92,6 +100,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 						if (transform.FindChild ("A90") == null) {
 							A90 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 							A90.name = "A90";
+							A90.transform.parent = transform;
 
 						}
 					}
@@ -102,6 +111,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 						if (transform.FindChild ("A100") == null) {
 							A100 = (GameObject)Instantiate (Resources.Load (VariablesGlobales.NombreMarcaActual + "/" + VariablesGlobales.ImagenProductoActual + "O"));
 							A100.name = "A100";
+							A100.transform.parent = transform;
 
 						}
 					}
