@@ -219,6 +219,7 @@ public partial class PosicionaItemyConfirma : MonoBehaviour {
 			ELEMENTONUEVO = true;
 			contadordearrastre = 0;
 			
+			Destroy ( nuevoobjeto );
 			nuevoobjeto = Instantiate(Resources.Load("AUDIOcogeitem")) as GameObject;
 			
 			sonido =   nuevoobjeto.GetComponent<AudioSource>() ;
