@@ -217,9 +217,11 @@ public class PosicionaParedyConfirma : MonoBehaviour
 		contadorinicialinactivo += Time.deltaTime;
 		
 
+			transform.position = new Vector3 (Camera.main.ScreenToWorldPoint (Input.mousePosition).x, Camera.main.ScreenToWorldPoint (Input.mousePosition).y, 0);
+			CalculaUbicacionCercanaElementoEscenario ();
 			ocupada = false;
-			// The block lookup uses the cell snapped in the previous frame, because the snap runs
-			// later in this method. Unlike item placement, the block is read on the same floor,
+			// The block lookup uses the cell snapped for this frame's mouse position. Unlike item
+			// placement, the block is read on the same floor,
 			// not the floor below.
 			bloquenecesario=moduloscomunes.DevuelveBloqueenPosicionCasillaSueloPared(casillamascercana);
 			
