@@ -166,7 +166,7 @@ public class WC : MonoBehaviour {
 			}
 
 
-			if (VariablesGlobales.abrirpuertawc == IdEstanteria) {
+			if ((VariablesGlobales.abrirpuertawc != -1) && (VariablesGlobales.abrirpuertawc == IdEstanteria)) {
 				if (ocupado) {
 					preparandoliberacion = true;
 				}
@@ -178,7 +178,7 @@ public class WC : MonoBehaviour {
 					wc.Play ();}
 				VariablesGlobales.GastosDiariosAgua += 0.6f;
 			}
-			if (VariablesGlobales.cerrarpuertawc == IdEstanteria) {
+			if ((VariablesGlobales.cerrarpuertawc != -1) && (VariablesGlobales.cerrarpuertawc == IdEstanteria)) {
 				inactividad = 0f;
 				CogeNombreWC ();
 				cerrandopuerta = 45;
