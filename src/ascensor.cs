@@ -144,7 +144,7 @@ public class ascensor : MonoBehaviour {
 						if (estoyenplanta == plantaaltaascensor) {
 							subiendo = false;
 						}
-						if (plantasllamadas [estoyenplanta + 1, 0] == 0) {
+						if ((estoyenplanta + 1 >= plantasllamadas.GetLength (0)) || (plantasllamadas [estoyenplanta + 1, 0] == 0)) {
 							subiendo = false; //no sigo mas desde esta
 						} else {
 
@@ -194,7 +194,7 @@ public class ascensor : MonoBehaviour {
 								if (estoyenplanta == plantaaltaascensor) {
 									subiendo = false;
 								}
-								if (plantasllamadas [estoyenplanta + 1, 0] == 0) {
+								if ((estoyenplanta + 1 >= plantasllamadas.GetLength (0)) || (plantasllamadas [estoyenplanta + 1, 0] == 0)) {
 									subiendo = false; //no sigo mas desde esta
 								} else {
 
