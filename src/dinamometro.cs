@@ -400,7 +400,7 @@ public class dinamometro : MonoBehaviour {
 		
 		VariablesGlobales.generadores[IdMatrizGeneradores,4]=watiosnecesarios;
 		
-		powerporcentaje = (watiosnecesarios*100)/watioscontratados;
+		powerporcentaje = (watiosnecesarios*100f)/watioscontratados;
 		VariablesGlobales.generadores[IdMatrizGeneradores,2]=powerporcentaje;
 		
 	}
