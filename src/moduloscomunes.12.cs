@@ -1514,7 +1514,7 @@ public partial class moduloscomunes : MonoBehaviour
                         add = true;
                     }
 
-                    if (VariablesGlobales.capacidadactualestanteria != 0 && add == false)
+                    if (VariablesGlobales.capacidadactualestanteria != 0)
                     {
                         porcentifinal = cantidadestanteria * 100 / VariablesGlobales.capacidadactualestanteria;
                         if (VariablesGlobales.CategoriaActual != 22 && VariablesGlobales.CategoriaActual != 23 && VariablesGlobales.CategoriaActual != 26)
