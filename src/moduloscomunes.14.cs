@@ -664,7 +664,7 @@ public partial class moduloscomunes : MonoBehaviour {
 	{
 		if (porcenti >= porcentifinal) {
 			if (VariablesGlobales.CategoriaActual == 6) {
-				switch (objeto.name) {
+				switch ("p" + objeto.name) {
 				case "p10":
 					if (A10 != null) {
 						Destroy (A10);
