@@ -364,6 +364,7 @@ public partial class moduloscomunes : MonoBehaviour
         objetosonido = Instantiate(Resources.Load("AUDIOcogeitem")) as GameObject;
         sonido = objetosonido.GetComponent<AudioSource>();
         audioclipsonido = sonido.clip;
+        sonido.volume = VariablesGlobales.VOLUMENFX;
         sonido.Play();
 
 
