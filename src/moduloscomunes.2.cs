@@ -115,13 +115,13 @@ public partial class moduloscomunes : MonoBehaviour {
 		switch(numero2.Length)
 		{
 		case 1:
-			objeto.transform.name="TIPO00"+numero2;
+			objeto.transform.name=objeto.transform.name+"TIPO00"+numero2;
 			break;
 		case 2:
-			objeto.transform.name="TIPO0"+numero2;
+			objeto.transform.name=objeto.transform.name+"TIPO0"+numero2;
 			break;
 		case 3:
-			objeto.transform.name="TIPO"+numero2;
+			objeto.transform.name=objeto.transform.name+"TIPO"+numero2;
 			break;
 		}
 	}
@@ -143,7 +143,7 @@ public partial class moduloscomunes : MonoBehaviour {
         string filePath = pathForDocumentsFile(filename);
         if (File.Exists(filePath))
         {
-            string textodevuelto = null;
+            string textodevuelto = string.Empty;
             FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             using (StreamReader sr = new StreamReader(fileStream))
             {
