@@ -421,7 +421,7 @@ public partial class moduloscomunes : MonoBehaviour {
 
 
 			VariablesGlobales.capacidadactualestanteria = VariablesGlobales.estanterias[VariablesGlobales.PlantaSeleccionada, VariablesGlobales.CasillaSeleccionada, 7];
-			if (VariablesGlobales.cantidadactualgeneroestanteria + VariablesGlobales.cantidadactualgeneroestanteriapendiente + VariablesGlobales.CantidadGeneroaComprar >= VariablesGlobales.capacidadactualestanteria)
+			if (VariablesGlobales.cantidadactualgeneroestanteria + VariablesGlobales.cantidadactualgeneroestanteriapendiente >= VariablesGlobales.capacidadactualestanteria)
 			{
 				ActivaModoJuegoenMarcha();
 			}
