@@ -187,9 +187,7 @@ public partial class moduloscomunes : MonoBehaviour
 				if (System.IO.File.Exists(filenamebackup))
 				{
 					System.IO.FileInfo writtentime = new System.IO.FileInfo(filenamebackup);
-					string horas = writtentime.LastWriteTime.ToString("mm");
-					int h = System.DateTime.Now.Minute; 
-					int diferencia = Mathf.Abs(h - int.Parse(horas));
+					int diferencia = (int)System.Math.Abs((System.DateTime.Now - writtentime.LastWriteTime).TotalMinutes);
 					if (diferencia > 5)
 					{
 						// si se ha guardado hace mas de 5 minutos, guarda en SEG
