@@ -207,6 +207,8 @@ public partial class moduloscomunes : MonoBehaviour {
 		AsignaParametrosSegunNivelDificultad();
 
 		VariablesGlobales.DINEROCONTADOR = VariablesGlobales.DINEROA+VariablesGlobales.DINEROB;
+		VariablesGlobales.DINERO = VariablesGlobales.DINEROA+VariablesGlobales.DINEROB;
+		VariablesGlobales.DINEROACUMULADO = 0;
 
 
 		VariablesGlobales.NIVEL = 1;
@@ -543,7 +545,7 @@ public partial class moduloscomunes : MonoBehaviour {
 				if (VariablesGlobales.estapartidaesunnuevodia) {
 					//averigua si el cambio de mes le hace sumar más tiempo
 					if (VariablesGlobales.ULTIMOMESJUGADO != int.Parse (mes)) {
-						int diferenciamesesdesconectado = int.Parse (mes) - VariablesGlobales.ULTIMOMESJUGADO;
+						int diferenciamesesdesconectado = (int.Parse (mes) - VariablesGlobales.ULTIMOMESJUGADO + 12) % 12;
 						if (diferenciamesesdesconectado == 1) {
 							//calcula días que le hacen falta para llegar a fin de mes
 							switch (VariablesGlobales.ULTIMOMESJUGADO) {
@@ -619,7 +621,9 @@ public partial class moduloscomunes : MonoBehaviour {
 					VariablesGlobales.NIVELDIFICULTADDESBLOQUEADO = dificutactual;
 				}
 
-				VariablesGlobales.turecord = float.Parse (VariablesGlobales.linesFromfile [pfy + 10]);
+				if (VariablesGlobales.linesFromfile [pfy + 10] != string.Empty) {
+					VariablesGlobales.turecord = float.Parse (VariablesGlobales.linesFromfile [pfy + 10]);
+				}
 
 				string tt1 = VariablesGlobales.linesFromfile[pfy+11];
 				string tt2 = VariablesGlobales.linesFromfile[pfy+12];

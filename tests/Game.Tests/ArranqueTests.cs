@@ -82,6 +82,13 @@ namespace Game.Tests
             Assert.Equal(1, VariablesGlobales.IDPARTIDA);
             Assert.Equal(2, VariablesGlobales.NiveldeDificultad);
             Assert.Equal(29, VariablesGlobales.estanterias[1, 113, 4]);
+
+            // una partida nueva tras jugar otra empieza sin el dinero acumulado de aquella
+            VariablesGlobales.DINEROACUMULADO = 3000;
+            Escena.Sigue(30, LC + "GuardarySalirdelJuego()@1");
+            Escena.Sigue(30, LC + "CreaPartidaNueva(1)@1");
+            Assert.Equal(2, VariablesGlobales.IDPARTIDA);
+            Assert.Equal(0, VariablesGlobales.DINEROACUMULADO);
             Escena.SinErrores();
         }
 
