@@ -589,7 +589,7 @@ public partial class moduloscomunes : MonoBehaviour {
                     }
                     
 
-                    if (hayconexion == false) { Debug.Log("Busca escaleras: no conexion en planta"); return false; } //si no se encuentra conexion en la planta (bloque)
+                    if (hayconexion == false) { Debug.Log("Busca escaleras: no conexion en planta"); goto reintento; } //si no se encuentra conexion en la planta (bloque)
                 }
 
                 //Ultimo bloque: puente entre lo buscado y escalera base de la planta destino. Fundamental que esten conectados
@@ -664,7 +664,7 @@ public partial class moduloscomunes : MonoBehaviour {
                         }//fin for loopbloques
                     }
 
-                    if (hayconexion == false) { Debug.Log("Busca escaleras: " + hayconexion); return false; } //si no se encuentra conexion en la planta (bloque)
+                    if (hayconexion == false) { Debug.Log("Busca escaleras: " + hayconexion); goto reintento; } //si no se encuentra conexion en la planta (bloque)
                 }
 
                 //Ultimo bloque: puente entre lo buscado y escalera base de la planta destino. Fundamental que esten conectados
@@ -672,6 +672,7 @@ public partial class moduloscomunes : MonoBehaviour {
 
             }//end bajada
 
+            reintento:
             //Si no se encuentra conexion se repite la busqueda aleatoria hasta 3 veces
             if (hayconexion == false && intentos < 3)
             {
@@ -690,7 +691,7 @@ public partial class moduloscomunes : MonoBehaviour {
         //Funcion para buscar luz en los ascensores
         Devuelve TRUE si hay luz en la casilla de referencia
         */
-        for (int t = tuplanta; t < buscaenplantadestino + 1; t++)
+        for (int t = Math.Min(tuplanta, buscaenplantadestino); t < Math.Max(tuplanta, buscaenplantadestino) + 1; t++)
         {
             //Ascensores indicados por el indice 4 (tipo) = 22
             //Busca luz en indice 5(tipo puerta / ascensor) = 2 (ascensor); indice 19 (luz) = 0
