@@ -304,7 +304,7 @@ GameObject p100D;
 
 
 	
-		for (int i=0;i<numeroproducto;i++){
+		for (int i=0;i<=numeroproducto;i++){
 
 			newSpritePADRE[i].transform.position=Vector3.Lerp(newSpritePADRE[i].transform.position,newSpritePADRE[i].transform.position+Vector3.right, speed);
 
