@@ -25,6 +25,7 @@ public class parpadeosprite : MonoBehaviour {
 	public float oscilacionmaxy=0.1f;//oscilacion maxima en Y
 	public float oscilacionvely=0.01f;//velocidad de oscilacion en Y
 	bool aumentaoscilacion=true;//oscilacion
+	bool aumentaoscilacionx=true;//oscilacion en X
 	public float oscilacionmaxx;//oscilacion
 	public float oscilacionvelx;//oscilacion
 	float oscilacionacely;//oscilacion velocidad
@@ -67,12 +68,12 @@ public class parpadeosprite : MonoBehaviour {
 					}
 				}	
 			}
-			if (aumentaoscilacion) {
+			if (aumentaoscilacionx) {
 				if(oscilacionmaxx > 0){
 					oscilacionacelx=oscilacionacelx + oscilacionvelx;
 					transform.Translate (new Vector3 (oscilacionacelx * Time.deltaTime, 0f, 0f));//desplazamiento en x
 					if (oscilacionacelx > oscilacionmaxx) {//obtenido el limite invertimos la spilacion
-						aumentaoscilacion=false;
+						aumentaoscilacionx=false;
 					}
 				}
 			} else {
@@ -80,7 +81,7 @@ public class parpadeosprite : MonoBehaviour {
 					oscilacionacelx = oscilacionacelx - oscilacionvelx;	
 					transform.Translate (new Vector3 (oscilacionacelx * Time.deltaTime, 0f, 0f));//desplazamiento en x
 					if (oscilacionacelx <(-oscilacionmaxx)) {//obtenido el limite invertimos la spilacion
-						aumentaoscilacion=true;
+						aumentaoscilacionx=true;
 						oscilacionmaxx=Random.Range(0.2f,0.4f);
 					}
 				}	
