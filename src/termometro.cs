@@ -301,7 +301,7 @@ public class termometro : MonoBehaviour {
 				}
 				//Y lo mismo en Ornamentacion
 				for (int m=primercasilla;m<ultimacasilla+1; m++){
-					if (VariablesGlobales.ornamentacion[miplanta,m,0]!=0 && VariablesGlobales.iluminacion[miplanta,m,5]==1 && VariablesGlobales.ornamentacion[miplanta,m,12]==0){
+					if (VariablesGlobales.ornamentacion[miplanta,m,0]!=0 && VariablesGlobales.ornamentacion[miplanta,m,5]==1 && VariablesGlobales.ornamentacion[miplanta,m,12]==0){
 						int dameporcentaje=VariablesGlobales.ornamentacion[miplanta,m,7];
 						if (dameporcentaje>0) {
 							elementosdeiluminacion=elementosdeiluminacion+1;
