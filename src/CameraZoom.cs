@@ -152,11 +152,11 @@ public class CameraZoom : MonoBehaviour
         vertExtent = Camera.main.GetComponent<Camera>().orthographicSize;
         horzExtent = vertExtent * Screen.width / Screen.height;
         BordeIzquierdo = horzExtent - (BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x) / 2;
-        BordeIzquierdoReal = -((float)BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x) / 2;//bordes reales
-        BordeDerecho = ((float)BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x) / 2 - horzExtent;
-        BordeDerechoReal = (float)BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x / 2;
+        BordeIzquierdoReal = -(BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x) / 2;//bordes reales
+        BordeDerecho = (BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x) / 2 - horzExtent;
+        BordeDerechoReal = BordesImagendeFondo.sprite.bounds.size.x * BordesImagendeFondo.transform.localScale.x / 2;
         BordeInferior = vertExtent - (BordesImagendeFondo.sprite.bounds.size.y * BordesImagendeFondo.transform.localScale.y) / 2;
-        BordeSuperior = ((float)BordesImagendeFondo.sprite.bounds.size.y * BordesImagendeFondo.transform.localScale.y) / 2 - vertExtent;
+        BordeSuperior = (BordesImagendeFondo.sprite.bounds.size.y * BordesImagendeFondo.transform.localScale.y) / 2 - vertExtent;
     }
 
     void Update()
