@@ -86,7 +86,7 @@ public partial class IApersonaje : MonoBehaviour
                                             if (apagar == false)
                                             {
                                                 apagar = true;
-                                                int robortoptilesdespuesCaida = Busca1Caja();
+                                                Busca1Caja();
 
                                                 CreaBocadilloEnfado();
                                                 anim.speed = 0f;
