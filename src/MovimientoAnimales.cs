@@ -136,26 +136,26 @@ public class MovimientoAnimales : MonoBehaviour {
     {
         GameObject[] gameObjects = FindObjectsOfType<GameObject>() as GameObject[];
 
-        foreach (GameObject pInterruptor in gameObjects)
+        foreach (GameObject pObjeto in gameObjects)
         {
-            if (pInterruptor.name.Length>8)
+            if (pObjeto.name.Length>8)
                 {
-                    string pIDbuscado = pInterruptor.name.Substring(0, 3);
+                    string pIDbuscado = pObjeto.name.Substring(0, 3);
                     if (pIDbuscado.Contains("IDB"))
                     {
                         continue;
                     }
-                    pIDbuscado = pInterruptor.name.Substring(0, 2);
+                    pIDbuscado = pObjeto.name.Substring(0, 2);
                     if (pIDbuscado.Contains("ID"))
                     {
-                        string pNumeroID = pInterruptor.name.Substring(2, 4);
+                        string pNumeroID = pObjeto.name.Substring(2, 4);
                         IdEstanteria = int.Parse(pNumeroID);
                         if (int.Parse(pNumeroID) == VariablesGlobales.IdActualSeleccionado)
                     {
-                        Debug.Log(pInterruptor.name);
+                        Debug.Log(pObjeto.name);
                         Debug.Log(int.Parse(pNumeroID));
                         Debug.Log(VariablesGlobales.IdActualSeleccionado);
-                        miestanteria = pInterruptor;
+                        miestanteria = pObjeto;
                         miobjeto = this.gameObject;
                         miobjeto.transform.parent = miestanteria.transform;
                         Debug.Log(miestanteria);
