@@ -1255,8 +1255,8 @@ public partial class moduloscomunes : MonoBehaviour
                     spriteanclaje = ItemPrefab.transform.FindChild("anclaje").GetComponentInChildren<SpriteRenderer>();
                     if (VERSIONANTERIORA119 == true)
                     {
-                        int temproutine = VariablesGlobales.limiteplantas - 27;
-                        posix = -VariablesGlobales.limiteplantas + temproutine + elemento + spriteWidth / 2;
+                        int desplazamiento = VariablesGlobales.limiteplantas - 27;
+                        posix = -VariablesGlobales.limiteplantas + desplazamiento + elemento + spriteWidth / 2;
                     }
                     else
                     {
@@ -1477,8 +1477,8 @@ public partial class moduloscomunes : MonoBehaviour
                     float posix;
                     if (VERSIONANTERIORA119 == true)
                     {
-                        int temproutine = VariablesGlobales.limiteplantas - 27;
-                        posix = -VariablesGlobales.limiteplantas + temproutine + elemento + spriteWidth / 2;
+                        int desplazamiento = VariablesGlobales.limiteplantas - 27;
+                        posix = -VariablesGlobales.limiteplantas + desplazamiento + elemento + spriteWidth / 2;
                     }
                     else
                     {

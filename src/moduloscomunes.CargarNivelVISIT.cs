@@ -820,8 +820,8 @@ spriteWidth = spritem.textureRect.width/spritem.pixelsPerUnit * ItemPrefab.trans
 spriteHeight = spritem.textureRect.height/spritem.pixelsPerUnit * ItemPrefab.transform.localScale.y;
 spriteanclaje=ItemPrefab.transform.FindChild("anclaje").GetComponentInChildren<SpriteRenderer>();
 if (VERSIONANTERIORA119==true) {
-int movidocomputadoraantigua=VariablesGlobales.limiteplantas-27;
-posix=-VariablesGlobales.limiteplantas+movidocomputadoraantigua+elemento+spriteWidth/2.0f;
+int desplazamiento=VariablesGlobales.limiteplantas-27;
+posix=-VariablesGlobales.limiteplantas+desplazamiento+elemento+spriteWidth/2.0f;
 } else {
 posix=-VariablesGlobales.limiteplantas+elemento+spriteWidth/2.0f;
 }
@@ -1094,9 +1094,9 @@ spriteanclaje=ItemPrefab.transform.FindChild("anclaje").GetComponentInChildren<S
 //en horizontal, sumarle mitad del ancho y en vertical mitad de la altura
 float posxestanteria;
 if (VERSIONANTERIORA119==true) {
-int movidocomputadoraantigua=VariablesGlobales.limiteplantas-27;
+int desplazamiento=VariablesGlobales.limiteplantas-27;
 
-posxestanteria=-VariablesGlobales.limiteplantas+movidocomputadoraantigua+elemento+spriteWidth/2.0f;
+posxestanteria=-VariablesGlobales.limiteplantas+desplazamiento+elemento+spriteWidth/2.0f;
 } else {
 posxestanteria=-VariablesGlobales.limiteplantas+elemento+spriteWidth/2.0f;
 }
