@@ -223,7 +223,6 @@ void CalculaPrimerDia(){
 			CalculaPrimerDia();
 			
 			ReescribeCalendario();
-			VariablesGlobales.primerlunes=primerlunes;
 			moduloscomunes.CalculaTextosEventos();
 
 			if(VariablesGlobales.tipopersonajeeventocalendario==-1){
