@@ -457,7 +457,7 @@ public partial class IApersonaje : MonoBehaviour
 		int identificador = 1;
 		for (int i = 0; i < VariablesGlobales.limiteplantas * 2; i++)
 		{
-			if ((VariablesGlobales.estanterias[plantaarandom, i, 4] != 0) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 22) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 23) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 28))
+			if ((VariablesGlobales.estanterias[plantaarandom, i, 4] != 0) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 22) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 23))
 			{
 				if ((VariablesGlobales.estanterias[plantaarandom, i, 4] == categoria1) || (VariablesGlobales.estanterias[plantaarandom, i, 4] == categoria2) ||
 					(VariablesGlobales.estanterias[plantaarandom, i, 4] == categoria3))
@@ -503,7 +503,7 @@ public partial class IApersonaje : MonoBehaviour
 			int contadorencontrar = 1;
 			for (int i = 0; i < VariablesGlobales.limiteplantas * 2; i++)
 			{
-				if ((VariablesGlobales.estanterias[plantaarandom, i, 4] != 0) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 22) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 23) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 28))
+				if ((VariablesGlobales.estanterias[plantaarandom, i, 4] != 0) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 22) && (VariablesGlobales.estanterias[plantaarandom, i, 4] != 23))
 				{
 					if ((VariablesGlobales.estanterias[plantaarandom, i, 4] == categoria1) || (VariablesGlobales.estanterias[plantaarandom, i, 4] == categoria2) ||
 						(VariablesGlobales.estanterias[plantaarandom, i, 4] == categoria3))
@@ -643,7 +643,7 @@ public partial class IApersonaje : MonoBehaviour
 			{
 				for (int i = 0; i < VariablesGlobales.limiteplantas * 2; i++)
 				{
-					if ((VariablesGlobales.estanterias[plannta, i, 4] != 0) && (VariablesGlobales.estanterias[plannta, i, 4] != 22) && (VariablesGlobales.estanterias[plannta, i, 4] != 23) && (VariablesGlobales.estanterias[plannta, i, 4] != 28))
+					if ((VariablesGlobales.estanterias[plannta, i, 4] != 0) && (VariablesGlobales.estanterias[plannta, i, 4] != 22) && (VariablesGlobales.estanterias[plannta, i, 4] != 23))
 					{
 						if ((VariablesGlobales.estanterias[plannta, i, 4] == categoria1) || (VariablesGlobales.estanterias[plannta, i, 4] == categoria2) ||
 												(VariablesGlobales.estanterias[plannta, i, 4] == categoria3))
@@ -694,7 +694,7 @@ public partial class IApersonaje : MonoBehaviour
 				{
 					for (int i = 0; i < VariablesGlobales.limiteplantas * 2; i++)
 					{
-						if ((VariablesGlobales.estanterias[planta, i, 4] != 0) && (VariablesGlobales.estanterias[planta, i, 4] != 22) && (VariablesGlobales.estanterias[planta, i, 4] != 23) && (VariablesGlobales.estanterias[planta, i, 4] != 28))
+						if ((VariablesGlobales.estanterias[planta, i, 4] != 0) && (VariablesGlobales.estanterias[planta, i, 4] != 22) && (VariablesGlobales.estanterias[planta, i, 4] != 23))
 						{
 							if ((VariablesGlobales.estanterias[planta, i, 4] == categoria1) || (VariablesGlobales.estanterias[planta, i, 4] == categoria2) ||
 									(VariablesGlobales.estanterias[planta, i, 4] == categoria3))
