@@ -1532,7 +1532,6 @@ public class coches : MonoBehaviour {
 
 
 
-							break;
 						}
 
 						VariablesGlobales.actualizaletreroparking = true;
