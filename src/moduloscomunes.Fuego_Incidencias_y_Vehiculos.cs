@@ -96,9 +96,8 @@ using UnityEngine.UI;
 							}
 						}
 					}
-					EliminaIncidencia(13, int.Parse(VariablesGlobales.fuegos[id,3]));
-					
 					if(VariablesGlobales.fuegos[id,0]!=string.Empty){
+						EliminaIncidencia(13, int.Parse(VariablesGlobales.fuegos[id,3]));
 						VariablesGlobales.fuegos[id,0] = string.Empty;
 						VariablesGlobales.fuegos[id,1] = string.Empty;
 						VariablesGlobales.fuegos[id,2] = string.Empty;
@@ -313,7 +312,6 @@ using UnityEngine.UI;
 						GameObject.Find("LevelControl").GetComponent<LevelControl>().OcultaPanelIncidencias();
 					}
 					
-					int nulos = 0;
 					for(int i=0;i<VariablesGlobales.incidenciasmaximas;i++){
 						if(VariablesGlobales.incidencias[i,0]!=string.Empty){
 							if(PLANTA==-1){
@@ -338,11 +336,6 @@ using UnityEngine.UI;
 									GameObject.Find("LevelControl").GetComponent<LevelControl>().ActualizaNumeroIncidencias();
 									return;
 								}
-							}
-						}else{
-							nulos++;
-							if(nulos>5){
-								return;
 							}
 						}
 					}

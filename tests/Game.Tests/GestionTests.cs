@@ -132,7 +132,10 @@ namespace Game.Tests
         public void UnaIncidenciaSeListaAbreSuArregloYCaduca()
         {
             NivelTests.EnNivel1();
+            int[] arregladas = { 5, 6, 8, 9, 10, 11, 14, 16 };
+            foreach (int tipo in arregladas) moduloscomunes.CreaIncidencia(tipo, -1, -1);
             moduloscomunes.CreaIncidencia(7, -1, -1); // un cliente no encuentra caja
+            foreach (int tipo in arregladas) moduloscomunes.EliminaIncidencia(tipo, -1); // deja huecos delante
             Assert.Equal(1, VariablesGlobales.incidenciasactivas);
             string creada = VariablesGlobales.HORA.ToString();
             GameObject aviso = GameObject.Find("PanelWARNING/PanelINCIDENCIA"); // el aviso baja despacio hasta su boton y se oculta
